@@ -1,0 +1,68 @@
+using System;
+using System.Data.SqlClient;
+using System.Data;
+
+namespace RalteNia
+{
+    /// <summary>
+    /// Loads the document types, which are read only.
+    /// </summary>
+    public class ClTypeDocument
+    {
+        private SqlConnection Connect;
+        private SqlDataAdapter _DtA;
+        private SqlDataAdapter DtA
+        {
+            get
+            {
+                if (_DtA == null)
+                {
+                    _DtA = new SqlDataAdapter();
+
+                    _DtA.SelectCommand = new SqlCommand();
+                    _DtA.SelectCommand.Connection = new SqlConnection();
+                    _DtA.SelectCommand.Connection = Connect;
+                    _DtA.SelectCommand.CommandType = CommandType.StoredProcedure;
+                    _DtA.SelectCommand.CommandText = "Ps_GetTypeDocument";
+                }
+                return _DtA;
+            }
+        }
+
+        public ClTypeDocument(SqlConnection _Con)
+        {
+            Connect = _Con;
+
+        }
+
+        /// <summary>
+        /// This overload fills the shared global TypeDocument table.
+        /// </summary>
+        public bool Fill(bool _ClearBeforeFill = true)
+        {
+            return Fill(Program.DsGlobal.TypeDocument, _ClearBeforeFill);
+        }
+
+        /// <summary>
+        /// Returns false after reporting any error, and clears the target first unless asked not
+        /// to.
+        /// </summary>
+        public bool Fill(DataTable _Dt, bool _ClearBeforeFill = true)
+        {
+            try
+            {
+                if (_ClearBeforeFill) _Dt.Clear();
+
+                DtA.Fill(_Dt);
+
+                return true;
+            }
+            catch (Exception Ex)
+            {
+                Program.Err.SendErreur(Ex);
+                return false;
+            }
+        }
+
+    }
+}
