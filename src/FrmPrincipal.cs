@@ -1,0 +1,81 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace RalteNia
+{
+    /// <summary>
+    /// Main window: its menu opens, with ShowDialog, each form that no other form opens.
+    /// </summary>
+    public class FrmPrincipal : Form
+    {
+        private MenuStrip MnStPrincipal;
+
+        public FrmPrincipal()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>Adds to a menu of the main window an item that runs the action.</summary>
+        private void AjouterMenu(string _Menu, string _Texte, Action _Action)
+        {
+            ToolStripMenuItem TsMIt = (ToolStripMenuItem)MnStPrincipal.Items[_Menu];
+            if (TsMIt == null)
+            {
+                TsMIt = new ToolStripMenuItem(_Menu) { Name = _Menu };
+                MnStPrincipal.Items.Add(TsMIt);
+            }
+            TsMIt.DropDownItems.Add(_Texte, null, (sender, e) =>
+            {
+                try
+                {
+                    _Action();
+                }
+                catch (Exception ex)
+                {
+                    Program.Err.SendErreur(ex);
+                }
+            });
+        }
+
+        /// <summary>
+        /// The connection settings: the form edits the row in place, and the file is written here.
+        /// </summary>
+        private void ParamConnexion()
+        {
+            if (new FrmAccessDB(true, Program.DsParam.Tables["TP_DataBase"].Rows[0]).ShowDialog() == DialogResult.OK)
+                Program.DsParam.WriteXml(Program.FicParam, XmlWriteMode.WriteSchema);
+        }
+
+        private void InitializeComponent()
+        {
+            MnStPrincipal = new MenuStrip();
+            MnStPrincipal.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // MnStPrincipal
+            // 
+            MnStPrincipal.Location = new Point(0, 0);
+            MnStPrincipal.Name = "MnStPrincipal";
+            MnStPrincipal.Size = new Size(800, 24);
+            AjouterMenu("Retenues", "Suivi des traitements mensuels", () => new FrmSuiviRetenue().ShowDialog());
+            AjouterMenu("Retenues", "Intégration des retenues manuelles", () => new FrmIntRetenueManuel().ShowDialog());
+            AjouterMenu("Paramètres", "Connexion à la base de données", ParamConnexion);
+            // 
+            // FrmPrincipal
+            // 
+            this.ClientSize = new Size(800, 450);
+            this.Controls.Add(MnStPrincipal);
+            this.MainMenuStrip = MnStPrincipal;
+            this.Name = "FrmPrincipal";
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "NORROLIA";
+            this.WindowState = FormWindowState.Maximized;
+            MnStPrincipal.ResumeLayout(false);
+            MnStPrincipal.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}

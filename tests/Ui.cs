@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace RalteNia.Tests
+{
+    /// <summary>
+    /// Runs the test bodies on one thread that owns every form (Mono's Windows Forms, one X
+    /// display), and answers the modal dialogs that come up while a body runs.
+    /// </summary>
+    public static class Ui
+    {
+        static readonly BlockingCollection<Action> Travaux = new BlockingCollection<Action>();
+        static readonly Thread Fil;
+        static readonly List<Action<Form>> Reponses = new List<Action<Form>>();
+        static readonly HashSet<Form> Vus = new HashSet<Form>();
+        static System.Windows.Forms.Timer Minuterie;
+        static DateTime Attente;
+
+        /// <summary>Texts of the dialogs nobody answered (closed with Cancel after 3 s).</summary>
+        public static readonly List<string> Imprevus = new List<string>();
+
+        static Ui()
+        {
+            Fil = new Thread(() => { foreach (Action A in Travaux.GetConsumingEnumerable()) A(); });
+            Fil.IsBackground = true;
+            Fil.SetApartmentState(ApartmentState.STA);
+            Fil.Start();
+        }
+
+        /// <summary>Runs the body on the forms' thread and rethrows what it threw.</summary>
+        public static void Run(Action _Corps)
+        {
+            ExceptionDispatchInfo Erreur = null;
+            using (ManualResetEventSlim Fin = new ManualResetEventSlim())
+            {
+                Travaux.Add(() =>
+                {
+                    try
+                    {
+                        Imprevus.Clear();
+                        Reponses.Clear();
+                        Vus.Clear();
+                        foreach (Form F in Application.OpenForms) Vus.Add(F);
+                        if (Minuterie == null)
+                        {
+                            Minuterie = new System.Windows.Forms.Timer { Interval = 100 };
+                            Minuterie.Tick += Tick;
+                            Minuterie.Start();
+                        }
+                        Attente = DateTime.Now;
+                        _Corps();
+                    }
+                    catch (Exception ex)
+                    {
+                        Erreur = ExceptionDispatchInfo.Capture(ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex);
+                    }
+                    finally
+                    {
+                        foreach (Form F in Application.OpenForms.Cast<Form>().ToList()) F.Dispose();
+                        Fin.Set();
+                    }
+                });
+                Fin.Wait();
+            }
+            Erreur?.Throw();
+        }
+
+        /// <summary>Each handler answers, in order, the next form that comes up.</summary>
+        public static void Repondre(params Action<Form>[] _Reponses)
+        {
+            Reponses.AddRange(_Reponses);
+            Attente = DateTime.Now;
+        }
+
+        static void Tick(object sender, EventArgs e)
+        {
+            Form Nouveau = Application.OpenForms.Cast<Form>().LastOrDefault(F => F.Visible && !Vus.Contains(F));
+            if (Nouveau == null) return;
+            if (Reponses.Count > 0)
+            {
+                Vus.Add(Nouveau);
+                Action<Form> Reponse = Reponses[0];
+                Reponses.RemoveAt(0);
+                Attente = DateTime.Now;
+                Reponse(Nouveau);
+            }
+            else if (Nouveau.Modal && DateTime.Now > Attente.AddSeconds(3))
+            {
+                Vus.Add(Nouveau);
+                Imprevus.Add(Texte(Nouveau));
+                Nouveau.DialogResult = DialogResult.Cancel;
+            }
+        }
+
+        /// <summary>The title of a form, and the message of a message box.</summary>
+        public static string Texte(Form _Frm)
+        {
+            FieldInfo Message = _Frm.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return _Frm.Text + (Message != null ? " : " + Message.GetValue(_Frm) : "");
+        }
+
+        /// <summary>Shows a form as the program does with Show, and lets it load.</summary>
+        public static T Afficher<T>(T _Frm) where T : Form
+        {
+            _Frm.Show();
+            Application.DoEvents();
+            return _Frm;
+        }
+
+        /// <summary>A control of a form by name, wherever it sits.</summary>
+        public static T Ctrl<T>(Form _Frm, string _Nom) where T : Control
+        {
+            return (T)_Frm.Controls.Find(_Nom, true).Single();
+        }
+    }
+}
