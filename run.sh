@@ -8,7 +8,8 @@ ROOT=$PWD
 
 need=()
 for p in mono-devel libmono-system-windows-forms4.0-cil libmono-system-data4.0-cil \
-         libmono-system-data-datasetextensions4.0-cil libmono-system-xml-linq4.0-cil xvfb xauth; do
+         libmono-system-data-datasetextensions4.0-cil libmono-system-xml-linq4.0-cil xvfb xauth \
+         mariadb-server mariadb-client; do
   dpkg -s "$p" >/dev/null 2>&1 || need+=("$p")
 done
 if [ ${#need[@]} -gt 0 ]; then
@@ -19,8 +20,40 @@ fi
 dotnet build RalteNia.slnx -v q -nologo -clp:ErrorsOnly
 export MONO_IOMAP=all
 
+# The database: MariaDB in .run/db (made afresh from db/ for the tests, kept between starts),
+# and the SQL Server stand-in on 127.0.0.1:1433 handing the program's calls on to it.
+RUN=$ROOT/.run
+export RALTENIA_DB_SOCK=$RUN/db.sock
+stop_db() {
+  [ -n "${SQLSRV_PID:-}" ] && kill "$SQLSRV_PID" 2>/dev/null || true
+  mariadb-admin -S "$RALTENIA_DB_SOCK" -uroot shutdown 2>/dev/null || true
+}
+start_db() {
+  mkdir -p "$RUN"
+  # A server left over by an interrupted run is stopped first.
+  mariadb-admin -S "$RALTENIA_DB_SOCK" -uroot shutdown >/dev/null 2>&1 || true
+  pkill -f "$ROOT/stubs/SqlServer/bin" || true
+  local fresh=$1
+  if [ "$fresh" = 1 ] || [ ! -d "$RUN/db/mysql" ]; then
+    rm -rf "$RUN/db"
+    mariadb-install-db --no-defaults --user=root --datadir="$RUN/db" \
+      --auth-root-authentication-method=normal --skip-test-db >"$RUN/db-install.log" 2>&1
+    fresh=1
+  fi
+  mariadbd --no-defaults --user=root --datadir="$RUN/db" --socket="$RALTENIA_DB_SOCK" \
+    --pid-file="$RUN/db.pid" --skip-networking --skip-name-resolve >"$RUN/db.log" 2>&1 &
+  trap stop_db EXIT
+  for _ in $(seq 100); do mariadb-admin -S "$RALTENIA_DB_SOCK" -uroot ping >/dev/null 2>&1 && break; sleep 0.1; done
+  [ "$fresh" = 1 ] && bash db/load.sh "$RALTENIA_DB_SOCK"
+  dotnet "$ROOT/stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll" --port 1433 \
+    --mariadb "Server=$RALTENIA_DB_SOCK;Protocol=Unix;User ID=root" >"$RUN/sqlserver.log" 2>&1 &
+  SQLSRV_PID=$!
+  for _ in $(seq 100); do grep -q listening "$RUN/sqlserver.log" && break; sleep 0.1; done
+}
+
 case "${1:-}" in
   test)
+    start_db 1
     OUT=tests/bin/Debug/net48
     # The runner sits beside the tests, so that Application.StartupPath is that folder.
     cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe* "$OUT"/
@@ -37,7 +70,8 @@ case "${1:-}" in
     [ "$((failed + errors))" -eq 0 ]
     ;;
   start)
-    cd src/bin/Debug/net48 && exec mono RalteNia.exe
+    start_db 0
+    (cd src/bin/Debug/net48 && mono RalteNia.exe)
     ;;
   *)
     echo "usage: bash run.sh test|start" >&2; exit 2

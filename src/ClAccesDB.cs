@@ -11,6 +11,8 @@ namespace RalteNia
     {
         #region variables privées
         private SqlConnection Connect;
+        private ClAdherent _Adherent;
+        private ClAdresse _Adresse;
         private ClBeneficiaire _Beneficiaire;
         private ClCahierAdherent _CahierAdherent;
         private ClCahierPret _CahierPret;
@@ -18,10 +20,17 @@ namespace RalteNia
         private ClCompteBancaire _CompteBancaire;
         private ClCotisantSup _CotisantSup;
         private ClDocument _Document;
+        private ClEcheance _Echeance;
         private ClEmail _Email;
         private ClModificationAuto _ModificationAuto;
+        private ClOperation _Operation;
+        private ClPersonne _Personne;
+        private ClPret _Pret;
         private ClRembAvoir _RembAvoir;
         private ClRetenue _Retenue;
+        private ClRetraiteFCR _RetraiteFCR;
+        private ClSociete _Societe;
+        private ClSoldePreTraitementAnnuel _SoldePreTraitementAnnue;
         private ClTelephone _Telephone;
         private ClTypeAnalytique _TypeAnalytique;
         private ClTypeRemboursement _TypeRemboursement;
@@ -35,6 +44,30 @@ namespace RalteNia
         public PrevDALNORIO DsGlobal
         {
             get { return Program.DsGlobal; }
+        }
+
+        public ClAdherent Adherent
+        {
+            get
+            {
+                if (_Adherent == null)
+                {
+                    _Adherent = new ClAdherent(Connect);
+                }
+                return _Adherent;
+            }
+        }
+
+        public ClAdresse Adresse
+        {
+            get
+            {
+                if (_Adresse == null)
+                {
+                    _Adresse = new ClAdresse(Connect);
+                }
+                return _Adresse;
+            }
         }
 
         public ClBeneficiaire Beneficiaire
@@ -121,6 +154,18 @@ namespace RalteNia
             }
         }
 
+        public ClEcheance Echeance
+        {
+            get
+            {
+                if (_Echeance == null)
+                {
+                    _Echeance = new ClEcheance(Connect);
+                }
+                return _Echeance;
+            }
+        }
+
         public ClEmail Email
         {
             get
@@ -145,6 +190,42 @@ namespace RalteNia
             }
         }
 
+        public ClOperation Operation
+        {
+            get
+            {
+                if (_Operation == null)
+                {
+                    _Operation = new ClOperation(Connect);
+                }
+                return _Operation;
+            }
+        }
+
+        public ClPersonne Personne
+        {
+            get
+            {
+                if (_Personne == null)
+                {
+                    _Personne = new ClPersonne(Connect);
+                }
+                return _Personne;
+            }
+        }
+
+        public ClPret Pret
+        {
+            get
+            {
+                if (_Pret == null)
+                {
+                    _Pret = new ClPret(Connect);
+                }
+                return _Pret;
+            }
+        }
+
         public ClRembAvoir RembAvoir
         {
             get
@@ -166,6 +247,42 @@ namespace RalteNia
                     _Retenue = new ClRetenue(Connect);
                 }
                 return _Retenue;
+            }
+        }
+
+        public ClRetraiteFCR RetraiteFCR
+        {
+            get
+            {
+                if (_RetraiteFCR == null)
+                {
+                    _RetraiteFCR = new ClRetraiteFCR(Connect);
+                }
+                return _RetraiteFCR;
+            }
+        }
+
+        public ClSociete Societe
+        {
+            get
+            {
+                if (_Societe == null)
+                {
+                    _Societe = new ClSociete(Connect);
+                }
+                return _Societe;
+            }
+        }
+
+        public ClSoldePreTraitementAnnuel SoldePreTraitementAnnue
+        {
+            get
+            {
+                if (_SoldePreTraitementAnnue == null)
+                {
+                    _SoldePreTraitementAnnue = new ClSoldePreTraitementAnnuel(Connect);
+                }
+                return _SoldePreTraitementAnnue;
             }
         }
 

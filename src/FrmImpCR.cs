@@ -23,6 +23,11 @@ public class FrmImpCR : System.Windows.Forms.Form
                           CahierRetraite = 4,
                           ReleveCompte = 5,
                           RembAvoir = 6}
+    /// <summary>
+    /// Entry types (IdTypeEcriture) that have a printed receipt. 9 is the type FrmRembAvoir gives
+    /// the member's operation of a credit refund ("Remboursement d'avoir").
+    /// </summary>
+    public enum TypeEcr { RembAvoir = 9 }
 	#region Variables locales
 	private TypeRpt TypeEtat;
     private int IdEnr = 0;

@@ -172,7 +172,7 @@ namespace RalteNia
                     this.DtPkNaissance.Visible = false;
                 }
 
-                if (!Program.AccesDB.Adresse.Fill(this.DsLocal.Adresse, this.IdPersonne, 0, true))
+                if (!Program.AccesDB.Adresse.Fill(this.DsLocal.Adresse, 0, this.IdPersonne, true))
                 {
                 }
 

@@ -310,7 +310,28 @@ namespace RalteNia
 
         private void BtnAltPieceCiv_Click(object sender, EventArgs e)
         {
-
+            try
+            {
+                if (DtGrVFiche.CurrentRow != null)
+                {
+                    DataRow DrAlt = ((DataRowView)DtGrVFiche.CurrentRow.DataBoundItem).Row;
+                    // FrmDocument works on the row it is given, as FrmTelephone and FrmEmail do.
+                    FrmDocument frmDoc = new FrmDocument(DrAlt);
+                    if (frmDoc.ShowDialog() == DialogResult.OK)
+                    {
+                        DrAlt = frmDoc.DrDocument;
+                        if (IdPersonne > 0)
+                            DrAlt["IdPersonne"] = IdPersonne;
+                        DrAlt.EndEdit();
+                        ModifChp = true;
+                    }
+                    frmDoc.Dispose();
+                }
+            }
+            catch (Exception ex)
+            {
+                Program.Err.SendErreur(ex);
+            }
         }
 
         #region Gestion Compte Bancaire

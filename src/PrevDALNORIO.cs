@@ -832,6 +832,7 @@ namespace RalteNia {
                 base.Columns.Add("AdLg1", typeof(string));
                 base.Columns.Add("AdLg2", typeof(string));
                 base.Columns.Add("CodePostal", typeof(string));
+                base.Columns.Add("IdAdresse", typeof(int));
                 base.Columns.Add("IdCodePostal", typeof(int));
                 base.Columns.Add("IdPersonne", typeof(int));
                 base.Columns.Add("IdVille", typeof(int));
@@ -1398,6 +1399,7 @@ namespace RalteNia {
                 base.Columns.Add("IdCBCHQPret", typeof(int));
                 base.Columns.Add("IdCBRetenue", typeof(int));
                 base.Columns.Add("IdPersonne", typeof(int));
+                base.Columns.Add("IdSociete", typeof(int));
                 base.Columns.Add("LoginSMTP", typeof(string));
                 base.Columns.Add("NumAdherent", typeof(int));
                 base.Columns.Add("NumPret", typeof(int));

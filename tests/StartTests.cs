@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -9,32 +7,77 @@ namespace RalteNia.Tests
 {
     public class StartTests
     {
-        /// <summary>Runs Program.Main as the exe does.</summary>
-        static void Demarrer()
-        {
-            typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-        }
-
         [Fact]
-        public void Start_ServerDown_OpensConnectionSettings()
+        public void Start_ServerDown_SettingsFormReportsFailedTest()
         {
             Ui.Run(() =>
             {
-                string Fichier = Application.StartupPath + "\\Param\\NORROLIA.xml";
-                DataSet Ds = new DataSet();
-                Ds.ReadXml(Fichier);
-                Ds.Tables["TP_DataBase"].Rows[0]["SrvName"] = "127.0.0.1,1";
-                Ds.WriteXml(Fichier, XmlWriteMode.WriteSchema);
-                string Serveur = null;
+                Session.Serveur("127.0.0.1,1");
                 Ui.Repondre(F =>
                 {
-                    Serveur = Ui.Ctrl<TextBox>(F, "TxtSrv").Text;
                     Assert.IsType<FrmAccessDB>(F);
-                    F.Close();
+                    Assert.Equal("127.0.0.1,1", Ui.Ctrl<TextBox>(F, "TxtSrv").Text);
+                    Ui.Repondre(Session.Message("Le test de connexion a échoué"));
+                    Ui.Ctrl<Button>(F, "BtnTest").PerformClick();
+                    Ui.Ctrl<Button>(F, "BtnClose").PerformClick();
                 });
-                Demarrer();
-                Assert.Equal("127.0.0.1,1", Serveur);
-                Assert.Empty(Ui.Imprevus);
+                Session.Main();
+            });
+        }
+
+        [Fact]
+        public void J02_LogIn()
+        {
+            Ui.Run(() =>
+            {
+                Session.Serveur("127.0.0.1");
+                bool Principal = false;
+                Ui.Repondre(F =>
+                    {
+                        // A wrong password is refused and the login form stays open.
+                        Session.Login("admin", "mauvais")(F);
+                        Assert.True(F.Visible);
+                        Session.Login("admin", "admin")(F);
+                    },
+                    Session.Message("Identifiant ou mot de passe incorrect"),
+                    F =>
+                    {
+                        Assert.IsType<FrmPrincipal>(F);
+                        Principal = true;
+                        F.Close();
+                    });
+                Session.Main();
+                Assert.True(Principal);
+                Assert.Equal("admin", Program.DsSystem.Tables["Utilisateur"].Rows[0]["Login"]);
+                Assert.Equal(Convert.ToInt32(Program.DsSystem.Tables["Utilisateur"].Rows[0]["IdUtilisateur"]), Program.UtilisateurEnCours.IdUtilisateur);
+                Assert.Equal((int)Program.AccUtil.AuCptAdm, Program.UtilisateurEnCours.IdTypeUtil);
+            });
+        }
+
+        [Fact]
+        public void J03_ConnectionSettings()
+        {
+            Ui.Run(() =>
+            {
+                Session.Demarrer(FrmP =>
+                {
+                    Ui.Repondre(F =>
+                    {
+                        Assert.IsType<FrmAccessDB>(F);
+                        Ui.Ctrl<TextBox>(F, "TxtSrv").Text = "127.0.0.1,1433";
+                        // Saving before a successful test is refused.
+                        Ui.Repondre(Session.Message("vérifier les paramètres de connexion"));
+                        Ui.Ctrl<Button>(F, "BtnValid").PerformClick();
+                        Ui.Repondre(Session.Message("Test réussit avec succès"));
+                        Ui.Ctrl<Button>(F, "BtnTest").PerformClick();
+                        Ui.Ctrl<Button>(F, "BtnValid").PerformClick();
+                    });
+                    Session.Menu(FrmP, "Paramètres", "Connexion à la base de données");
+                });
+                DataSet Ds = new DataSet();
+                Ds.ReadXml(Program.FicParam);
+                Assert.Equal("127.0.0.1,1433", Ds.Tables["TP_DataBase"].Rows[0]["SrvName"]);
+                Assert.Equal("NORROLIA", Ds.Tables["TP_DataBase"].Rows[0]["DBName"]);
             });
         }
     }

@@ -22,8 +22,8 @@ namespace RalteNia.Tests
         static System.Windows.Forms.Timer Minuterie;
         static DateTime Attente;
 
-        /// <summary>Texts of the dialogs nobody answered (closed with Cancel after 3 s).</summary>
-        public static readonly List<string> Imprevus = new List<string>();
+        static readonly List<string> Imprevus = new List<string>();
+        static Exception Echec;
 
         static Ui()
         {
@@ -33,7 +33,10 @@ namespace RalteNia.Tests
             Fil.Start();
         }
 
-        /// <summary>Runs the body on the forms' thread and rethrows what it threw.</summary>
+        /// <summary>
+        /// Runs the body on the forms' thread and rethrows what it or a handler threw; a dialog
+        /// that no handler answered fails the test too.
+        /// </summary>
         public static void Run(Action _Corps)
         {
             ExceptionDispatchInfo Erreur = null;
@@ -44,6 +47,7 @@ namespace RalteNia.Tests
                     try
                     {
                         Imprevus.Clear();
+                        Echec = null;
                         Reponses.Clear();
                         Vus.Clear();
                         foreach (Form F in Application.OpenForms) Vus.Add(F);
@@ -55,6 +59,8 @@ namespace RalteNia.Tests
                         }
                         Attente = DateTime.Now;
                         _Corps();
+                        if (Echec != null) throw Echec;
+                        if (Imprevus.Count > 0) throw new Exception("Dialogue sans réponse : " + string.Join(" | ", Imprevus));
                     }
                     catch (Exception ex)
                     {
@@ -66,7 +72,7 @@ namespace RalteNia.Tests
                         Fin.Set();
                     }
                 });
-                Fin.Wait();
+                if (!Fin.Wait(TimeSpan.FromMinutes(3))) throw new TimeoutException("Le test ne s'est pas terminé.");
             }
             Erreur?.Throw();
         }
@@ -88,13 +94,31 @@ namespace RalteNia.Tests
                 Action<Form> Reponse = Reponses[0];
                 Reponses.RemoveAt(0);
                 Attente = DateTime.Now;
-                Reponse(Nouveau);
+                // Run from the message loop, not inside the tick: a timer does not tick again
+                // while its handler runs, so a dialog that the handler opens would wait forever.
+                Nouveau.BeginInvoke((Action)(() =>
+                {
+                    try
+                    {
+                        Reponse(Nouveau);
+                    }
+                    catch (Exception ex)
+                    {
+                        // The first failure ends the test: every form is closed so the body returns.
+                        if (Echec == null) Echec = ex;
+                        Reponses.Clear();
+                        foreach (Form F in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                        {
+                            if (F.Modal) F.DialogResult = DialogResult.Cancel; else F.Close();
+                        }
+                    }
+                }));
             }
-            else if (Nouveau.Modal && DateTime.Now > Attente.AddSeconds(3))
+            else if (DateTime.Now > Attente.AddSeconds(3))
             {
                 Vus.Add(Nouveau);
                 Imprevus.Add(Texte(Nouveau));
-                Nouveau.DialogResult = DialogResult.Cancel;
+                if (Nouveau.Modal) Nouveau.DialogResult = DialogResult.Cancel; else Nouveau.Close();
             }
         }
 
