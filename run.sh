@@ -56,12 +56,12 @@ case "${1:-}" in
     start_db 1
     OUT=tests/bin/Debug/net48
     # The runner sits beside the tests, so that Application.StartupPath is that folder.
-    cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe* "$OUT"/
+    cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* "$OUT"/
     set +e
     (cd "$OUT" && xvfb-run -a -s "-screen 0 1280x1024x24" mono xunit.console.exe RalteNia.Tests.dll \
         -parallel none -noshadow -noappdomain) 2>&1 | tee "$ROOT/.run-test.log"
     set -e
-    line=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" "$ROOT/.run-test.log" | tail -1)
+    line=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" "$ROOT/.run-test.log" | tail -1 || true)
     rm -f "$ROOT/.run-test.log"
     total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$line"); errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$line")
     failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$line"); skipped=$(sed -E 's/.*Skipped: ([0-9]+).*/\1/' <<<"$line")
