@@ -24,6 +24,9 @@ export MONO_IOMAP=all
 # and the SQL Server stand-in on 127.0.0.1:1433 handing the program's calls on to it.
 RUN=$ROOT/.run
 export RALTENIA_DB_SOCK=$RUN/db.sock
+# The stand-in's port; the tests point the settings file at it (RALTENIA_SRV).
+PORT=${RALTENIA_PORT:-1433}
+export RALTENIA_SRV=127.0.0.1${RALTENIA_PORT:+,$RALTENIA_PORT}
 stop_db() {
   [ -n "${SQLSRV_PID:-}" ] && kill "$SQLSRV_PID" 2>/dev/null || true
   mariadb-admin -S "$RALTENIA_DB_SOCK" -uroot shutdown 2>/dev/null || true
@@ -32,7 +35,7 @@ start_db() {
   mkdir -p "$RUN"
   # A server left over by an interrupted run is stopped first.
   mariadb-admin -S "$RALTENIA_DB_SOCK" -uroot shutdown >/dev/null 2>&1 || true
-  pkill -f "$ROOT/stubs/SqlServer/bin" || true
+  pkill -f "$ROOT/stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll --port $PORT" || true
   local fresh=$1
   if [ "$fresh" = 1 ] || [ ! -d "$RUN/db/mysql" ]; then
     rm -rf "$RUN/db"
@@ -45,7 +48,7 @@ start_db() {
   trap stop_db EXIT
   for _ in $(seq 100); do mariadb-admin -S "$RALTENIA_DB_SOCK" -uroot ping >/dev/null 2>&1 && break; sleep 0.1; done
   [ "$fresh" = 1 ] && bash db/load.sh "$RALTENIA_DB_SOCK"
-  dotnet "$ROOT/stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll" --port 1433 \
+  dotnet "$ROOT/stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll" --port "$PORT" \
     --mariadb "Server=$RALTENIA_DB_SOCK;Protocol=Unix;User ID=root" >"$RUN/sqlserver.log" 2>&1 &
   SQLSRV_PID=$!
   for _ in $(seq 100); do grep -q listening "$RUN/sqlserver.log" && break; sleep 0.1; done

@@ -1,5 +1,14 @@
--- NORROLIA: scheduled changes of a member's contracts and Ps_UpdModificationAuto, which applies
--- them (run at every start and after a member is saved):
+-- NORROLIA: the members (Adherent), their balances, the scheduled changes of their contracts and
+-- Ps_UpdModificationAuto.
+-- A member's display name (Adherent) is his Personne's display name, or "Prénom Nom".
+-- Balances: a member's balance on an account (IdTypeOperation 1 PSP, 2 retraite, 3 prêt) is
+-- SUM(Credit) - SUM(Debit) of his Operation rows on it: his PSP "avoir" is positive when the fund
+-- holds money of his.
+-- Numbering: Societe.NumAdherent is the next member number (shown as "Prochain n°" on the company
+-- record), prefixed by PrefixNumAdherent, used while CptAdherent = 1. Ps_GetNextNumAdherent only
+-- reads it; Ps_AddAdherent advances it when the new member's Code is that next number.
+-- Scheduled changes are applied by Ps_UpdModificationAuto (run at every start and after a member
+-- is saved):
 --   MAJCotisationPSP       new monthly PSP contribution from DateEffet   -> Adherent.CotisationMensuelle
 --   MAJMontantRetraite     new retirement contribution from DateEffet    -> RetraiteFCR.MntCotisation
 --   ModifTempModeReglement* temporary payment mode from DateDebut to DateFin
@@ -7,6 +16,180 @@
 --                          the previous mode being kept in IdModeReglementPrec and restored after DateFin.
 SET NAMES utf8mb4;
 DELIMITER //
+
+-- ---------------------------------------------------------------------------------------------
+-- Adherent
+-- ---------------------------------------------------------------------------------------------
+
+-- p_IdAdherent NULL: every member.
+CREATE PROCEDURE Ps_GetAdherent(IN p_IdAdherent INT)
+BEGIN
+    SELECT a.IdAdherent, a.IdPersonne, a.Code, a.OldCode,
+           COALESCE(p.Personne, CONCAT_WS(' ', p.Prenom, p.Nom)) AS Adherent,
+           p.Nom, p.Prenom, p.DateNaissance, a.Actif, a.IdStatutAdh, sa.Libelle AS StatutAdherent,
+           a.AdhRetraiteFCR, a.Affectation, a.DateAdhesion, a.Contribution, a.PremiereMise, a.Fonctionnement,
+           a.CotisationMensuelle, a.IdModeReglementPSP, mr.Libelle AS ModeReglementPSP,
+           a.MntAvoir3112, a.MntInteret, a.MntTotalAvoir, a.LoginWeb, a.PwdWeb
+    FROM Adherent a
+    LEFT JOIN Personne p ON p.IdPersonne = a.IdPersonne
+    LEFT JOIN StatutAdherent sa ON sa.IdStatutAdh = a.IdStatutAdh
+    LEFT JOIN ModeReglement mr ON mr.IdModeReglement = a.IdModeReglementPSP
+    WHERE p_IdAdherent IS NULL OR a.IdAdherent = p_IdAdherent
+    ORDER BY p.Nom, p.Prenom, a.IdAdherent;
+END //
+
+-- When the counter is on and the new member's Code is the next number (prefix + NumAdherent, as
+-- Ps_GetNextNumAdherent gives it), the counter moves on by one.
+CREATE PROCEDURE Ps_AddAdherent(IN p_IdPersonne INT, IN p_Code VARCHAR(50), IN p_OldCode VARCHAR(50),
+                                IN p_Actif TINYINT(1), IN p_IdStatutAdh INT, IN p_AdhRetraiteFCR TINYINT(1),
+                                IN p_Affectation VARCHAR(150), IN p_DateAdhesion DATETIME,
+                                IN p_Contribution DECIMAL(19,4), IN p_PremiereMise DECIMAL(19,4),
+                                IN p_Fonctionnement DECIMAL(19,4), IN p_CotisationMensuelle DECIMAL(19,4),
+                                IN p_IdModeReglementPSP INT, IN p_LoginWeb VARCHAR(50), IN p_PwdWeb VARCHAR(50),
+                                IN p_IdUtilisateur INT)
+BEGIN
+    DECLARE v_Id INT;
+
+    INSERT INTO Adherent (IdPersonne, Code, OldCode, Actif, IdStatutAdh, AdhRetraiteFCR, Affectation, DateAdhesion,
+                          Contribution, PremiereMise, Fonctionnement, CotisationMensuelle, IdModeReglementPSP,
+                          LoginWeb, PwdWeb)
+    VALUES (p_IdPersonne, p_Code, p_OldCode, COALESCE(p_Actif, 1), p_IdStatutAdh, COALESCE(p_AdhRetraiteFCR, 0),
+            p_Affectation, p_DateAdhesion, p_Contribution, p_PremiereMise, p_Fonctionnement, p_CotisationMensuelle,
+            p_IdModeReglementPSP, p_LoginWeb, p_PwdWeb);
+    SET v_Id = LAST_INSERT_ID();
+
+    UPDATE Societe
+    SET NumAdherent = COALESCE(NumAdherent, 1) + 1
+    WHERE CptAdherent = 1 AND p_Code IS NOT NULL
+      AND TRIM(p_Code) = CONCAT(COALESCE(PrefixNumAdherent, ''), COALESCE(NumAdherent, 1));
+
+    CALL Ps_GetAdherent(v_Id);
+END //
+
+CREATE PROCEDURE Ps_UpdAdherent(IN p_IdAdherent INT, IN p_IdPersonne INT, IN p_Code VARCHAR(50),
+                                IN p_OldCode VARCHAR(50), IN p_Actif TINYINT(1), IN p_IdStatutAdh INT,
+                                IN p_AdhRetraiteFCR TINYINT(1), IN p_Affectation VARCHAR(150),
+                                IN p_DateAdhesion DATETIME, IN p_Contribution DECIMAL(19,4),
+                                IN p_PremiereMise DECIMAL(19,4), IN p_Fonctionnement DECIMAL(19,4),
+                                IN p_CotisationMensuelle DECIMAL(19,4), IN p_IdModeReglementPSP INT,
+                                IN p_LoginWeb VARCHAR(50), IN p_PwdWeb VARCHAR(50), IN p_IdUtilisateur INT)
+BEGIN
+    UPDATE Adherent
+    SET IdPersonne = p_IdPersonne, Code = p_Code, OldCode = p_OldCode, Actif = COALESCE(p_Actif, Actif),
+        IdStatutAdh = p_IdStatutAdh, AdhRetraiteFCR = COALESCE(p_AdhRetraiteFCR, AdhRetraiteFCR),
+        Affectation = p_Affectation, DateAdhesion = p_DateAdhesion, Contribution = p_Contribution,
+        PremiereMise = p_PremiereMise, Fonctionnement = p_Fonctionnement,
+        CotisationMensuelle = p_CotisationMensuelle, IdModeReglementPSP = p_IdModeReglementPSP,
+        LoginWeb = p_LoginWeb, PwdWeb = p_PwdWeb
+    WHERE IdAdherent = p_IdAdherent;
+END //
+
+-- Only a member Ps_VerifSuppAdherent lets go (no entry, loan, contract, refund or deduction) is
+-- deleted (FrmLst); his own settings (co-contributors, scheduled changes) go with him, his
+-- Personne stays.
+CREATE PROCEDURE Ps_DelAdherent(IN p_IdAdherent INT, IN p_IdUtilisateur INT)
+BEGIN
+    DELETE FROM CotisantSup WHERE IdAdherent = p_IdAdherent;
+    DELETE FROM MAJCotisationPSP WHERE IdAdherent = p_IdAdherent;
+    DELETE FROM ModifTempModeReglementPSP WHERE IdAdherent = p_IdAdherent;
+    DELETE FROM Adherent WHERE IdAdherent = p_IdAdherent;
+END //
+
+-- (Ok INT, Message): Ok = 1 when the member may be deleted; otherwise Message gives the reasons,
+-- one a line (FrmLst shows it after "Suppression impossible").
+CREATE PROCEDURE Ps_VerifSuppAdherent(IN p_IdAdherent INT)
+BEGIN
+    DECLARE v_Msg VARCHAR(1000) DEFAULT '';
+    DECLARE v_Nb INT DEFAULT 0;
+
+    IF NOT EXISTS (SELECT 1 FROM Adherent WHERE IdAdherent = p_IdAdherent) THEN
+        SET v_Msg = 'Adhérent introuvable.';
+    ELSE
+        SELECT COUNT(*) INTO v_Nb FROM Operation WHERE IdAdherent = p_IdAdherent;
+        IF v_Nb > 0 THEN
+            SET v_Msg = CONCAT('L''adhérent a des écritures (', v_Nb, ').');
+        END IF;
+        SELECT COUNT(*) INTO v_Nb FROM Pret WHERE IdAdherent = p_IdAdherent;
+        IF v_Nb > 0 THEN
+            SET v_Msg = CONCAT(v_Msg, IF(v_Msg = '', '', '\n'), 'L''adhérent a des prêts (', v_Nb, ').');
+        END IF;
+        SELECT COUNT(*) INTO v_Nb FROM RetraiteFCR WHERE IdAdherent = p_IdAdherent;
+        IF v_Nb > 0 THEN
+            SET v_Msg = CONCAT(v_Msg, IF(v_Msg = '', '', '\n'), 'L''adhérent a des contrats de retraite (', v_Nb, ').');
+        END IF;
+        SELECT COUNT(*) INTO v_Nb FROM RemboursementAvoir WHERE IdAdherent = p_IdAdherent;
+        IF v_Nb > 0 THEN
+            SET v_Msg = CONCAT(v_Msg, IF(v_Msg = '', '', '\n'), 'L''adhérent a des remboursements d''avoir (', v_Nb, ').');
+        END IF;
+        SELECT COUNT(*) INTO v_Nb FROM RetenueDetail WHERE IdAdherent = p_IdAdherent;
+        IF v_Nb > 0 THEN
+            SET v_Msg = CONCAT(v_Msg, IF(v_Msg = '', '', '\n'), 'L''adhérent figure dans des retenues (', v_Nb, ').');
+        END IF;
+    END IF;
+    SELECT CAST(IF(v_Msg = '', 1, 0) AS INT) AS Ok, v_Msg AS Message;
+END //
+
+-- (Existe INT, IdPersonne INT): Existe = 1 when a member other than p_IdAdherent (any member when
+-- NULL) is a Personne with this Nom and Prenom; IdPersonne is that member's Personne, -1 when
+-- there is none (FrmPersonne then refuses the member as a duplicate).
+CREATE PROCEDURE Ps_VerifUniqueAdherent(IN p_IdAdherent INT, IN p_Nom VARCHAR(50), IN p_Prenom VARCHAR(50))
+BEGIN
+    DECLARE v_IdPersonne INT DEFAULT NULL;
+
+    SELECT MIN(a.IdPersonne) INTO v_IdPersonne
+    FROM Adherent a
+    JOIN Personne p ON p.IdPersonne = a.IdPersonne
+    WHERE TRIM(p.Nom) = TRIM(COALESCE(p_Nom, ''))
+      AND TRIM(COALESCE(p.Prenom, '')) = TRIM(COALESCE(p_Prenom, ''))
+      AND (p_IdAdherent IS NULL OR a.IdAdherent <> p_IdAdherent);
+
+    SELECT CAST(IF(v_IdPersonne IS NULL, 0, 1) AS INT) AS Existe,
+           CAST(COALESCE(v_IdPersonne, -1) AS INT) AS IdPersonne;
+END //
+
+-- The next member number (the number only, without the prefix), or NULL (the class reads 0) when
+-- the company does not number its members. It does not advance the counter.
+CREATE PROCEDURE Ps_GetNextNumAdherent()
+BEGIN
+    SELECT CAST(IF(CptAdherent = 1, COALESCE(NumAdherent, 1), NULL) AS INT) AS NumAdherent
+    FROM Societe
+    ORDER BY IdSociete
+    LIMIT 1;
+END //
+
+-- ---------------------------------------------------------------------------------------------
+-- Balances of the members' accounts
+-- ---------------------------------------------------------------------------------------------
+
+-- One row, one value: SUM(Credit) - SUM(Debit) of the member's entries on that account (NULL
+-- member: every member; NULL type: every account); 0 when there is none.
+CREATE PROCEDURE Ps_GetSoldeAdherent(IN p_IdAdherent INT, IN p_IdTypeOperation INT)
+BEGIN
+    SELECT CAST(COALESCE(SUM(o.Credit), 0) - COALESCE(SUM(o.Debit), 0) AS DECIMAL(15,2)) AS Solde
+    FROM Operation o
+    WHERE (p_IdAdherent IS NULL OR o.IdAdherent = p_IdAdherent)
+      AND (p_IdTypeOperation IS NULL OR o.IdTypeOperation = p_IdTypeOperation);
+END //
+
+-- (IdTypeEcriture, Debit, Credit) summed by kind of entry over the entries of the member (every
+-- member when NULL) on the account p_IdTypeOperation (every account when NULL), of the kind
+-- p_IdTypeEcriture (every kind when NULL), dated from p_DateDeb to p_DateFin, both days included
+-- (an open bound when NULL; both NULL = every period). The books read interest (type 7) apart.
+CREATE PROCEDURE Ps_GetSoldeAdherentDetail(IN p_IdAdherent INT, IN p_IdTypeOperation INT, IN p_IdTypeEcriture INT,
+                                           IN p_DateDeb DATETIME, IN p_DateFin DATETIME)
+BEGIN
+    SELECT o.IdTypeEcriture,
+           CAST(COALESCE(SUM(o.Debit), 0) AS DECIMAL(15,2)) AS Debit,
+           CAST(COALESCE(SUM(o.Credit), 0) AS DECIMAL(15,2)) AS Credit
+    FROM Operation o
+    WHERE (p_IdAdherent IS NULL OR o.IdAdherent = p_IdAdherent)
+      AND (p_IdTypeOperation IS NULL OR o.IdTypeOperation = p_IdTypeOperation)
+      AND (p_IdTypeEcriture IS NULL OR o.IdTypeEcriture = p_IdTypeEcriture)
+      AND (p_DateDeb IS NULL OR o.DateOp >= CAST(DATE(p_DateDeb) AS DATETIME))
+      AND (p_DateFin IS NULL OR o.DateOp < CAST(DATE(p_DateFin) AS DATETIME) + INTERVAL 1 DAY)
+    GROUP BY o.IdTypeEcriture
+    ORDER BY o.IdTypeEcriture;
+END //
 
 -- ---------------------------------------------------------------------------------------------
 -- MAJCotisationPSP

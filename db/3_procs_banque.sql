@@ -1,4 +1,4 @@
--- NORROLIA: bank operations and credit refunds (remboursements d'avoir).
+-- NORROLIA: bank operations, the bank balances and credit refunds (remboursements d'avoir).
 SET NAMES utf8mb4;
 DELIMITER //
 
@@ -42,6 +42,24 @@ BEGIN
        OR EXISTS (SELECT 1 FROM RemboursementAvoir ra
                   WHERE ra.IdOpBQ = ob.IdOpBQ AND (p_IdAdherent IS NULL OR ra.IdAdherent = p_IdAdherent))
     ORDER BY ob.DateOp, ob.IdOpBQ;
+END //
+
+-- (Banque, Solde) for each bank account of the company (those of Societe.IdPersonne), or for
+-- the account p_IdCompteBancaire only: its balance SUM(Credit - Debit) at the end of year p_Annee
+-- (this year when NULL), i.e. over its operations dated before 1 January of the next year.
+CREATE PROCEDURE Ps_GetSoldeBanque(IN p_IdCompteBancaire INT, IN p_Annee INT)
+BEGIN
+    DECLARE v_Fin DATETIME DEFAULT CAST(MAKEDATE(COALESCE(p_Annee, YEAR(CURDATE())), 1) AS DATETIME) + INTERVAL 1 YEAR;
+
+    SELECT cb.IdCompteBancaire, COALESCE(cb.Banque, cb.Libelle) AS Banque, cb.Libelle,
+           CAST(COALESCE(SUM(ob.Credit - ob.Debit), 0) AS DECIMAL(15,2)) AS Solde
+    FROM CompteBancaire cb
+    LEFT JOIN OperationBanque ob ON ob.IdCompteBancaire = cb.IdCompteBancaire AND ob.DateOp < v_Fin
+    WHERE (p_IdCompteBancaire IS NOT NULL AND cb.IdCompteBancaire = p_IdCompteBancaire)
+       OR (p_IdCompteBancaire IS NULL
+           AND cb.IdPersonne = (SELECT s.IdPersonne FROM Societe s ORDER BY s.IdSociete LIMIT 1))
+    GROUP BY cb.IdCompteBancaire, cb.Banque, cb.Libelle
+    ORDER BY cb.Banque, cb.IdCompteBancaire;
 END //
 
 CREATE PROCEDURE Ps_AddOperationBanque(IN p_IdCompteBancaire INT, IN p_NumPiece VARCHAR(50), IN p_Libelle VARCHAR(150),

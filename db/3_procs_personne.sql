@@ -1,9 +1,117 @@
--- NORROLIA: procedures of what hangs on a Personne: phones, e-mails, documents, bank accounts,
--- contacts, beneficiaries, co-contributors, users.
+-- NORROLIA: procedures of the Personne (any person or company) and of what hangs on it:
+-- addresses, phones, e-mails, documents, bank accounts, contacts, beneficiaries, co-contributors,
+-- users.
 -- A display name (Beneficiaire, Cotisant, Contact, Utilisateur) is the Personne's own display
 -- name (FrmPersonne writes "Prénom Nom" there), or "Prénom Nom" built from its parts.
 SET NAMES utf8mb4;
 DELIMITER //
+
+-- ---------------------------------------------------------------------------------------------
+-- Personne
+-- ---------------------------------------------------------------------------------------------
+
+CREATE PROCEDURE Ps_GetPersonne(IN p_IdPersonne INT)
+BEGIN
+    SELECT IdPersonne, Personne, Nom, Prenom, Prenom2, NomJeuneFille, IdTitre, Physique, IdSituationFam,
+           DateNaissance, LieuNaissance, NumSS, Siret, SiteWeb
+    FROM Personne
+    WHERE p_IdPersonne IS NULL OR IdPersonne = p_IdPersonne
+    ORDER BY Nom, Prenom, IdPersonne;
+END //
+
+CREATE PROCEDURE Ps_AddPersonne(IN p_Nom VARCHAR(50), IN p_Prenom VARCHAR(50), IN p_Prenom2 VARCHAR(50),
+                                IN p_NomJeuneFille VARCHAR(50), IN p_Personne VARCHAR(150), IN p_IdTitre INT,
+                                IN p_Physique TINYINT(1), IN p_IdSituationFam INT, IN p_DateNaissance DATETIME,
+                                IN p_LieuNaissance VARCHAR(50), IN p_NumSS VARCHAR(50), IN p_Siret VARCHAR(50),
+                                IN p_SiteWeb VARCHAR(150), IN p_IdUtilisateur INT)
+BEGIN
+    INSERT INTO Personne (Nom, Prenom, Prenom2, NomJeuneFille, Personne, IdTitre, Physique, IdSituationFam,
+                          DateNaissance, LieuNaissance, NumSS, Siret, SiteWeb)
+    VALUES (p_Nom, p_Prenom, p_Prenom2, p_NomJeuneFille, p_Personne, p_IdTitre, COALESCE(p_Physique, 1),
+            p_IdSituationFam, p_DateNaissance, p_LieuNaissance, p_NumSS, p_Siret, p_SiteWeb);
+    CALL Ps_GetPersonne(LAST_INSERT_ID());
+END //
+
+CREATE PROCEDURE Ps_UpdPersonne(IN p_IdPersonne INT, IN p_Nom VARCHAR(50), IN p_Prenom VARCHAR(50),
+                                IN p_Prenom2 VARCHAR(50), IN p_NomJeuneFille VARCHAR(50), IN p_Personne VARCHAR(150),
+                                IN p_IdTitre INT, IN p_Physique TINYINT(1), IN p_IdSituationFam INT,
+                                IN p_DateNaissance DATETIME, IN p_LieuNaissance VARCHAR(50), IN p_NumSS VARCHAR(50),
+                                IN p_Siret VARCHAR(50), IN p_SiteWeb VARCHAR(150), IN p_IdUtilisateur INT)
+BEGIN
+    UPDATE Personne
+    SET Nom = p_Nom, Prenom = p_Prenom, Prenom2 = p_Prenom2, NomJeuneFille = p_NomJeuneFille,
+        Personne = p_Personne, IdTitre = p_IdTitre, Physique = COALESCE(p_Physique, Physique),
+        IdSituationFam = p_IdSituationFam, DateNaissance = p_DateNaissance, LieuNaissance = p_LieuNaissance,
+        NumSS = p_NumSS, Siret = p_Siret, SiteWeb = p_SiteWeb
+    WHERE IdPersonne = p_IdPersonne;
+END //
+
+-- FrmPersonne deletes the person merged into another one, once its records point to the other.
+CREATE PROCEDURE Ps_DelPersonne(IN p_IdPersonne INT, IN p_IdUtilisateur INT)
+BEGIN
+    DELETE FROM Personne WHERE IdPersonne = p_IdPersonne;
+END //
+
+-- (Existe INT, IdPersonne INT): Existe = 1 when a person other than p_IdPersonne (any person when
+-- NULL) has this Nom, Prenom and Physique; IdPersonne is that person, -1 when there is none.
+-- Names are compared trimmed, an empty first name matching a missing one.
+CREATE PROCEDURE Ps_VerifPersonne(IN p_IdPersonne INT, IN p_Nom VARCHAR(50), IN p_Prenom VARCHAR(50),
+                                  IN p_Physique TINYINT(1))
+BEGIN
+    DECLARE v_IdPersonne INT DEFAULT NULL;
+
+    SELECT MIN(IdPersonne) INTO v_IdPersonne
+    FROM Personne
+    WHERE TRIM(Nom) = TRIM(COALESCE(p_Nom, ''))
+      AND TRIM(COALESCE(Prenom, '')) = TRIM(COALESCE(p_Prenom, ''))
+      AND Physique = COALESCE(p_Physique, 1)
+      AND (p_IdPersonne IS NULL OR IdPersonne <> p_IdPersonne);
+
+    SELECT CAST(IF(v_IdPersonne IS NULL, 0, 1) AS INT) AS Existe,
+           CAST(COALESCE(v_IdPersonne, -1) AS INT) AS IdPersonne;
+END //
+
+-- ---------------------------------------------------------------------------------------------
+-- Adresse: the place columns come from the postcode (VilleGlobal shape: Ville = NomVille).
+-- ---------------------------------------------------------------------------------------------
+
+CREATE PROCEDURE Ps_GetAdresse(IN p_IdAdresse INT, IN p_IdPersonne INT)
+BEGIN
+    SELECT ad.IdAdresse, ad.IdPersonne, ad.AdLg1, ad.AdLg2, ad.IdCodePostal, cp.CodePostal,
+           ad.IdVille, v.NomVille, v.NomVille AS Ville, d.IdDepartement, d.NomDep, pa.IdPays, pa.NomPays,
+           ad.Actif
+    FROM Adresse ad
+    LEFT JOIN CodePostal cp ON cp.IdCodePostal = ad.IdCodePostal
+    LEFT JOIN Ville v ON v.IdVille = COALESCE(ad.IdVille, cp.IdVille)
+    LEFT JOIN Departement d ON d.IdDepartement = v.IdDepartement
+    LEFT JOIN Pays pa ON pa.IdPays = d.IdPays
+    WHERE (p_IdAdresse IS NULL OR ad.IdAdresse = p_IdAdresse)
+      AND (p_IdPersonne IS NULL OR ad.IdPersonne = p_IdPersonne)
+    ORDER BY ad.IdPersonne, ad.Actif DESC, ad.IdAdresse;
+END //
+
+CREATE PROCEDURE Ps_AddAdresse(IN p_IdPersonne INT, IN p_AdLg1 VARCHAR(150), IN p_AdLg2 VARCHAR(150),
+                               IN p_IdCodePostal INT, IN p_IdVille INT, IN p_Actif TINYINT(1), IN p_IdUtilisateur INT)
+BEGIN
+    INSERT INTO Adresse (IdPersonne, AdLg1, AdLg2, IdCodePostal, IdVille, Actif)
+    VALUES (p_IdPersonne, p_AdLg1, p_AdLg2, p_IdCodePostal, p_IdVille, COALESCE(p_Actif, 1));
+    CALL Ps_GetAdresse(LAST_INSERT_ID(), NULL);
+END //
+
+CREATE PROCEDURE Ps_UpdAdresse(IN p_IdAdresse INT, IN p_IdPersonne INT, IN p_AdLg1 VARCHAR(150),
+                               IN p_AdLg2 VARCHAR(150), IN p_IdCodePostal INT, IN p_IdVille INT,
+                               IN p_Actif TINYINT(1), IN p_IdUtilisateur INT)
+BEGIN
+    UPDATE Adresse
+    SET IdPersonne = p_IdPersonne, AdLg1 = p_AdLg1, AdLg2 = p_AdLg2, IdCodePostal = p_IdCodePostal,
+        IdVille = p_IdVille, Actif = COALESCE(p_Actif, 1)
+    WHERE IdAdresse = p_IdAdresse;
+END //
+
+CREATE PROCEDURE Ps_DelAdresse(IN p_IdAdresse INT, IN p_IdUtilisateur INT)
+BEGIN
+    DELETE FROM Adresse WHERE IdAdresse = p_IdAdresse;
+END //
 
 -- ---------------------------------------------------------------------------------------------
 -- Telephone

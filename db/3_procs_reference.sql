@@ -13,6 +13,11 @@ BEGIN
     SELECT IdSituationFam, Libelle FROM SituationFamiliale ORDER BY IdSituationFam;
 END //
 
+CREATE PROCEDURE Ps_GetStatutAdherent()
+BEGIN
+    SELECT IdStatutAdh, Libelle FROM StatutAdherent ORDER BY IdStatutAdh;
+END //
+
 CREATE PROCEDURE Ps_GetTypeUtilisateur()
 BEGIN
     SELECT IdTypeUtil, Libelle FROM TypeUtilisateur ORDER BY IdTypeUtil;

@@ -24,6 +24,7 @@ namespace RalteNia
         private ClEmail _Email;
         private ClModificationAuto _ModificationAuto;
         private ClOperation _Operation;
+        private ClOperationBanque _OperationBanque;
         private ClPersonne _Personne;
         private ClPret _Pret;
         private ClRembAvoir _RembAvoir;
@@ -199,6 +200,18 @@ namespace RalteNia
                     _Operation = new ClOperation(Connect);
                 }
                 return _Operation;
+            }
+        }
+
+        public ClOperationBanque OperationBanque
+        {
+            get
+            {
+                if (_OperationBanque == null)
+                {
+                    _OperationBanque = new ClOperationBanque(Connect);
+                }
+                return _OperationBanque;
             }
         }
 

@@ -59,8 +59,25 @@ namespace RalteNia
             MnStPrincipal.Location = new Point(0, 0);
             MnStPrincipal.Name = "MnStPrincipal";
             MnStPrincipal.Size = new Size(800, 24);
-            AjouterMenu("Retenues", "Suivi des traitements mensuels", () => new FrmSuiviRetenue().ShowDialog());
-            AjouterMenu("Retenues", "Intégration des retenues manuelles", () => new FrmIntRetenueManuel().ShowDialog());
+            AjouterMenu("Adhérents", "Liste des adhérents", () => new FrmLst(FrmLst.TypeEnr.Adherent).ShowDialog());
+            AjouterMenu("Adhérents", "Relevé de compte", () => new FrmRelCptAdherent().ShowDialog());
+            AjouterMenu("Adhérents", "Remboursement partiel d'avoir", () => new FrmRembAvoir().ShowDialog());
+            AjouterMenu("Adhérents", "Situation d'un adhérent", () => new FrmSituationAdherent().ShowDialog());
+            AjouterMenu("Adhérents", "Situation de tous les adhérents", () => new FrmSituationAllAdherent().ShowDialog());
+            AjouterMenu("Adhérents", "Décès d'un adhérent", () => new FrmDeces().ShowDialog());
+            AjouterMenu("Cahiers", "Cahier PSP", () => new FrmCahierPSP().ShowDialog());
+            AjouterMenu("Cahiers", "Cahier prêts", () => new FrmCahierPretRemb().ShowDialog());
+            AjouterMenu("Cahiers", "Cahier retraite", () => new FrmCahierRetraite().ShowDialog());
+            AjouterMenu("Traitements", "Traitement mensuel", () => new FrmTraitMensuel().ShowDialog());
+            AjouterMenu("Traitements", "Suivi des traitements mensuels", () => new FrmSuiviRetenue().ShowDialog());
+            AjouterMenu("Traitements", "Intégration des retenues manuelles", () => new FrmIntRetenueManuel().ShowDialog());
+            AjouterMenu("Traitements", "Traitement annuel", () => new FrmTraitementAnnuel().ShowDialog());
+            AjouterMenu("Ancien logiciel", "Import de tous les adhérents", () => new FrmImportAdhAll().ShowDialog());
+            AjouterMenu("Ancien logiciel", "Lecture d'un fichier", () => new FrmFichierAncienLogiciel().ShowDialog());
+            AjouterMenu("Paramètres", "Société", () => new FrmPersonne(FrmPersonne.TypePers.Societe, Program.SocieteEnCours.Dr, Program.DsSystem).ShowDialog());
+            AjouterMenu("Paramètres", "Utilisateurs", () => new FrmLst(FrmLst.TypeEnr.Utilisateur).ShowDialog());
+            AjouterMenu("Paramètres", "Types d'écriture", () => new FrmLst(FrmLst.TypeEnr.TypeEcriture).ShowDialog());
+            AjouterMenu("Paramètres", "Types analytiques", () => new FrmLst(FrmLst.TypeEnr.TypeAnalytique).ShowDialog());
             AjouterMenu("Paramètres", "Connexion à la base de données", ParamConnexion);
             // 
             // FrmPrincipal

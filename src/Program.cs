@@ -113,6 +113,11 @@ namespace RalteNia
             UtilisateurEnCours.IdUtilisateur = Convert.ToInt32(DrUtil["IdUtilisateur"]);
             UtilisateurEnCours.IdTypeUtil = Convert.ToInt32(DrUtil["IdTypeUtil"]);
 
+            // The company, created on the first run, and the scheduled changes.
+            if (new FrmInitData().ShowDialog() != DialogResult.OK) return;
+            SocieteEnCours = new InfSociete();
+            SocieteEnCours.Dr = DsSystem.Tables["Societe"].Rows[0];
+
             Application.Run(new FrmPrincipal());
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
@@ -65,19 +66,58 @@ namespace RalteNia.Tests
         }
 
         /// <summary>
-        /// Starts the program on the local server, logs in as the first user and runs the body
-        /// in the main window, which is then closed.
+        /// Starts the program on the local server, logs in as the first user, creates the company
+        /// when the start asks for it, and runs the body in the main window, which is then closed.
         /// </summary>
-        public static void Demarrer(Action<Form> _Corps)
+        public static void Demarrer(Action<Form> _Corps, Action<Form> _Login = null)
         {
-            Serveur("127.0.0.1");
-            Ui.Repondre(Login("admin", "admin"), F =>
+            Serveur(Environment.GetEnvironmentVariable("RALTENIA_SRV") ?? "127.0.0.1");
+            Formulaires.Clear();
+            Action<Form> Demarrage = null;
+            Demarrage = F =>
             {
-                Assert.IsType<FrmPrincipal>(F);
-                _Corps(F);
-                F.Close();
-            });
+                Formulaires.Add(F.GetType());
+                if (F is FrmPrincipal)
+                {
+                    _Corps(F);
+                    F.Close();
+                    return;
+                }
+                Ui.Repondre(Demarrage);
+                if (F is FrmLogin) (_Login ?? Login("admin", "admin"))(F);
+                else if (F is FrmPersonne) CreerSociete(F);
+                else Assert.True(F is FrmInitData, Ui.Texte(F));
+            };
+            Ui.Repondre(Demarrage);
             Main();
+        }
+
+        /// <summary>The forms the last start went through.</summary>
+        public static readonly List<Type> Formulaires = new List<Type>();
+
+        /// <summary>
+        /// Fills the company record the first start opens: its name, the numbering of members,
+        /// loans and refunds, and the constants of contributions, loans and refunds.
+        /// </summary>
+        public static void CreerSociete(Form _Frm)
+        {
+            Assert.IsType<FrmPersonne>(_Frm);
+            foreach (var Champ in new[] {
+                ("TxtNom", "Caisse d'entraide"),
+                ("TxtPrefixNumAdh", "A"), ("TxtNextNumAdh", "1"), ("TxtPrefixNumPret", "P"), ("TxtNextNumPret", "1"),
+                ("TxtPrefixNumRembAv", "R"), ("TxtNextNumRembAv", "1"),
+                ("TxtCstContPSP", "10"), ("TxtCst1erMise", "50"), ("TxtCstPSPTauxInteret", "2"), ("TxtCstFraisFctPSP", "5"),
+                ("TxtCstMinCotPSP", "20"), ("TxtCstMaxCotPSP", "200"),
+                ("TxtCstTxIntNorm", "3"), ("TxtCstTxIntSupp", "1"), ("TxtTaxeAss", "1"), ("TxtCstFraisFctPret", "10"),
+                ("TxtCstFraisRembPretAvoir", "15"), ("TxtCstFraisRembMutation", "20"), ("TxtCstFraisRembDemExclu", "25"),
+                ("TxtCstFraisRembPartielPSP1", "30"), ("TxtCstFraisRembPartielPSP2", "35"), ("TxtCstFraisFct", "5") })
+            {
+                Ui.Ctrl<TextBox>(_Frm, Champ.Item1).Text = Champ.Item2;
+            }
+            Ui.Ctrl<ComboBox>(_Frm, "CbTitre").SelectedIndex = 0;
+            foreach (string Case in new[] { "CkBtnNumAdh", "CkBtnNumPret", "CkBtnNumRembAv" })
+                Ui.Ctrl<CheckBox>(_Frm, Case).Checked = true;
+            Ui.Ctrl<Button>(_Frm, "BtnValid").PerformClick();
         }
 
         /// <summary>Clicks an item of the main window's menu.</summary>

@@ -28,35 +28,25 @@ namespace RalteNia.Tests
         [Fact]
         public void J02_LogIn()
         {
-            Ui.Run(() =>
+            bool Principal = false;
+            Ui.Run(() => Session.Demarrer(F => Principal = true, F =>
             {
-                Session.Serveur("127.0.0.1");
-                bool Principal = false;
-                Ui.Repondre(F =>
-                    {
-                        // A wrong password is refused and the login form stays open.
-                        Session.Login("admin", "mauvais")(F);
-                        Assert.True(F.Visible);
-                        Session.Login("admin", "admin")(F);
-                    },
-                    Session.Message("Identifiant ou mot de passe incorrect"),
-                    F =>
-                    {
-                        Assert.IsType<FrmPrincipal>(F);
-                        Principal = true;
-                        F.Close();
-                    });
-                Session.Main();
-                Assert.True(Principal);
-                Assert.Equal("admin", Program.DsSystem.Tables["Utilisateur"].Rows[0]["Login"]);
-                Assert.Equal(Convert.ToInt32(Program.DsSystem.Tables["Utilisateur"].Rows[0]["IdUtilisateur"]), Program.UtilisateurEnCours.IdUtilisateur);
-                Assert.Equal((int)Program.AccUtil.AuCptAdm, Program.UtilisateurEnCours.IdTypeUtil);
-            });
+                // A wrong password is refused and the login form stays open.
+                Ui.Prochain(Session.Message("Identifiant ou mot de passe incorrect"));
+                Session.Login("admin", "mauvais")(F);
+                Assert.True(F.Visible);
+                Session.Login("admin", "admin")(F);
+            }));
+            Assert.True(Principal);
+            Assert.Equal("admin", Program.DsSystem.Tables["Utilisateur"].Rows[0]["Login"]);
+            Assert.Equal(Convert.ToInt32(Program.DsSystem.Tables["Utilisateur"].Rows[0]["IdUtilisateur"]), Program.UtilisateurEnCours.IdUtilisateur);
+            Assert.Equal((int)Program.AccUtil.AuCptAdm, Program.UtilisateurEnCours.IdTypeUtil);
         }
 
         [Fact]
         public void J03_ConnectionSettings()
         {
+            string Srv = "127.0.0.1," + (Environment.GetEnvironmentVariable("RALTENIA_PORT") ?? "1433");
             Ui.Run(() =>
             {
                 Session.Demarrer(FrmP =>
@@ -64,7 +54,7 @@ namespace RalteNia.Tests
                     Ui.Repondre(F =>
                     {
                         Assert.IsType<FrmAccessDB>(F);
-                        Ui.Ctrl<TextBox>(F, "TxtSrv").Text = "127.0.0.1,1433";
+                        Ui.Ctrl<TextBox>(F, "TxtSrv").Text = Srv;
                         // Saving before a successful test is refused.
                         Ui.Repondre(Session.Message("vérifier les paramètres de connexion"));
                         Ui.Ctrl<Button>(F, "BtnValid").PerformClick();
@@ -76,9 +66,33 @@ namespace RalteNia.Tests
                 });
                 DataSet Ds = new DataSet();
                 Ds.ReadXml(Program.FicParam);
-                Assert.Equal("127.0.0.1,1433", Ds.Tables["TP_DataBase"].Rows[0]["SrvName"]);
+                Assert.Equal(Srv, Ds.Tables["TP_DataBase"].Rows[0]["SrvName"]);
                 Assert.Equal("NORROLIA", Ds.Tables["TP_DataBase"].Rows[0]["DBName"]);
             });
+        }
+    
+        [Fact]
+        public void J01_Start()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(F =>
+            {
+                Assert.Same(Program.DsSystem.Tables["Societe"].Rows[0], Program.SocieteEnCours.Dr);
+                Assert.Equal(20m, Convert.ToDecimal(Program.SocieteEnCours.Dr["PSPCotisMin"]));
+                Assert.True(Program.SocieteEnCours.IdPersonne > 0);
+                Assert.True(F.Visible);
+            }));
+        }
+
+        [Fact]
+        public void J04_FirstRun_CreatesCompany_NextStartFindsIt()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(F => { }));
+            Assert.Contains(typeof(FrmPersonne), Session.Formulaires);
+            Ui.Run(() => Session.Demarrer(F => Assert.Equal("P", Program.SocieteEnCours.Dr["PrefixNumPret"])));
+            Assert.DoesNotContain(typeof(FrmPersonne), Session.Formulaires);
+            Assert.Contains(typeof(FrmInitData), Session.Formulaires);
         }
     }
 }

@@ -84,6 +84,13 @@ namespace RalteNia.Tests
             Attente = DateTime.Now;
         }
 
+        /// <summary>The handler answers the next form that comes up, before those queued.</summary>
+        public static void Prochain(Action<Form> _Reponse)
+        {
+            Reponses.Insert(0, _Reponse);
+            Attente = DateTime.Now;
+        }
+
         static void Tick(object sender, EventArgs e)
         {
             Form Nouveau = Application.OpenForms.Cast<Form>().LastOrDefault(F => F.Visible && !Vus.Contains(F));

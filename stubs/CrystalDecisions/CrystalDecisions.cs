@@ -9,7 +9,11 @@ using System.Text;
 using System.Windows.Forms;
 
 namespace CrystalDecisions.Shared
-{ }
+{
+    // The program imports this namespace without using anything from it: one type makes the
+    // namespace exist for the compiler.
+    public enum ExportFormatType { PortableDocFormat }
+}
 
 namespace CrystalDecisions.CrystalReports.Engine
 {
