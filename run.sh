@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # RalteNia: installs what it needs, builds, then runs the tests or starts the program.
-#   bash run.sh test    build and run the tests (prints "N passed, N failed")
+#   bash run.sh test    build and run the tests (prints "N passed, N failed"); more arguments go
+#                       to the xunit runner, e.g. -class RalteNia.Tests.StartTests
 #   bash run.sh start   build and start the program (needs a display: xvfb-run -a bash run.sh start)
 set -euo pipefail
 cd "$(dirname "$0")"
@@ -62,7 +63,7 @@ case "${1:-}" in
     cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* "$OUT"/
     set +e
     (cd "$OUT" && xvfb-run -a -s "-screen 0 1280x1024x24" mono xunit.console.exe RalteNia.Tests.dll \
-        -parallel none -noshadow -noappdomain) 2>&1 | tee "$ROOT/.run-test.log"
+        -parallel none -noshadow -noappdomain "${@:2}") 2>&1 | tee "$ROOT/.run-test.log"
     set -e
     line=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" "$ROOT/.run-test.log" | tail -1 || true)
     rm -f "$ROOT/.run-test.log"
