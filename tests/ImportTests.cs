@@ -1,0 +1,186 @@
+using System;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RalteNia.Tests
+{
+    /// <summary>
+    /// The old software's files (tests/Ancien: FADH, FCAHPR, FCAHRE, FCAHPRET .DAT and FDATE.TXT,
+    /// year 2024) read by the three import forms.
+    /// </summary>
+    public class ImportTests
+    {
+        static string Ancien => Path.Combine(Session.Racine, "tests", "Ancien");
+
+        [Fact]
+        public void J56_LectureFichier()
+        {
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Ui.Repondre(F =>
+                {
+                    // A file that is not in the folder is refused.
+                    Ui.Ctrl<TextBox>(F, "TxtChDAT").Text = Path.Combine(Ancien, "FCAHB.DAT");
+                    Ui.Repondre(Session.Message("Le fichier de données n'existe pas"));
+                    Ui.Ctrl<Button>(F, "BtnImport").PerformClick();
+                    Ui.Ctrl<TextBox>(F, "TxtChDAT").Text = Path.Combine(Ancien, "FCAHPR.DAT");
+                    Ui.Ctrl<Button>(F, "BtnImport").PerformClick();
+                    DataTable Dt = (DataTable)Ui.Ctrl<DataGridView>(F, "DtGrVDAT").DataSource;
+                    Assert.Equal(new[] { "000101", "000102", "000103" }, Dt.Rows.Cast<DataRow>().Select(R => R["fcpmat"]));
+                    Assert.Equal("DURAND", Dt.Rows[1]["fcpnom"]);
+                    Assert.Equal("1000", Dt.Rows[0]["fcpav31"]);
+                    Assert.Equal(DBNull.Value, Dt.Rows[1]["fcpint31"]);
+                    F.Close();
+                });
+                Session.Menu(FrmP, "Ancien logiciel", "Lecture d'un fichier");
+            }));
+        }
+
+        [Fact]
+        public void J42_ImportAdherent()
+        {
+            Session.NouvelleBase();
+            EnFrancais(() => Session.Demarrer(FrmP =>
+            {
+                int IdAdh = Adherent("MARTIN", "Paul", "000101");
+                Adherent("DURAND", "Marie", "000102");
+                Ecriture(IdAdh, "Cotisation PSP - Auto", new DateTime(2024, 1, 1), 0, 100, 1);
+                Ecriture(IdAdh, "Cotisation février", new DateTime(2024, 2, 1), 0, 100, 1);
+                Ecriture(IdAdh, "Frais divers", new DateTime(2024, 3, 1), 10, 0, 1);
+                Ui.Repondre(F =>
+                {
+                    Ui.Repondre(L => Choisir(L, IdAdh));
+                    Ui.Ctrl<Button>(F, "BtnSelClient").PerformClick();
+                    Ui.Repondre(FI =>
+                    {
+                        Assert.Equal("000101", Ui.Ctrl<TextBox>(FI, "TxtMatricule").Text);
+                        // The folder above the old software's holds no FDATE.TXT.
+                        Cliquer(FI, "BtnImport", Dossier(Session.Racine), Session.Message("Le fichier de date n'existe pas"),
+                            Session.Message("Opération terminé avec succès"));
+                        Cliquer(FI, "BtnImport", Dossier(Ancien), Session.Message("Opération terminé avec succès"));
+                        Assert.Equal("2024", Ui.Ctrl<TextBox>(FI, "TxtAnnee").Text);
+                        DataView Old = Vue(FI, "DtGrVDAT"), New = Vue(FI, "DtGrVDATNew");
+                        Assert.Equal(new[] { "Avoir initial", "Intérêt initial", "Cotisation PSP - Auto", "Cotisation PSP - Auto",
+                            "Remboursement - Avoir", "Cotisation retraite - Auto" }, Old.Cast<DataRowView>().Select(R => R["Libelle"]));
+                        // Under Mono the check box cells ignore TrueValue on the int column Sel: the
+                        // ticks are set through the grids' rows.
+                        foreach (DataRowView R in Old) if (R["IdOp_Find"] == DBNull.Value) R["Sel"] = 1;
+                        foreach (DataRowView R in New) if (R["IdOp_Find"] == DBNull.Value) R["Sel"] = 1;
+                        Ui.Repondre(Session.Message("l'ajout de 4 écriture(s) et la suppression de 1 écriture(s)", DialogResult.Yes));
+                        Ui.Ctrl<Button>(FI, "BtnInt").PerformClick();
+                    });
+                    Ui.Ctrl<ToolStrip>(F, "toolStrip1").Items["TsBtnImport"].PerformClick();
+                    F.Close();
+                });
+                Session.Menu(FrmP, "Adhérents", "Relevé de compte");
+                DataTable Dt = Ecritures(IdAdh);
+                Assert.Equal(6, Dt.Rows.Count);
+                Assert.DoesNotContain(Dt.Rows.Cast<DataRow>(), R => R["Libelle"].Equals("Frais divers"));
+                Assert.Equal(1270m, Dt.Rows.Cast<DataRow>().Sum(R => Convert.ToDecimal(R["Credit"])));
+            }));
+        }
+
+        #region Helpers
+
+        /// <summary>Runs the body under the French culture the program is written for.</summary>
+        static void EnFrancais(Action _Corps)
+        {
+            Ui.Run(() =>
+            {
+                CultureInfo Avant = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
+                try { _Corps(); }
+                finally { Thread.CurrentThread.CurrentCulture = Avant; }
+            });
+        }
+
+        /// <summary>Answers the folder dialog (under Mono a form owned by the dialog) with a folder.</summary>
+        static Action<Form> Dossier(string _Chemin)
+        {
+            return F =>
+            {
+                FolderBrowserDialog Dlg = (FolderBrowserDialog)F.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(F);
+                Dlg.SelectedPath = _Chemin;
+                F.DialogResult = DialogResult.OK;
+            };
+        }
+
+        /// <summary>Clicks a button and lets the (possibly asynchronous) click run until the last answer.</summary>
+        static void Cliquer(Form _Frm, string _Bouton, params Action<Form>[] _Reponses)
+        {
+            bool Fini = false;
+            Action<Form> Dernier = _Reponses[_Reponses.Length - 1];
+            _Reponses[_Reponses.Length - 1] = F => { Dernier(F); Fini = true; };
+            Ui.Repondre(_Reponses);
+            Ui.Ctrl<Button>(_Frm, _Bouton).PerformClick();
+            for (DateTime Fin = DateTime.Now.AddSeconds(60); !Fini && DateTime.Now < Fin; Thread.Sleep(5)) Application.DoEvents();
+            Assert.True(Fini, _Bouton);
+        }
+
+        static DataView Vue(Form _Frm, string _Grille)
+        {
+            DataGridView G = Ui.Ctrl<DataGridView>(_Frm, _Grille);
+            return G.DataSource as DataView ?? ((DataSet)G.DataSource).Tables[G.DataMember].DefaultView;
+        }
+
+        /// <summary>Picks a member in the member list opened for a selection.</summary>
+        static void Choisir(Form _Lst, int _IdAdherent)
+        {
+            DataGridView G = Ui.Ctrl<DataGridView>(_Lst, "DtGrVEnr");
+            DataGridViewRow Row = G.Rows.Cast<DataGridViewRow>().Single(R => Convert.ToInt32(((DataRowView)R.DataBoundItem)["IdAdherent"]) == _IdAdherent);
+            G.CurrentCell = Row.Cells.Cast<DataGridViewCell>().First(C => C.Visible);
+            Ui.Ctrl<ToolStrip>(_Lst, "TsLst").Items["BtnSel"].PerformClick();
+        }
+
+        /// <summary>A member (person and member record) made through the program's data classes.</summary>
+        static int Adherent(string _Nom, string _Prenom, string _Code, string _OldCode = null)
+        {
+            PrevDALNORIO Ds = new PrevDALNORIO();
+            DataRow Pers = Ds.Personne.NewRow();
+            Pers["Nom"] = _Nom;
+            Pers["Prenom"] = _Prenom;
+            Pers["Physique"] = true;
+            Ds.Personne.Rows.Add(Pers);
+            Assert.True(Program.AccesDB.Personne.Update(Ds.Personne));
+            DataRow Adh = Ds.Adherent.NewRow();
+            Adh["IdPersonne"] = Pers["IdPersonne"];
+            Adh["Code"] = _Code;
+            Adh["OldCode"] = (object)_OldCode ?? DBNull.Value;
+            Adh["Actif"] = true;
+            Ds.Adherent.Rows.Add(Adh);
+            Assert.True(Program.AccesDB.Adherent.Update(Ds.Adherent));
+            return Convert.ToInt32(Adh["IdAdherent"]);
+        }
+
+        static void Ecriture(int _IdAdherent, string _Libelle, DateTime _Date, decimal _Debit, decimal _Credit, int _IdTypeOperation)
+        {
+            DataTable Dt = new PrevDALNORIO().Operation;
+            DataRow Dr = Dt.NewRow();
+            Dr["IdAdherent"] = _IdAdherent;
+            Dr["Libelle"] = _Libelle;
+            Dr["DateOp"] = Dr["DateEch"] = _Date;
+            Dr["Debit"] = _Debit;
+            Dr["Credit"] = _Credit;
+            Dr["IdTypeOperation"] = _IdTypeOperation;
+            Dr["IdTypeEcriture"] = 4;
+            Dr["IdModeReglement"] = 6;
+            Dt.Rows.Add(Dr);
+            Assert.True(Program.AccesDB.Operation.Update(Dt));
+        }
+
+        static DataTable Ecritures(int _IdAdherent)
+        {
+            DataTable Dt = new PrevDALNORIO().Operation;
+            Assert.True(Program.AccesDB.Operation.Fill(Dt, _IdAdherent));
+            return Dt;
+        }
+
+        #endregion
+    }
+}
