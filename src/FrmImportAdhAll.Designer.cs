@@ -994,6 +994,13 @@ namespace RalteNia
             this.DtGrVAdh.AllowUserToDeleteRows = false;
             this.DtGrVAdh.BackgroundColor = System.Drawing.Color.White;
             this.DtGrVAdh.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            // The four columns InitDataGrid shows are declared here, bound by name: Mono drops the
+            // auto-generated columns when the grid is shown after AutoGenerateColumns = false.
+            this.DtGrVAdh.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "Code", DataPropertyName = "Code" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "OldCode", DataPropertyName = "OldCode" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "Nom", DataPropertyName = "Nom" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "Prenom", DataPropertyName = "Prenom" }});
             this.DtGrVAdh.Dock = System.Windows.Forms.DockStyle.Fill;
             this.DtGrVAdh.Location = new System.Drawing.Point(3, 41);
             this.DtGrVAdh.MultiSelect = false;

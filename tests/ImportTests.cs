@@ -86,7 +86,74 @@ namespace RalteNia.Tests
             }));
         }
 
+        [Fact]
+        public void J55_ImportTousAdherents()
+        {
+            Session.NouvelleBase();
+            EnFrancais(() => Session.Demarrer(FrmP =>
+            {
+                int Martin = Adherent("MARTIN", "Paul", "A1", "000101");
+                int Durand = Adherent("DURAND", "Marie", "A2");
+                Ecriture(Martin, "Cotisation PSP - Auto", new DateTime(2024, 1, 1), 0, 100, 1);
+                Ecriture(Martin, "Frais divers", new DateTime(2024, 3, 1), 10, 0, 1);
+                Ui.Repondre(F =>
+                {
+                    // The folder above the old software's holds none of its files.
+                    Cliquer(F, "BtnImport", Dossier(Session.Racine), Session.Message("Le fichier de données FADH.DAT n'existe pas"));
+                    Cliquer(F, "BtnImport", Dossier(Ancien), Session.Message("Traitement terminé"));
+                    Assert.Equal("2024", Ui.Ctrl<TextBox>(F, "TxtAnnee").Text);
+                    // DURAND has no old matricule yet: it is linked to 000102, the only DURAND
+                    // among the old matricules not linked.
+                    Membre(F, "DURAND");
+                    Ui.Repondre(S =>
+                    {
+                        DataGridView G = Ui.Ctrl<DataGridView>(S, "DtGrVAdh");
+                        Assert.Equal(new[] { "000102" }, ((DataView)G.DataSource).Cast<DataRowView>().Select(R => R["Code"]));
+                        // Mono drops the grid's auto-generated columns when it is shown, since
+                        // AutoGenerateColumns was turned off after binding: they are made again.
+                        object Source = G.DataSource;
+                        G.DataSource = null;
+                        G.AutoGenerateColumns = true;
+                        G.DataSource = Source;
+                        G.CurrentCell = G.Rows[0].Cells["Code"];
+                        Ui.Ctrl<ToolStrip>(S, "toolStrip1").Items["TsBtnSel"].PerformClick();
+                    });
+                    Ui.Ctrl<ToolStrip>(F, "toolStrip1").Items["TsBtnMAJMat"].PerformClick();
+                    Cliquer(F, "BtnTrait", Session.Message("Opération terminé avec succès"));
+                    Assert.Equal(660m.ToString("C"), Ui.Ctrl<TextBox>(F, "TxtCreditPSPOld").Text);
+                    Ui.Ctrl<ToolStrip>(F, "toolStrip2").Items["TsBtnSelAllEcr"].PerformClick();
+                    Membre(F, "MARTIN");
+                    Assert.Equal(100m.ToString("C"), Ui.Ctrl<TextBox>(F, "TxtCreditPSPNew").Text);
+                    Assert.Equal(1220m.ToString("C"), Ui.Ctrl<TextBox>(F, "TxtCreditPSPOld").Text);
+                    Assert.Equal(250m.ToString("C"), Ui.Ctrl<TextBox>(F, "TxtCreditRetOld").Text);
+                    Assert.Equal(300m.ToString("C"), Ui.Ctrl<TextBox>(F, "TxtCreditPretOld").Text);
+                    // The entry found on both sides is not added again; the one only in the base is deleted.
+                    foreach (DataRowView R in Vue(F, "DtGrVDAT")) if (R["IdOp_Find"] != DBNull.Value) R["Sel"] = 0;
+                    foreach (DataRowView R in Vue(F, "DtGrVDATNew")) if (R["IdOp_Find"] == DBNull.Value) R["Sel"] = 1;
+                    Cliquer(F, "BtnInt", Session.Message("l'ajout de 11 écriture(s), la suppression de 1 écriture(s) et l'ajout de 1 prêt(s)", DialogResult.Yes),
+                        Session.Message("Traitement terminé"));
+                    F.Close();
+                });
+                Session.Menu(FrmP, "Ancien logiciel", "Import de tous les adhérents");
+                Assert.Equal(9, Ecritures(Martin).Rows.Count);
+                Assert.Equal(660m, Ecritures(Durand).Rows.Cast<DataRow>().Sum(R => Convert.ToDecimal(R["Credit"])));
+                DataTable Adh = new PrevDALNORIO().Adherent;
+                Assert.True(Program.AccesDB.Adherent.Fill(Adh, Durand));
+                Assert.Equal("000102", Adh.Rows[0]["OldCode"]);
+            }));
+        }
+
         #region Helpers
+
+        /// <summary>Enters a member's row in the member grid of the import of all members.</summary>
+        static void Membre(Form _Frm, string _Nom)
+        {
+            DataGridView G = Ui.Ctrl<DataGridView>(_Frm, "DtGrVAdh");
+            G.Focus();
+            G.CurrentCell = G.Rows.Cast<DataGridViewRow>().Single(R => ((DataRowView)R.DataBoundItem)["Nom"].Equals(_Nom)).Cells["Nom"];
+            Assert.EndsWith(_Nom, Ui.Ctrl<Label>(_Frm, "LblAdherent").Text);
+        }
+
 
         /// <summary>Runs the body under the French culture the program is written for.</summary>
         static void EnFrancais(Action _Corps)
