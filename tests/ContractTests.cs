@@ -1,0 +1,241 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RalteNia.Tests
+{
+    /// <summary>
+    /// A member's contracts, from his record (FrmPersonne) opened in the member list: the PSP
+    /// contract and its changes, loans, retirement contracts.
+    /// </summary>
+    public class ContractTests
+    {
+        /// <summary>
+        /// Opens the member list from the menu and, in it, a new member's record when a name is
+        /// given (filled with it), else the record of the list's current member; runs the body in
+        /// the record, then saves it (BtnValid).
+        /// </summary>
+        static void Fiche(Form FrmP, string Nom, Action<Form> Corps)
+        {
+            Ui.Repondre(L =>
+            {
+                Ui.Prochain(F =>
+                {
+                    if (Nom != null)
+                    {
+                        Ui.Ctrl<TextBox>(F, "TxtNom").Text = Nom;
+                        Ui.Ctrl<TextBox>(F, "TxtPrenom").Text = "Jean";
+                        Ui.Ctrl<ComboBox>(F, "CbStatut").SelectedIndex = 0;
+                    }
+                    Corps(F);
+                    Ui.Ctrl<Button>(F, "BtnValid").PerformClick();
+                    Assert.False(F.Visible, "La fiche n'a pas été enregistrée.");
+                });
+                Clic(L, Nom != null ? "BtnAdd" : "BtnAlt");
+                L.Close();
+            });
+            Session.Menu(FrmP, "Adhérents", "Liste des adhérents");
+        }
+
+        /// <summary>Clicks a button or a tool-strip button of a form.</summary>
+        static void Clic(Form F, string Nom)
+        {
+            Control[] C = F.Controls.Find(Nom, true);
+            if (C.Length == 1)
+            {
+                ((Button)C[0]).PerformClick();
+                return;
+            }
+            Application.DoEvents();
+            Tous(F).OfType<ToolStrip>().Select(T => T.Items[Nom]).Single(I => I != null).PerformClick();
+        }
+
+        static IEnumerable<Control> Tous(Control C)
+        {
+            foreach (Control E in C.Controls)
+            {
+                yield return E;
+                foreach (Control S in Tous(E)) yield return S;
+            }
+        }
+
+        /// <summary>Shows a tab page of the record, so that its buttons can be clicked.</summary>
+        static void Onglet(Form F, string Nom)
+        {
+            TabControl T = Ui.Ctrl<TabControl>(F, "TCtrClient");
+            T.SelectedTab = T.TabPages[Nom];
+            Application.DoEvents();
+        }
+
+        /// <summary>Types a value in a control that has the focus, as the user does.</summary>
+        static void Saisir(Control C, string Texte)
+        {
+            C.Focus();
+            Application.DoEvents();
+            C.Text = Texte;
+        }
+
+        static DataTable Lire(Func<DataTable, bool> Fill)
+        {
+            DataTable Dt = new DataTable();
+            Assert.True(Fill(Dt));
+            return Dt;
+        }
+
+        static int IdAdherent()
+        {
+            return Lire(Dt => Program.AccesDB.Adherent.Fill(Dt, 0, true)).Rows.Cast<DataRow>().Select(R => Convert.ToInt32(R["IdAdherent"])).Max();
+        }
+
+        /// <summary>Makes a grid line the current one, as a click on it does.</summary>
+        static void Ligne(Form F, string Grille, int i)
+        {
+            DataGridView G = Ui.Ctrl<DataGridView>(F, Grille);
+            G.Focus();
+            G.CurrentCell = G.Rows[i].Cells.Cast<DataGridViewCell>().First(C => C.Visible);
+        }
+
+        /// <summary>Opens the PSP contract of a new member with a contribution of 40.</summary>
+        static void PSP(Form F)
+        {
+            Onglet(F, "OngPrev");
+            Ui.Repondre(S =>
+            {
+                Ui.Ctrl<ComboBox>(S, "CbMDR").SelectedValue = 6;
+                Ui.Ctrl<TextBox>(S, "TxtCotisationMen").Text = "40";
+                Clic(S, "TsBtnValid");
+            }, Session.Message("Opération réalisé avec succès"));
+            Clic(F, "BtnInitPSP");
+        }
+
+        static DataRow Adherent()
+        {
+            return Lire(Dt => Program.AccesDB.Adherent.Fill(Dt, IdAdherent(), true)).Rows[0];
+        }
+
+        [Fact]
+        public void J23_OpenPSP()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Fiche(FrmP, "Martin", F =>
+                {
+                    Onglet(F, "OngPrev");
+                    Ui.Repondre(S =>
+                    {
+                        Assert.IsType<FrmSaisiePSP>(S);
+                        Assert.Equal("50.00", Ui.Ctrl<TextBox>(S, "Txt1ErMise").Text);
+                        Ui.Ctrl<ComboBox>(S, "CbMDR").SelectedValue = 2;
+                        Ui.Ctrl<TextBox>(S, "TxtCotisationMen").Text = "10";
+                        Ui.Prochain(Session.Message("trop faible"));
+                        Clic(S, "TsBtnValid");
+                        Ui.Ctrl<TextBox>(S, "TxtCotisationMen").Text = "250";
+                        Ui.Prochain(Session.Message("trop élevé"));
+                        Clic(S, "TsBtnValid");
+                        Ui.Ctrl<TextBox>(S, "TxtCotisationMen").Text = "40";
+                        Clic(S, "TsBtnValid");
+                    }, Session.Message("Opération réalisé avec succès"));
+                    Clic(F, "BtnInitPSP");
+                });
+                int Id = IdAdherent();
+                DataRow Adh = Lire(Dt => Program.AccesDB.Adherent.Fill(Dt, Id, true)).Rows[0];
+                Assert.Equal(40m, Convert.ToDecimal(Adh["CotisationMensuelle"]));
+                Assert.Equal(50m, Convert.ToDecimal(Adh["PremiereMise"]));
+                Assert.Equal(2, Convert.ToInt32(Adh["IdModeReglementPSP"]));
+                DataRow[] Ops = Lire(Dt => Program.AccesDB.Operation.Fill(Dt, Id, 0, 0, true)).Select("", "IdOperation");
+                Assert.Equal(new[] { 50m, 0m }, Ops.Select(R => Convert.ToDecimal(R["Credit"])));
+                Assert.Equal(new[] { 0m, 10m }, Ops.Select(R => Convert.ToDecimal(R["Debit"])));
+                DataRow OpBQ = Lire(Dt => Program.AccesDB.OperationBanque.Fill(Dt, 0, 0, true)).Rows.Cast<DataRow>().Single();
+                Assert.Equal(65m, Convert.ToDecimal(OpBQ["Credit"]));
+            }));
+        }
+    
+        [Fact]
+        public void J24_PSPContributionChanges()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Fiche(FrmP, "Martin", PSP);
+                Fiche(FrmP, null, F =>
+                {
+                    Onglet(F, "OngPrev");
+                    Action<Form> Nouvelle(string Montant, int Mois) => M =>
+                    {
+                        Saisir(Ui.Ctrl<TextBox>(M, "TxtCotisation"), Montant);
+                        Ui.Ctrl<DateTimePicker>(M, "DtPkDateEffet").Value = DateTime.Today.AddMonths(Mois);
+                        Clic(M, "TsBtnValid");
+                    };
+                    Ui.Repondre(M =>
+                    {
+                        Ui.Prochain(Session.Message("Vous devez saisir le montant"));
+                        Clic(M, "TsBtnValid");
+                        Nouvelle("60", 0)(M);
+                    }, Nouvelle("70", 1), Nouvelle("90", 2), Nouvelle("75", 1));
+                    Clic(F, "BtnAddMAJCotPSP");
+                    Clic(F, "BtnAddMAJCotPSP");
+                    Clic(F, "BtnAddMAJCotPSP");
+                    Ligne(F, "DtGrVMAJCotPSP", 2);
+                    Clic(F, "BtnDelMAJCotPSP");
+                    Ligne(F, "DtGrVMAJCotPSP", 1);
+                    Clic(F, "BtnAltMAJCotPSP");
+                });
+            }));
+            // A change dated today is applied at the next start; the one of next month waits.
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Assert.Equal(60m, Convert.ToDecimal(Adherent()["CotisationMensuelle"]));
+                DataRow[] Maj = Lire(Dt => Program.AccesDB.Adherent.MAJCotisationPSP.Fill(Dt, IdAdherent(), 0, true)).Select("", "DateEffet");
+                Assert.Equal(new[] { 60m, 75m }, Maj.Select(R => Convert.ToDecimal(R["Montant"])));
+                Assert.Equal(40m, Convert.ToDecimal(Maj[0]["MntPrecedent"]));
+                Assert.Equal(DateTime.Today, Convert.ToDateTime(Maj[0]["DateApplication"]));
+                Assert.Equal(DBNull.Value, Maj[1]["DateApplication"]);
+            }));
+        }
+
+        [Fact]
+        public void J25_PSPTemporaryPaymentModes()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Fiche(FrmP, "Martin", PSP);
+                Fiche(FrmP, null, F =>
+                {
+                    Onglet(F, "OngPrev");
+                    Action<Form> Nouvelle(int Mode, int Debut, int Fin) => M =>
+                    {
+                        ComboBox Cb = Ui.Ctrl<ComboBox>(M, "CbModeRglt");
+                        Cb.Focus();
+                        Cb.SelectedValue = Mode;
+                        Ui.Ctrl<DateTimePicker>(M, "DtPkDateDeb").Value = DateTime.Today.AddMonths(Debut);
+                        Ui.Ctrl<DateTimePicker>(M, "DtPkDateFin").Value = DateTime.Today.AddMonths(Fin);
+                        Clic(M, "TsBtnValid");
+                    };
+                    Ui.Repondre(M =>
+                    {
+                        // The end before the start is refused.
+                        Ui.Prochain(Session.Message("La date de début doit être antérieur à la date de fin"));
+                        Nouvelle(4, 1, 0)(M);
+                        Nouvelle(4, 0, 1)(M);
+                    }, Nouvelle(5, 2, 3));
+                    Clic(F, "BtnAddModifMRPSP");
+                    Clic(F, "BtnAddModifMRPSP");
+                });
+            }));
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Assert.Equal(4, Convert.ToInt32(Adherent()["IdModeReglementPSP"]));
+                DataRow[] Modif = Lire(Dt => Program.AccesDB.Adherent.ModifTempModeReglementPSP.Fill(Dt, IdAdherent(), 0, true)).Select("", "DateDebut");
+                Assert.Equal(new[] { 4, 5 }, Modif.Select(R => Convert.ToInt32(R["IdModeReglement"])));
+                Assert.Equal(6, Convert.ToInt32(Modif[0]["IdModeReglementPrec"]));
+                Assert.Equal(DateTime.Today, Convert.ToDateTime(Modif[0]["DateActivation"]));
+                Assert.Equal(DBNull.Value, Modif[1]["DateActivation"]);
+            }));
+        }
+    }
+}
