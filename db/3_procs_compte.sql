@@ -290,10 +290,11 @@ END //
 -- Echeance
 -- ---------------------------------------------------------------------------------------------
 
+-- The columns of the typed Echeance table only: FrmPersonne copies FrmPret's schedule into the
+-- table this fills, column by column.
 CREATE PROCEDURE Ps_GetEcheance(IN p_IdEcheance INT, IN p_IdPret INT, IN p_IdAdherent INT)
 BEGIN
-    SELECT e.IdEcheance, e.IdPret, pr.Numero AS NumPret, pr.IdAdherent, e.Numero, e.Montant, e.DateEcheance,
-           e.SoldeRestantDu, e.Solde, e.IdOperation
+    SELECT e.IdEcheance, e.IdPret, e.Numero, e.Montant, e.DateEcheance, e.SoldeRestantDu, e.Solde, e.IdOperation
     FROM Echeance e
     LEFT JOIN Pret pr ON pr.IdPret = e.IdPret
     WHERE (p_IdEcheance IS NULL OR e.IdEcheance = p_IdEcheance)

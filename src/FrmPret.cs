@@ -466,9 +466,11 @@ namespace RalteNia {
         /// </summary>
         private bool GenEcheance() {
             try {
-                DsLocal.Tables["Echeance"].Clear();
-                // Each call rebuilds the whole schedule from scratch, one row per instalment, so
-                // repeated edits never accumulate rows.
+                // Each call rebuilds the loan's schedule from scratch, one row per instalment: its
+                // rows are deleted first (a saved one is then deleted from the database with the
+                // record), so repeated edits never accumulate rows.
+                foreach (DataRow drAncienne in DsLocal.Tables["Echeance"].Select(DrPret["IdPret"] == DBNull.Value ? "IdPret Is Null" : "IdPret = " + DrPret["IdPret"]))
+                    drAncienne.Delete();
                 for (int i = 1;i <= (Convert.ToInt32(NumUDNbMensualite.Value));i++) {
                     DataRow dr = DsLocal.Tables["Echeance"].NewRow();
                     // A loan that has not been saved yet has no IdPret, so schedule rows are left

@@ -116,6 +116,52 @@ namespace RalteNia.Tests
             return Lire(Dt => Program.AccesDB.Adherent.Fill(Dt, IdAdherent(), true)).Rows[0];
         }
 
+        /// <summary>
+        /// Fills FrmPret as a user does: state and payment mode (Mono leaves a combo bound before
+        /// its list is filled without selection), the deferral, the count, then the amount.
+        /// </summary>
+        static Action<Form> Pret(int Report, int NbMens, string Montant, Action<Form> Avant = null)
+        {
+            return P =>
+            {
+                Ui.Ctrl<ComboBox>(P, "CbEtatPret").SelectedValue = 1;
+                Ui.Ctrl<ComboBox>(P, "CbMdR").SelectedValue = 6;
+                Ui.Ctrl<NumericUpDown>(P, "NumUDNbMoisReport").Value = Report;
+                Ui.Ctrl<NumericUpDown>(P, "NumUDNbMensualite").Value = NbMens;
+                Saisir(Ui.Ctrl<TextBox>(P, "TxtMontant"), Montant);
+                Avant?.Invoke(P);
+                Clic(P, "TsBtnValid");
+            };
+        }
+
+        /// <summary>Validates the loan of a line of the loan grid with a cheque.</summary>
+        static void Valider(Form F, int i, string Cheque)
+        {
+            Onglet(F, "OngPret");
+            Ligne(F, "DtGrVPret", i);
+            Ui.Repondre(Session.Message("Voulez-vous valider ce prêt", DialogResult.Yes), V =>
+            {
+                Ui.Ctrl<TextBox>(V, "TxtNumCHQ").Text = Cheque;
+                Clic(V, "TsBtnValid");
+            });
+            Clic(F, "TsBtnValidPret");
+        }
+
+        static string[] Textes(Form F, params string[] Noms)
+        {
+            return Noms.Select(N => Ui.Ctrl<TextBox>(F, N).Text).ToArray();
+        }
+
+        static DataRow[] Prets()
+        {
+            return Lire(Dt => Program.AccesDB.Pret.Fill(Dt, 0, IdAdherent(), true)).Select("", "IdPret");
+        }
+
+        static DataRow[] Echeances(object IdPret)
+        {
+            return Lire(Dt => Program.AccesDB.Echeance.Fill(Dt, 0, Convert.ToInt32(IdPret), 0, true)).Select("", "Numero");
+        }
+
         [Fact]
         public void J23_OpenPSP()
         {
@@ -235,6 +281,65 @@ namespace RalteNia.Tests
                 Assert.Equal(6, Convert.ToInt32(Modif[0]["IdModeReglementPrec"]));
                 Assert.Equal(DateTime.Today, Convert.ToDateTime(Modif[0]["DateActivation"]));
                 Assert.Equal(DBNull.Value, Modif[1]["DateActivation"]);
+            }));
+        }
+    
+        [Fact]
+        public void J26_Loans()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Fiche(FrmP, "Martin", F => { });
+                Fiche(FrmP, null, F =>
+                {
+                    Onglet(F, "OngPret");
+                    // 1200 in 12 instalments after 2 months: interest 1200 x 12 x 3% = 432, extra
+                    // interest 1200 x 1% / 12 x 2 = 2, net 1200 - 10 - 432 - 1 (insurance) - 2.
+                    Ui.Repondre(Pret(2, 12, "1200", P =>
+                    {
+                        Assert.Equal(new[] { "P1", "100.00", "432.00", "2", "755.00" }, Textes(P, "TxtNumero", "TxtMntEch", "TxtMntInteret", "TxtMntInteretSup", "TxtResteNet"));
+                        Assert.Equal(12, ((FrmPret)P).DsLocal.Echeance.Rows.Count);
+                    }));
+                    Clic(F, "BtnAddPret");
+                    Ui.Repondre(Session.Message("prêt en attente de validation"));
+                    Clic(F, "BtnAddPret");
+                });
+                Fiche(FrmP, null, F =>
+                {
+                    Onglet(F, "OngPret");
+                    Ligne(F, "DtGrVPret", 0);
+                    Ui.Repondre(P =>
+                    {
+                        Saisir(Ui.Ctrl<TextBox>(P, "TxtMontant"), "2400");
+                        Assert.Equal(new[] { "200.00", "864.00", "4", "1,521.00" }, Textes(P, "TxtMntEch", "TxtMntInteret", "TxtMntInteretSup", "TxtResteNet"));
+                        Clic(P, "TsBtnValid");
+                    });
+                    Clic(F, "BtnAltPret");
+                    Valider(F, 0, "CHQ1");
+                });
+                Fiche(FrmP, null, F =>
+                {
+                    Onglet(F, "OngPret");
+                    // The buy-back value of the loan under way is taken from the new loan.
+                    Ui.Repondre(Session.Message("effectuer un rachat de ce prêt", DialogResult.Yes), P =>
+                    {
+                        Assert.Equal("1,521", Ui.Ctrl<TextBox>(P, "TxtValeurRachat").Text);
+                        Ui.Prochain(Session.Message("ne peut pas être inférieur à la valeur de rachat"));
+                        Pret(2, 12, "1000")(P);
+                        Pret(2, 12, "3000", Q => Assert.Equal(new[] { "P2", "533.00", "932.00" }, Textes(Q, "TxtNumero", "TxtMntInteret", "TxtResteNet")))(P);
+                    });
+                    Clic(F, "BtnAddPret");
+                });
+                DataRow[] Pr = Prets();
+                Assert.Equal(new[] { "P1", "P2" }, Pr.Select(R => R["Numero"].ToString()));
+                Assert.Equal(new[] { 3, 1 }, Pr.Select(R => Convert.ToInt32(R["IdEtatPret"])));
+                Assert.Equal(new[] { 2400m, 3000m }, Pr.Select(R => Convert.ToDecimal(R["Montant"])));
+                Assert.Equal(Pr[0]["IdPret"], Pr[1]["IdAncienPret"]);
+                Assert.Equal(1521m, Convert.ToDecimal(Pr[1]["MntRachat"]));
+                Assert.Equal(new[] { 200m, 250m }, Pr.Select(R => Echeances(R["IdPret"]).Single(E => Convert.ToInt32(E["Numero"]) == 1)["Montant"]).Select(Convert.ToDecimal));
+                Assert.All(Pr, R => Assert.Equal(12, Echeances(R["IdPret"]).Length));
+                Assert.Equal(3, Convert.ToInt32(Lire(Dt => Program.AccesDB.Societe.Fill(Dt, true)).Rows[0]["NumPret"]));
             }));
         }
     }
