@@ -104,6 +104,12 @@ namespace RalteNia
                     this.DsLocal.Relations.Add("OpBQ_RembAv", this.DsLocal.OperationBanque.Columns["IdOpBQ"], this.DsLocal.RemboursementAvoir.Columns["IdOpBQ"]);
                     this.DsLocal.Relations["OpBQ_RembAv"].Nested = true;
 
+                    // New entries get a temporary key too: FrmSoldePret copies it into IdOp, by
+                    // which BtnValid_Click gives the instalments and refunds the saved key.
+                    this.DsLocal.Operation.Columns["IdOperation"].AutoIncrement = true;
+                    this.DsLocal.Operation.Columns["IdOperation"].AutoIncrementStep = (long)-1;
+                    this.DsLocal.Operation.Columns["IdOperation"].AutoIncrementSeed = -20;
+
                     break;
                 case FrmPersonne.TypePers.Societe:
                     break;

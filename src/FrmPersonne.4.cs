@@ -541,7 +541,7 @@ namespace RalteNia
                                         {
                                             if (DR["IdOpBQ"] != DBNull.Value)
                                             {
-                                                foreach (DataRow DR2 in DsLocal.RemboursementAvoir.Rows)
+                                                foreach (DataRow DR2 in DR.GetChildRows("OpBQ_RembAv"))
                                                 {
                                                     if (DR2.RowState != DataRowState.Deleted)
                                                     {

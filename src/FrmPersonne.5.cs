@@ -1085,13 +1085,12 @@ namespace RalteNia
                 if (DtGrVPret.CurrentRow != null)
                 {
                     DataRow DrPret = ((DataRowView)DtGrVPret.CurrentRow.DataBoundItem).Row;
-                    // FrmSoldePret gets DsLocal and makes its own changes; this handler sets no
-                    // ModifChp and only confirms the result.
+                    // FrmSoldePret gets DsLocal and makes its own changes, which the record saves.
                     FrmSoldePret frmSolde = new FrmSoldePret(DrPret, DsLocal);
                     if (frmSolde.ShowDialog() == DialogResult.OK)
                     {
                         MessageBox.Show("Opération terminé avec succès");
-                        
+                        ModifChp = true;
                     }
                 
                 }

@@ -354,6 +354,8 @@ public partial class FrmSoldePret : Form
                                     LgFrais["Credit"] = 0;
                                     LgFrais["Debit"] = Convert.ToDecimal(Program.SocieteEnCours.Dr["FraisRembPretAvoir"]);
                                     this.DsLocal.Operation.Rows.Add(LgFrais);
+                                    // IdOp marks the fee for the refund's IdFrais when the record is saved.
+                                    LgFrais["IdOp"] = LgFrais["IdOperation"];
                                 }
                             }
 

@@ -162,6 +162,40 @@ namespace RalteNia.Tests
             return Lire(Dt => Program.AccesDB.Echeance.Fill(Dt, 0, Convert.ToInt32(IdPret), 0, true)).Select("", "Numero");
         }
 
+        /// <summary>Opens the record's loan tab and adds a loan through FrmPret.</summary>
+        static void NouveauPret(Form F, int NbMens, string Montant)
+        {
+            Onglet(F, "OngPret");
+            Ui.Repondre(Pret(0, NbMens, Montant));
+            Clic(F, "BtnAddPret");
+        }
+
+        /// <summary>Chooses an item of a combo box as a user does, the combo having the focus.</summary>
+        static void Choisir(ComboBox Cb, int Index)
+        {
+            Cb.Focus();
+            Application.DoEvents();
+            Cb.SelectedIndex = Index;
+        }
+
+        /// <summary>
+        /// Settles the loan of a line of the loan grid in one of FrmSoldePret's ways (0: on the
+        /// next instalment, 1: from the PSP credit, 2: by another payment), after what Avant does.
+        /// </summary>
+        static void Solder(Form F, int i, int Facon, Action<Form> Avant = null)
+        {
+            Onglet(F, "OngPret");
+            Ligne(F, "DtGrVPret", i);
+            Ui.Repondre(S =>
+            {
+                Avant?.Invoke(S);
+                Choisir(Ui.Ctrl<ComboBox>(S, "CbTypeSolde"), Facon);
+                Ui.Prochain(Session.Message("Voulez-vous solder le reste dû", DialogResult.Yes));
+                Clic(S, "TsBtnValid");
+            }, Session.Message("Opération terminé avec succès"));
+            Clic(F, "BtnSoldePret");
+        }
+
         [Fact]
         public void J23_OpenPSP()
         {
@@ -340,6 +374,83 @@ namespace RalteNia.Tests
                 Assert.Equal(new[] { 200m, 250m }, Pr.Select(R => Echeances(R["IdPret"]).Single(E => Convert.ToInt32(E["Numero"]) == 1)["Montant"]).Select(Convert.ToDecimal));
                 Assert.All(Pr, R => Assert.Equal(12, Echeances(R["IdPret"]).Length));
                 Assert.Equal(3, Convert.ToInt32(Lire(Dt => Program.AccesDB.Societe.Fill(Dt, true)).Rows[0]["NumPret"]));
+            }));
+        }
+    
+        [Fact]
+        public void J27_ValidateLoan()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Fiche(FrmP, "Martin", F => NouveauPret(F, 12, "1200"));
+                Fiche(FrmP, null, F =>
+                {
+                    Valider(F, 0, "CHQ1");
+                    // A loan already validated is not validated again: no question comes up.
+                    Clic(F, "TsBtnValidPret");
+                    Ui.Repondre(Session.Message("effectuer un rachat", DialogResult.Yes), Pret(0, 12, "2400"));
+                    Clic(F, "BtnAddPret");
+                    Valider(F, 1, "CHQ2");
+                });
+                DataRow[] Pr = Prets();
+                Assert.Equal(new[] { 3, 2 }, Pr.Select(R => Convert.ToInt32(R["IdEtatPret"])));
+                Assert.All(Pr, R => Assert.Equal(DateTime.Today, Convert.ToDateTime(R["DateValidation"]).Date));
+                DataTable OpBQ = Lire(Dt => Program.AccesDB.OperationBanque.FillAdherent(Dt, IdAdherent(), true));
+                Assert.Equal(new[] { "CHQ1", "CHQ2" }, Pr.Select(R => OpBQ.Select("IdOpBQ = " + R["IdOpBQ"]).Single()["NumPiece"].ToString()));
+                Assert.Equal(Pr.Select(R => Convert.ToDecimal(R["MntResteNet"])), Pr.Select(R => Convert.ToDecimal(OpBQ.Select("IdOpBQ = " + R["IdOpBQ"])[0]["Debit"])));
+            }));
+        }
+
+        [Fact]
+        public void J28_SettleLoans()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Fiche(FrmP, "Martin", F =>
+                {
+                    PSP(F);
+                    NouveauPret(F, 12, "1200");
+                    Valider(F, 0, "CHQ1");
+                });
+                Fiche(FrmP, null, F =>
+                {
+                    // 1200 due cannot be settled from a PSP credit of 40: then by cheque.
+                    Solder(F, 0, 2, S =>
+                    {
+                        Choisir(Ui.Ctrl<ComboBox>(S, "CbTypeSolde"), 1);
+                        Ui.Prochain(Session.Message("L'avoir PSP est insufisant"));
+                        Ui.Prochain(Session.Message("Voulez-vous solder le reste dû", DialogResult.Yes));
+                        Clic(S, "TsBtnValid");
+                        Ui.Ctrl<TextBox>(S, "TxtNote").Text = "CHQ9";
+                    });
+                    NouveauPret(F, 3, "30");
+                    Valider(F, 1, "CHQ2");
+                });
+                Fiche(FrmP, null, F =>
+                {
+                    Solder(F, 1, 1);
+                    NouveauPret(F, 3, "60");
+                    Valider(F, 2, "CHQ3");
+                });
+                Fiche(FrmP, null, F => Solder(F, 2, 0));
+                DataRow[] Pr = Prets();
+                Assert.Equal(new[] { 3, 3, 2 }, Pr.Select(R => Convert.ToInt32(R["IdEtatPret"])));
+                DataRow[][] Ech = Pr.Select(R => Echeances(R["IdPret"])).ToArray();
+                // Each loan keeps one instalment, of what was due.
+                Assert.Equal(new[] { 1200m, 30m, 60m }, Ech.Select(E => Convert.ToDecimal(E.Single()["Montant"])));
+                Assert.Equal(new[] { true, true, false }, Ech.Select(E => Convert.ToBoolean(E[0]["Solde"])));
+                DataTable Ops = Lire(Dt => Program.AccesDB.Operation.Fill(Dt, IdAdherent(), 0, 0, true));
+                Assert.Equal("CHQ9", Ops.Select("IdOperation = " + Ech[0][0]["IdOperation"]).Single()["Commentaire"]);
+                Assert.Equal(30m, Convert.ToDecimal(Ops.Select("IdOperation = " + Ech[1][0]["IdOperation"]).Single()["Credit"]));
+                DataRow Remb = Lire(Dt => Program.AccesDB.RembAvoir.Fill(Dt, 0, IdAdherent(), true)).Rows.Cast<DataRow>().Single();
+                Assert.Equal(Ech[1][0]["IdOperation"], Remb["IdOperation"]);
+                Assert.Equal(Ech[1][0]["IdEcheance"], Remb["IdEcheance"]);
+                Assert.Equal(15m, Convert.ToDecimal(Ops.Select("IdOperation = " + Remb["IdFrais"]).Single()["Debit"]));
+                DataRow OpBQ = Lire(Dt => Program.AccesDB.OperationBanque.Fill(Dt, Convert.ToInt32(Remb["IdOpBQ"]), 0, true)).Rows[0];
+                Assert.Equal("Solde prêt avec remboursement d'avoir - CHQ", OpBQ["Libelle"]);
+                Assert.Equal(30m, Convert.ToDecimal(OpBQ["Debit"]));
             }));
         }
     }
