@@ -1,0 +1,457 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RalteNia.Tests
+{
+    /// <summary>
+    /// A member's contracts, from his record (FrmPersonne) opened in the member list: the PSP
+    /// contract and its changes, loans, retirement contracts.
+    /// </summary>
+    public class ContractTests
+    {
+        /// <summary>
+        /// Opens the member list from the menu and, in it, a new member's record when a name is
+        /// given (filled with it), else the record of the list's current member; runs the body in
+        /// the record, then saves it (BtnValid).
+        /// </summary>
+        static void Fiche(Form FrmP, string Nom, Action<Form> Corps)
+        {
+            Ui.Repondre(L =>
+            {
+                Ui.Prochain(F =>
+                {
+                    if (Nom != null)
+                    {
+                        Ui.Ctrl<TextBox>(F, "TxtNom").Text = Nom;
+                        Ui.Ctrl<TextBox>(F, "TxtPrenom").Text = "Jean";
+                        Ui.Ctrl<ComboBox>(F, "CbStatut").SelectedIndex = 0;
+                    }
+                    Corps(F);
+                    Ui.Ctrl<Button>(F, "BtnValid").PerformClick();
+                    Assert.False(F.Visible, "La fiche n'a pas été enregistrée.");
+                });
+                Clic(L, Nom != null ? "BtnAdd" : "BtnAlt");
+                L.Close();
+            });
+            Session.Menu(FrmP, "Adhérents", "Liste des adhérents");
+        }
+
+        /// <summary>Clicks a button or a tool-strip button of a form.</summary>
+        static void Clic(Form F, string Nom)
+        {
+            Control[] C = F.Controls.Find(Nom, true);
+            if (C.Length == 1)
+            {
+                ((Button)C[0]).PerformClick();
+                return;
+            }
+            Application.DoEvents();
+            Tous(F).OfType<ToolStrip>().Select(T => T.Items[Nom]).Single(I => I != null).PerformClick();
+        }
+
+        static IEnumerable<Control> Tous(Control C)
+        {
+            foreach (Control E in C.Controls)
+            {
+                yield return E;
+                foreach (Control S in Tous(E)) yield return S;
+            }
+        }
+
+        /// <summary>Shows a tab page of the record, so that its buttons can be clicked.</summary>
+        static void Onglet(Form F, string Nom)
+        {
+            TabControl T = Ui.Ctrl<TabControl>(F, "TCtrClient");
+            T.SelectedTab = T.TabPages[Nom];
+            Application.DoEvents();
+        }
+
+        /// <summary>Types a value in a control that has the focus, as the user does.</summary>
+        static void Saisir(Control C, string Texte)
+        {
+            C.Focus();
+            Application.DoEvents();
+            C.Text = Texte;
+        }
+
+        static DataTable Lire(Func<DataTable, bool> Fill)
+        {
+            DataTable Dt = new DataTable();
+            Assert.True(Fill(Dt));
+            return Dt;
+        }
+
+        static int IdAdherent()
+        {
+            return Lire(Dt => Program.AccesDB.Adherent.Fill(Dt, 0, true)).Rows.Cast<DataRow>().Select(R => Convert.ToInt32(R["IdAdherent"])).Max();
+        }
+
+        /// <summary>Makes a grid line the current one, as a click on it does.</summary>
+        static void Ligne(Form F, string Grille, int i)
+        {
+            DataGridView G = Ui.Ctrl<DataGridView>(F, Grille);
+            G.Focus();
+            G.CurrentCell = G.Rows[i].Cells.Cast<DataGridViewCell>().First(C => C.Visible);
+        }
+
+        /// <summary>Opens the PSP contract of a new member with a contribution of 40.</summary>
+        static void PSP(Form F)
+        {
+            Onglet(F, "OngPrev");
+            Ui.Repondre(S =>
+            {
+                Ui.Ctrl<ComboBox>(S, "CbMDR").SelectedValue = 6;
+                Ui.Ctrl<TextBox>(S, "TxtCotisationMen").Text = "40";
+                Clic(S, "TsBtnValid");
+            }, Session.Message("Opération réalisé avec succès"));
+            Clic(F, "BtnInitPSP");
+        }
+
+        static DataRow Adherent()
+        {
+            return Lire(Dt => Program.AccesDB.Adherent.Fill(Dt, IdAdherent(), true)).Rows[0];
+        }
+
+        /// <summary>
+        /// Fills FrmPret as a user does: state and payment mode (Mono leaves a combo bound before
+        /// its list is filled without selection), the deferral, the count, then the amount.
+        /// </summary>
+        static Action<Form> Pret(int Report, int NbMens, string Montant, Action<Form> Avant = null)
+        {
+            return P =>
+            {
+                Ui.Ctrl<ComboBox>(P, "CbEtatPret").SelectedValue = 1;
+                Ui.Ctrl<ComboBox>(P, "CbMdR").SelectedValue = 6;
+                Ui.Ctrl<NumericUpDown>(P, "NumUDNbMoisReport").Value = Report;
+                Ui.Ctrl<NumericUpDown>(P, "NumUDNbMensualite").Value = NbMens;
+                Saisir(Ui.Ctrl<TextBox>(P, "TxtMontant"), Montant);
+                Avant?.Invoke(P);
+                Clic(P, "TsBtnValid");
+            };
+        }
+
+        /// <summary>Validates the loan of a line of the loan grid with a cheque.</summary>
+        static void Valider(Form F, int i, string Cheque)
+        {
+            Onglet(F, "OngPret");
+            Ligne(F, "DtGrVPret", i);
+            Ui.Repondre(Session.Message("Voulez-vous valider ce prêt", DialogResult.Yes), V =>
+            {
+                Ui.Ctrl<TextBox>(V, "TxtNumCHQ").Text = Cheque;
+                Clic(V, "TsBtnValid");
+            });
+            Clic(F, "TsBtnValidPret");
+        }
+
+        static string[] Textes(Form F, params string[] Noms)
+        {
+            return Noms.Select(N => Ui.Ctrl<TextBox>(F, N).Text).ToArray();
+        }
+
+        static DataRow[] Prets()
+        {
+            return Lire(Dt => Program.AccesDB.Pret.Fill(Dt, 0, IdAdherent(), true)).Select("", "IdPret");
+        }
+
+        static DataRow[] Echeances(object IdPret)
+        {
+            return Lire(Dt => Program.AccesDB.Echeance.Fill(Dt, 0, Convert.ToInt32(IdPret), 0, true)).Select("", "Numero");
+        }
+
+        /// <summary>Opens the record's loan tab and adds a loan through FrmPret.</summary>
+        static void NouveauPret(Form F, int NbMens, string Montant)
+        {
+            Onglet(F, "OngPret");
+            Ui.Repondre(Pret(0, NbMens, Montant));
+            Clic(F, "BtnAddPret");
+        }
+
+        /// <summary>Chooses an item of a combo box as a user does, the combo having the focus.</summary>
+        static void Choisir(ComboBox Cb, int Index)
+        {
+            Cb.Focus();
+            Application.DoEvents();
+            Cb.SelectedIndex = Index;
+        }
+
+        /// <summary>
+        /// Settles the loan of a line of the loan grid in one of FrmSoldePret's ways (0: on the
+        /// next instalment, 1: from the PSP credit, 2: by another payment), after what Avant does.
+        /// </summary>
+        static void Solder(Form F, int i, int Facon, Action<Form> Avant = null)
+        {
+            Onglet(F, "OngPret");
+            Ligne(F, "DtGrVPret", i);
+            Ui.Repondre(S =>
+            {
+                Avant?.Invoke(S);
+                Choisir(Ui.Ctrl<ComboBox>(S, "CbTypeSolde"), Facon);
+                Ui.Prochain(Session.Message("Voulez-vous solder le reste dû", DialogResult.Yes));
+                Clic(S, "TsBtnValid");
+            }, Session.Message("Opération terminé avec succès"));
+            Clic(F, "BtnSoldePret");
+        }
+
+        [Fact]
+        public void J23_OpenPSP()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Fiche(FrmP, "Martin", F =>
+                {
+                    Onglet(F, "OngPrev");
+                    Ui.Repondre(S =>
+                    {
+                        Assert.IsType<FrmSaisiePSP>(S);
+                        Assert.Equal("50.00", Ui.Ctrl<TextBox>(S, "Txt1ErMise").Text);
+                        Ui.Ctrl<ComboBox>(S, "CbMDR").SelectedValue = 2;
+                        Ui.Ctrl<TextBox>(S, "TxtCotisationMen").Text = "10";
+                        Ui.Prochain(Session.Message("trop faible"));
+                        Clic(S, "TsBtnValid");
+                        Ui.Ctrl<TextBox>(S, "TxtCotisationMen").Text = "250";
+                        Ui.Prochain(Session.Message("trop élevé"));
+                        Clic(S, "TsBtnValid");
+                        Ui.Ctrl<TextBox>(S, "TxtCotisationMen").Text = "40";
+                        Clic(S, "TsBtnValid");
+                    }, Session.Message("Opération réalisé avec succès"));
+                    Clic(F, "BtnInitPSP");
+                });
+                int Id = IdAdherent();
+                DataRow Adh = Lire(Dt => Program.AccesDB.Adherent.Fill(Dt, Id, true)).Rows[0];
+                Assert.Equal(40m, Convert.ToDecimal(Adh["CotisationMensuelle"]));
+                Assert.Equal(50m, Convert.ToDecimal(Adh["PremiereMise"]));
+                Assert.Equal(2, Convert.ToInt32(Adh["IdModeReglementPSP"]));
+                DataRow[] Ops = Lire(Dt => Program.AccesDB.Operation.Fill(Dt, Id, 0, 0, true)).Select("", "IdOperation");
+                Assert.Equal(new[] { 50m, 0m }, Ops.Select(R => Convert.ToDecimal(R["Credit"])));
+                Assert.Equal(new[] { 0m, 10m }, Ops.Select(R => Convert.ToDecimal(R["Debit"])));
+                DataRow OpBQ = Lire(Dt => Program.AccesDB.OperationBanque.Fill(Dt, 0, 0, true)).Rows.Cast<DataRow>().Single();
+                Assert.Equal(65m, Convert.ToDecimal(OpBQ["Credit"]));
+            }));
+        }
+    
+        [Fact]
+        public void J24_PSPContributionChanges()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Fiche(FrmP, "Martin", PSP);
+                Fiche(FrmP, null, F =>
+                {
+                    Onglet(F, "OngPrev");
+                    Action<Form> Nouvelle(string Montant, int Mois) => M =>
+                    {
+                        Saisir(Ui.Ctrl<TextBox>(M, "TxtCotisation"), Montant);
+                        Ui.Ctrl<DateTimePicker>(M, "DtPkDateEffet").Value = DateTime.Today.AddMonths(Mois);
+                        Clic(M, "TsBtnValid");
+                    };
+                    Ui.Repondre(M =>
+                    {
+                        Ui.Prochain(Session.Message("Vous devez saisir le montant"));
+                        Clic(M, "TsBtnValid");
+                        Nouvelle("60", 0)(M);
+                    }, Nouvelle("70", 1), Nouvelle("90", 2), Nouvelle("75", 1));
+                    Clic(F, "BtnAddMAJCotPSP");
+                    Clic(F, "BtnAddMAJCotPSP");
+                    Clic(F, "BtnAddMAJCotPSP");
+                    Ligne(F, "DtGrVMAJCotPSP", 2);
+                    Clic(F, "BtnDelMAJCotPSP");
+                    Ligne(F, "DtGrVMAJCotPSP", 1);
+                    Clic(F, "BtnAltMAJCotPSP");
+                });
+            }));
+            // A change dated today is applied at the next start; the one of next month waits.
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Assert.Equal(60m, Convert.ToDecimal(Adherent()["CotisationMensuelle"]));
+                DataRow[] Maj = Lire(Dt => Program.AccesDB.Adherent.MAJCotisationPSP.Fill(Dt, IdAdherent(), 0, true)).Select("", "DateEffet");
+                Assert.Equal(new[] { 60m, 75m }, Maj.Select(R => Convert.ToDecimal(R["Montant"])));
+                Assert.Equal(40m, Convert.ToDecimal(Maj[0]["MntPrecedent"]));
+                Assert.Equal(DateTime.Today, Convert.ToDateTime(Maj[0]["DateApplication"]));
+                Assert.Equal(DBNull.Value, Maj[1]["DateApplication"]);
+            }));
+        }
+
+        [Fact]
+        public void J25_PSPTemporaryPaymentModes()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Fiche(FrmP, "Martin", PSP);
+                Fiche(FrmP, null, F =>
+                {
+                    Onglet(F, "OngPrev");
+                    Action<Form> Nouvelle(int Mode, int Debut, int Fin) => M =>
+                    {
+                        ComboBox Cb = Ui.Ctrl<ComboBox>(M, "CbModeRglt");
+                        Cb.Focus();
+                        Cb.SelectedValue = Mode;
+                        Ui.Ctrl<DateTimePicker>(M, "DtPkDateDeb").Value = DateTime.Today.AddMonths(Debut);
+                        Ui.Ctrl<DateTimePicker>(M, "DtPkDateFin").Value = DateTime.Today.AddMonths(Fin);
+                        Clic(M, "TsBtnValid");
+                    };
+                    Ui.Repondre(M =>
+                    {
+                        // The end before the start is refused.
+                        Ui.Prochain(Session.Message("La date de début doit être antérieur à la date de fin"));
+                        Nouvelle(4, 1, 0)(M);
+                        Nouvelle(4, 0, 1)(M);
+                    }, Nouvelle(5, 2, 3));
+                    Clic(F, "BtnAddModifMRPSP");
+                    Clic(F, "BtnAddModifMRPSP");
+                });
+            }));
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Assert.Equal(4, Convert.ToInt32(Adherent()["IdModeReglementPSP"]));
+                DataRow[] Modif = Lire(Dt => Program.AccesDB.Adherent.ModifTempModeReglementPSP.Fill(Dt, IdAdherent(), 0, true)).Select("", "DateDebut");
+                Assert.Equal(new[] { 4, 5 }, Modif.Select(R => Convert.ToInt32(R["IdModeReglement"])));
+                Assert.Equal(6, Convert.ToInt32(Modif[0]["IdModeReglementPrec"]));
+                Assert.Equal(DateTime.Today, Convert.ToDateTime(Modif[0]["DateActivation"]));
+                Assert.Equal(DBNull.Value, Modif[1]["DateActivation"]);
+            }));
+        }
+    
+        [Fact]
+        public void J26_Loans()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Fiche(FrmP, "Martin", F => { });
+                Fiche(FrmP, null, F =>
+                {
+                    Onglet(F, "OngPret");
+                    // 1200 in 12 instalments after 2 months: interest 1200 x 12 x 3% = 432, extra
+                    // interest 1200 x 1% / 12 x 2 = 2, net 1200 - 10 - 432 - 1 (insurance) - 2.
+                    Ui.Repondre(Pret(2, 12, "1200", P =>
+                    {
+                        Assert.Equal(new[] { "P1", "100.00", "432.00", "2", "755.00" }, Textes(P, "TxtNumero", "TxtMntEch", "TxtMntInteret", "TxtMntInteretSup", "TxtResteNet"));
+                        Assert.Equal(12, ((FrmPret)P).DsLocal.Echeance.Rows.Count);
+                    }));
+                    Clic(F, "BtnAddPret");
+                    Ui.Repondre(Session.Message("prêt en attente de validation"));
+                    Clic(F, "BtnAddPret");
+                });
+                Fiche(FrmP, null, F =>
+                {
+                    Onglet(F, "OngPret");
+                    Ligne(F, "DtGrVPret", 0);
+                    Ui.Repondre(P =>
+                    {
+                        Saisir(Ui.Ctrl<TextBox>(P, "TxtMontant"), "2400");
+                        Assert.Equal(new[] { "200.00", "864.00", "4", "1,521.00" }, Textes(P, "TxtMntEch", "TxtMntInteret", "TxtMntInteretSup", "TxtResteNet"));
+                        Clic(P, "TsBtnValid");
+                    });
+                    Clic(F, "BtnAltPret");
+                    Valider(F, 0, "CHQ1");
+                });
+                Fiche(FrmP, null, F =>
+                {
+                    Onglet(F, "OngPret");
+                    // The buy-back value of the loan under way is taken from the new loan.
+                    Ui.Repondre(Session.Message("effectuer un rachat de ce prêt", DialogResult.Yes), P =>
+                    {
+                        Assert.Equal("1,521", Ui.Ctrl<TextBox>(P, "TxtValeurRachat").Text);
+                        Ui.Prochain(Session.Message("ne peut pas être inférieur à la valeur de rachat"));
+                        Pret(2, 12, "1000")(P);
+                        Pret(2, 12, "3000", Q => Assert.Equal(new[] { "P2", "533.00", "932.00" }, Textes(Q, "TxtNumero", "TxtMntInteret", "TxtResteNet")))(P);
+                    });
+                    Clic(F, "BtnAddPret");
+                });
+                DataRow[] Pr = Prets();
+                Assert.Equal(new[] { "P1", "P2" }, Pr.Select(R => R["Numero"].ToString()));
+                Assert.Equal(new[] { 3, 1 }, Pr.Select(R => Convert.ToInt32(R["IdEtatPret"])));
+                Assert.Equal(new[] { 2400m, 3000m }, Pr.Select(R => Convert.ToDecimal(R["Montant"])));
+                Assert.Equal(Pr[0]["IdPret"], Pr[1]["IdAncienPret"]);
+                Assert.Equal(1521m, Convert.ToDecimal(Pr[1]["MntRachat"]));
+                Assert.Equal(new[] { 200m, 250m }, Pr.Select(R => Echeances(R["IdPret"]).Single(E => Convert.ToInt32(E["Numero"]) == 1)["Montant"]).Select(Convert.ToDecimal));
+                Assert.All(Pr, R => Assert.Equal(12, Echeances(R["IdPret"]).Length));
+                Assert.Equal(3, Convert.ToInt32(Lire(Dt => Program.AccesDB.Societe.Fill(Dt, true)).Rows[0]["NumPret"]));
+            }));
+        }
+    
+        [Fact]
+        public void J27_ValidateLoan()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Fiche(FrmP, "Martin", F => NouveauPret(F, 12, "1200"));
+                Fiche(FrmP, null, F =>
+                {
+                    Valider(F, 0, "CHQ1");
+                    // A loan already validated is not validated again: no question comes up.
+                    Clic(F, "TsBtnValidPret");
+                    Ui.Repondre(Session.Message("effectuer un rachat", DialogResult.Yes), Pret(0, 12, "2400"));
+                    Clic(F, "BtnAddPret");
+                    Valider(F, 1, "CHQ2");
+                });
+                DataRow[] Pr = Prets();
+                Assert.Equal(new[] { 3, 2 }, Pr.Select(R => Convert.ToInt32(R["IdEtatPret"])));
+                Assert.All(Pr, R => Assert.Equal(DateTime.Today, Convert.ToDateTime(R["DateValidation"]).Date));
+                DataTable OpBQ = Lire(Dt => Program.AccesDB.OperationBanque.FillAdherent(Dt, IdAdherent(), true));
+                Assert.Equal(new[] { "CHQ1", "CHQ2" }, Pr.Select(R => OpBQ.Select("IdOpBQ = " + R["IdOpBQ"]).Single()["NumPiece"].ToString()));
+                Assert.Equal(Pr.Select(R => Convert.ToDecimal(R["MntResteNet"])), Pr.Select(R => Convert.ToDecimal(OpBQ.Select("IdOpBQ = " + R["IdOpBQ"])[0]["Debit"])));
+            }));
+        }
+
+        [Fact]
+        public void J28_SettleLoans()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Fiche(FrmP, "Martin", F =>
+                {
+                    PSP(F);
+                    NouveauPret(F, 12, "1200");
+                    Valider(F, 0, "CHQ1");
+                });
+                Fiche(FrmP, null, F =>
+                {
+                    // 1200 due cannot be settled from a PSP credit of 40: then by cheque.
+                    Solder(F, 0, 2, S =>
+                    {
+                        Choisir(Ui.Ctrl<ComboBox>(S, "CbTypeSolde"), 1);
+                        Ui.Prochain(Session.Message("L'avoir PSP est insufisant"));
+                        Ui.Prochain(Session.Message("Voulez-vous solder le reste dû", DialogResult.Yes));
+                        Clic(S, "TsBtnValid");
+                        Ui.Ctrl<TextBox>(S, "TxtNote").Text = "CHQ9";
+                    });
+                    NouveauPret(F, 3, "30");
+                    Valider(F, 1, "CHQ2");
+                });
+                Fiche(FrmP, null, F =>
+                {
+                    Solder(F, 1, 1);
+                    NouveauPret(F, 3, "60");
+                    Valider(F, 2, "CHQ3");
+                });
+                Fiche(FrmP, null, F => Solder(F, 2, 0));
+                DataRow[] Pr = Prets();
+                Assert.Equal(new[] { 3, 3, 2 }, Pr.Select(R => Convert.ToInt32(R["IdEtatPret"])));
+                DataRow[][] Ech = Pr.Select(R => Echeances(R["IdPret"])).ToArray();
+                // Each loan keeps one instalment, of what was due.
+                Assert.Equal(new[] { 1200m, 30m, 60m }, Ech.Select(E => Convert.ToDecimal(E.Single()["Montant"])));
+                Assert.Equal(new[] { true, true, false }, Ech.Select(E => Convert.ToBoolean(E[0]["Solde"])));
+                DataTable Ops = Lire(Dt => Program.AccesDB.Operation.Fill(Dt, IdAdherent(), 0, 0, true));
+                Assert.Equal("CHQ9", Ops.Select("IdOperation = " + Ech[0][0]["IdOperation"]).Single()["Commentaire"]);
+                Assert.Equal(30m, Convert.ToDecimal(Ops.Select("IdOperation = " + Ech[1][0]["IdOperation"]).Single()["Credit"]));
+                DataRow Remb = Lire(Dt => Program.AccesDB.RembAvoir.Fill(Dt, 0, IdAdherent(), true)).Rows.Cast<DataRow>().Single();
+                Assert.Equal(Ech[1][0]["IdOperation"], Remb["IdOperation"]);
+                Assert.Equal(Ech[1][0]["IdEcheance"], Remb["IdEcheance"]);
+                Assert.Equal(15m, Convert.ToDecimal(Ops.Select("IdOperation = " + Remb["IdFrais"]).Single()["Debit"]));
+                DataRow OpBQ = Lire(Dt => Program.AccesDB.OperationBanque.Fill(Dt, Convert.ToInt32(Remb["IdOpBQ"]), 0, true)).Rows[0];
+                Assert.Equal("Solde prêt avec remboursement d'avoir - CHQ", OpBQ["Libelle"]);
+                Assert.Equal(30m, Convert.ToDecimal(OpBQ["Debit"]));
+            }));
+        }
+    }
+}
