@@ -204,7 +204,7 @@ namespace RalteNia
         }
 
         /// <summary>
-        /// What every constructor does once the fields are set: bindings, reference lists, the
+        /// What every constructor does once the fields are set: reference lists, bindings, the
         /// shape for the kind of record, then the record's values (or the blank shape of a new
         /// one). MAJAffichage comes before AffPersonne, which it would otherwise undo for a user
         /// (it empties the first name).
@@ -212,12 +212,15 @@ namespace RalteNia
         private void InitFormulaire()
         {
             oExtNum = new EasiTraitementChaine.ClExtraitNumeric("", -1);
+            // The reference lists are loaded before the combo boxes are bound to them, so that
+            // each combo box starts on its first item (under Mono a list filled after binding
+            // leaves it with nothing selected).
+            InitData();
             InitDataGrid();
             // The documents grid has no binding in InitDataGrid; BtnAltPieceCiv_Click and
             // BtnDelPieceCiv_Click read the DsLocal.Document row under its current line.
             DtGrVFiche.AutoGenerateColumns = false;
             DtGrVFiche.DataSource = DsLocal.Document;
-            InitData();
             MAJAffichage();
             if (NewItem)
             {
@@ -269,6 +272,9 @@ namespace RalteNia
                             // the group and tab changes below.
                             DrEnregistrement = DsToMAJ.Tables["Adherent"].NewRow();
                             NumAdh = Program.AccesDB.Adherent.GetNextNum();
+                            // The next number, with the company's prefix, is the new member's
+                            // Code (0 when the company does not number its members).
+                            if (NumAdh > 0) TxtCode.Text = Program.SocieteEnCours.Dr["PrefixNumAdherent"].ToString() + NumAdh;
                         }
                         // The member case sets only the security group and the user-type controls.
                         // Every other control keeps its designer state, so member settings depend

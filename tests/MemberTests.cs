@@ -1,0 +1,144 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RalteNia.Tests
+{
+    /// <summary>
+    /// The company record, the lists of FrmLst and a member's record with its dialogs (J05-J22, J35).
+    /// </summary>
+    public class MemberTests
+    {
+        /// <summary>Clicks a button of a form, a control or a tool strip item.</summary>
+        static void Clic(Form _Frm, string _Nom)
+        {
+            Control[] Ctrls = _Frm.Controls.Find(_Nom, true);
+            if (Ctrls.Length == 1) { ((Button)Ctrls[0]).PerformClick(); return; }
+            foreach (ToolStrip Ts in Tous(_Frm).OfType<ToolStrip>())
+                foreach (ToolStripItem Item in Ts.Items)
+                    if (Item.Name == _Nom) { Item.PerformClick(); return; }
+            throw new ArgumentException(_Nom);
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Tous(Control _C)
+        {
+            foreach (Control Enf in _C.Controls)
+            {
+                yield return Enf;
+                foreach (Control Sous in Tous(Enf)) yield return Sous;
+            }
+        }
+
+        static void Texte(Form _Frm, string _Nom, string _Valeur)
+        {
+            Ui.Ctrl<Control>(_Frm, _Nom).Text = _Valeur;
+        }
+
+        /// <summary>Answers FrmAdresse: first line and postcode.</summary>
+        static Action<Form> Adresse(string _Ligne, string _CodePostal)
+        {
+            return F =>
+            {
+                Assert.IsType<FrmAdresse>(F);
+                Texte(F, "TxtAdLg1", _Ligne);
+                Ui.Ctrl<ComboBox>(F, "CbCodePostal").Text = _CodePostal;
+                ComboBox Cb = Ui.Ctrl<ComboBox>(F, "CbCodePostal");
+                Cb.SelectedIndex = Cb.FindStringExact(_CodePostal);
+                Clic(F, "TsBtnValid");
+            };
+        }
+
+        /// <summary>Answers FrmTelephone with a number.</summary>
+        static Action<Form> Telephone(string _Numero)
+        {
+            return F =>
+            {
+                Assert.IsType<FrmTelephone>(F);
+                Texte(F, "TxtNumTel", _Numero);
+                Clic(F, "TsBtnValid");
+            };
+        }
+
+        /// <summary>Answers a new member's record: names, then the actions, then BtnValid.</summary>
+        static Action<Form> Fiche(string _Nom, string _Prenom, Action<Form> _Actions = null)
+        {
+            return F =>
+            {
+                Assert.IsType<FrmPersonne>(F);
+                Texte(F, "TxtNom", _Nom);
+                Texte(F, "TxtPrenom", _Prenom);
+                _Actions?.Invoke(F);
+                Clic(F, "BtnValid");
+                Assert.False(F.Visible, "La fiche est restée ouverte.");
+            };
+        }
+
+        /// <summary>Opens the member list and runs the body in it, then closes it.</summary>
+        static void ListeAdherents(Form _FrmP, Action<Form> _Corps)
+        {
+            Ui.Repondre(F =>
+            {
+                Assert.IsType<FrmLst>(F);
+                _Corps(F);
+                F.Close();
+            });
+            Session.Menu(_FrmP, "Adhérents", "Liste des adhérents");
+        }
+
+        static DataRow[] Adherents()
+        {
+            DataTable Dt = new PrevDALNORIO().Adherent;
+            Assert.True(Program.AccesDB.Adherent.Fill(Dt, 0, true));
+            return Dt.Rows.Cast<DataRow>().ToArray();
+        }
+
+        static DataRow Adherent(string _Nom)
+        {
+            return Adherents().Single(R => R["Nom"].ToString() == _Nom);
+        }
+
+        [Fact]
+        public void J07_AddMember()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP => ListeAdherents(FrmP, Lst =>
+            {
+                Ui.Repondre(Fiche("Dupont", "Jean", F =>
+                {
+                    Ui.Repondre(Adresse("1 rue de la Paix", "75015"));
+                    Clic(F, "BtnAddAdFac");
+                    Ui.Repondre(Telephone("0102030405"));
+                    Clic(F, "BtnAddTel");
+                }));
+                Clic(Lst, "BtnAdd");
+                Ui.Repondre(Fiche("Martin", "Paul"));
+                Clic(Lst, "BtnAdd");
+                // The same name and first name again: refused, the record stays open.
+                Ui.Repondre(F =>
+                {
+                    Ui.Repondre(Session.Message("existe déjà"));
+                    Texte(F, "TxtNom", "Dupont");
+                    Texte(F, "TxtPrenom", "Jean");
+                    Clic(F, "BtnValid");
+                    Assert.True(F.Visible);
+                    Clic(F, "BtnClose");
+                });
+                Clic(Lst, "BtnAdd");
+                Assert.Equal(2, Ui.Ctrl<DataGridView>(Lst, "DtGrVEnr").Rows.Count);
+            })));
+            Assert.Equal(2, Adherents().Length);
+            DataRow Dupont = Adherent("Dupont");
+            Assert.Equal("A1", Dupont["Code"]);
+            Assert.Equal("A2", Adherent("Martin")["Code"]);
+            int IdPers = Convert.ToInt32(Dupont["IdPersonne"]);
+            DataTable Ad = new PrevDALNORIO().Adresse;
+            Assert.True(Program.AccesDB.Adresse.Fill(Ad, 0, IdPers, true));
+            Assert.Equal("75015", Assert.Single(Ad.Rows.Cast<DataRow>())["CodePostal"]);
+            DataTable Tel = new PrevDALNORIO().Telephone;
+            Assert.True(Program.AccesDB.Telephone.Fill(Tel, IdPers, 0, true));
+            Assert.Equal("0102030405", Assert.Single(Tel.Rows.Cast<DataRow>())["Numero"]);
+        }
+    }
+}
