@@ -99,6 +99,147 @@ namespace RalteNia.Tests
             return Adherents().Single(R => R["Nom"].ToString() == _Nom);
         }
 
+        /// <summary>Adds a member from the list: FrmPersonne(Adherent), names, actions, BtnValid.</summary>
+        static void Creer(Form _Lst, string _Nom, string _Prenom, Action<Form> _Actions = null)
+        {
+            Ui.Repondre(Fiche(_Nom, _Prenom, _Actions));
+            Clic(_Lst, "BtnAdd");
+        }
+
+        /// <summary>Makes the line of the named record the grid's current line.</summary>
+        static void Choisir(Form _Lst, string _Nom)
+        {
+            DataGridView G = Ui.Ctrl<DataGridView>(_Lst, "DtGrVEnr");
+            DataGridViewRow R = G.Rows.Cast<DataGridViewRow>().Single(L => ((DataRowView)L.DataBoundItem)["Nom"].ToString() == _Nom);
+            G.CurrentCell = R.Cells.Cast<DataGridViewCell>().First(C => C.Visible);
+        }
+
+        /// <summary>The names the grid shows, in order.</summary>
+        static string Noms(Form _Lst)
+        {
+            return string.Join(",", Ui.Ctrl<DataGridView>(_Lst, "DtGrVEnr").Rows.Cast<DataGridViewRow>()
+                .Select(L => ((DataRowView)L.DataBoundItem)["Nom"].ToString()));
+        }
+
+        /// <summary>Types in a search box of the list's tool strip, as a user does.</summary>
+        static void Chercher(Form _Lst, string _Nom, string _Texte)
+        {
+            ToolStripTextBox Txt = (ToolStripTextBox)Ui.Ctrl<ToolStrip>(_Lst, "TsLst").Items[_Nom];
+            Txt.Focus();
+            Txt.Text = _Texte;
+        }
+
+        [Fact]
+        public void J06_ListSearchFilterMembers()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP => ListeAdherents(FrmP, Lst =>
+            {
+                Creer(Lst, "Dupont", "Jean");
+                Creer(Lst, "Durand", "Marie");
+                Creer(Lst, "Martin", "Paul", F => Ui.Ctrl<CheckBox>(F, "CkBtnActif").Checked = false);
+            })));
+            Ui.Run(() => Session.Demarrer(FrmP => ListeAdherents(FrmP, Lst =>
+            {
+                // The list opens on the active members.
+                Assert.Equal("Dupont,Durand", Noms(Lst));
+                Chercher(Lst, "TsTxtRech", "Du");
+                Chercher(Lst, "TsTxtRech2", "Ma");
+                Assert.Equal("Durand", Noms(Lst));
+                Assert.Equal("1", Ui.Ctrl<StatusStrip>(Lst, "statusStrip1").Items["TsLblNbEnr"].Text);
+                // A quote in a search box is taken as a letter.
+                Chercher(Lst, "TsTxtRech2", "O'");
+                Assert.Equal("", Noms(Lst));
+                Chercher(Lst, "TsTxtRech2", "");
+                Chercher(Lst, "TsTxtRech", "");
+                Chercher(Lst, "TsTxtRech3", "A1");
+                Assert.Equal("Dupont", Noms(Lst));
+                Chercher(Lst, "TsTxtRech3", "");
+                ToolStripComboBox CbAff = (ToolStripComboBox)Ui.Ctrl<ToolStrip>(Lst, "TsLst").Items["CbAffichage"];
+                CbAff.Focus();
+                CbAff.SelectedIndex = 1;
+                Assert.Equal("Martin", Noms(Lst));
+                CbAff.SelectedIndex = 2;
+                Assert.Equal("Dupont,Durand,Martin", Noms(Lst));
+            })));
+        }
+
+        [Fact]
+        public void J08_EditMember()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP => ListeAdherents(FrmP, Lst =>
+            {
+                Creer(Lst, "Dupont", "Jean", F =>
+                {
+                    Ui.Repondre(Adresse("1 rue de la Paix", "75015"));
+                    Clic(F, "BtnAddAdFac");
+                });
+                Creer(Lst, "Martin", "Paul");
+                Choisir(Lst, "Dupont");
+                Ui.Repondre(F =>
+                {
+                    Assert.Equal("A1", Ui.Ctrl<TextBox>(F, "TxtCode").Text);
+                    Assert.Equal("Jean", Ui.Ctrl<TextBox>(F, "TxtPrenom").Text);
+                    Assert.Equal(1, Ui.Ctrl<DataGridView>(F, "DtGrVAd").Rows.Count);
+                    // A record without a name is refused.
+                    Texte(F, "TxtNom", "");
+                    Ui.Repondre(Session.Message("Vous devez saisir le nom"));
+                    Clic(F, "BtnValid");
+                    Texte(F, "TxtNom", "Dupont");
+                    Texte(F, "TxtPrenom", "Jacques");
+                    Texte(F, "TxtAffect", "Atelier");
+                    Clic(F, "BtnValid");
+                    Assert.False(F.Visible, "La fiche est restée ouverte.");
+                });
+                Clic(Lst, "BtnAlt");
+                Assert.Equal("Jacques", ((DataRowView)Ui.Ctrl<DataGridView>(Lst, "DtGrVEnr").Rows[0].DataBoundItem)["Prenom"]);
+            })));
+            DataRow Dupont = Adherent("Dupont");
+            Assert.Equal("Jacques", Dupont["Prenom"]);
+            Assert.Equal("Atelier", Dupont["Affectation"]);
+            Assert.Equal("A1", Dupont["Code"]);
+            Assert.Equal("Paul", Adherent("Martin")["Prenom"]);
+        }
+
+        [Fact]
+        public void J09_DeleteMember()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                ListeAdherents(FrmP, Lst =>
+                {
+                    Creer(Lst, "Dupont", "Jean");
+                    Creer(Lst, "Martin", "Paul");
+                });
+                // Dupont has an entry on his account.
+                DataTable Op = new PrevDALNORIO().Operation;
+                DataRow Dr = Op.NewRow();
+                Dr["IdAdherent"] = Adherent("Dupont")["IdAdherent"];
+                Dr["Libelle"] = "Cotisation";
+                Dr["Credit"] = 10m;
+                Dr["DateOp"] = DateTime.Today;
+                Dr["IdTypeOperation"] = 1;
+                Op.Rows.Add(Dr);
+                Assert.True(Program.AccesDB.Operation.Update(Op));
+                ListeAdherents(FrmP, Lst =>
+                {
+                    Choisir(Lst, "Dupont");
+                    Ui.Repondre(Session.Message("supprimer", DialogResult.Yes), Session.Message("écritures"));
+                    Clic(Lst, "BtnDel");
+                    Choisir(Lst, "Martin");
+                    Ui.Repondre(Session.Message("supprimer", DialogResult.No));
+                    Clic(Lst, "BtnDel");
+                    Assert.Equal("Dupont,Martin", Noms(Lst));
+                    Ui.Repondre(Session.Message("supprimer", DialogResult.Yes));
+                    Clic(Lst, "BtnDel");
+                    Assert.Equal("Dupont", Noms(Lst));
+                });
+            }));
+            Assert.Equal("Dupont", Assert.Single(Adherents())["Nom"]);
+        }
+
         [Fact]
         public void J07_AddMember()
         {
