@@ -93,6 +93,15 @@ namespace RalteNia.Tests
 
         static void Tick(object sender, EventArgs e)
         {
+            if (Echec != null)
+            {
+                // The dialogs are cancelled first: under Mono a window closed while a modal
+                // dialog is up never ends its message loop.
+                List<Form> Ouvertes = Application.OpenForms.Cast<Form>().Where(F => F.Visible).ToList();
+                foreach (Form F in Ouvertes.Where(F => F.Modal)) F.DialogResult = DialogResult.Cancel;
+                if (!Ouvertes.Any(F => F.Modal)) foreach (Form F in Ouvertes) F.Close();
+                return;
+            }
             Form Nouveau = Application.OpenForms.Cast<Form>().LastOrDefault(F => F.Visible && !Vus.Contains(F));
             if (Nouveau == null) return;
             if (Reponses.Count > 0)
@@ -111,13 +120,9 @@ namespace RalteNia.Tests
                     }
                     catch (Exception ex)
                     {
-                        // The first failure ends the test: every form is closed so the body returns.
+                        // The first failure ends the test: every form is closed (by Tick) so the body returns.
                         if (Echec == null) Echec = ex;
                         Reponses.Clear();
-                        foreach (Form F in Application.OpenForms.Cast<Form>().Reverse().ToList())
-                        {
-                            if (F.Modal) F.DialogResult = DialogResult.Cancel; else F.Close();
-                        }
                     }
                 }));
             }
