@@ -1117,10 +1117,10 @@ namespace RalteNia {
                 base.Columns.Add("Clettrage", typeof(string));
                 base.Columns.Add("Code", typeof(string));
                 base.Columns.Add("Commentaire", typeof(string));
-                base.Columns.Add("Credit", typeof(decimal));
+                base.Columns.Add("Credit", typeof(decimal)).DefaultValue = 0m;
                 base.Columns.Add("DateEch", typeof(global::System.DateTime));
                 base.Columns.Add("DateOp", typeof(global::System.DateTime));
-                base.Columns.Add("Debit", typeof(decimal));
+                base.Columns.Add("Debit", typeof(decimal)).DefaultValue = 0m;
                 base.Columns.Add("IdAdherent", typeof(int));
                 base.Columns.Add("IdCompteBanque", typeof(int));
                 base.Columns.Add("IdModeReglement", typeof(int));
@@ -1146,11 +1146,11 @@ namespace RalteNia {
                 this.BeginInit();
                 base.Columns.Add("CLettrage", typeof(string));
                 base.Columns.Add("Commentaire", typeof(string));
-                base.Columns.Add("Credit", typeof(decimal));
+                base.Columns.Add("Credit", typeof(decimal)).DefaultValue = 0m;
                 base.Columns.Add("DateEch", typeof(global::System.DateTime));
                 base.Columns.Add("DateLettrage", typeof(global::System.DateTime));
                 base.Columns.Add("DateOp", typeof(global::System.DateTime));
-                base.Columns.Add("Debit", typeof(decimal));
+                base.Columns.Add("Debit", typeof(decimal)).DefaultValue = 0m;
                 base.Columns.Add("IdCompteBancaire", typeof(int));
                 base.Columns.Add("IdModeReglement", typeof(int));
                 base.Columns.Add("IdOpBQ", typeof(int));

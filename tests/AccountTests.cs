@@ -1,0 +1,221 @@
+using System;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RalteNia.Tests
+{
+    /// <summary>
+    /// The account statement, the money screens, the books and the monthly and yearly processing
+    /// (issues 7 and 8: J36-J41, J43-J54, J57, J58).
+    /// </summary>
+    public class AccountTests
+    {
+        static readonly DateTime J1 = new DateTime(2024, 2, 5), J2 = new DateTime(2024, 3, 20), J3 = new DateTime(2024, 6, 15);
+
+        /// <summary>
+        /// Starts the program on a fresh database under the French settings its users have (the
+        /// statement's date filter is written dd/MM/yyyy) and runs the body in the main window.
+        /// </summary>
+        static void Lancer(Action<Form> _Corps)
+        {
+            Session.NouvelleBase();
+            Ui.Run(() =>
+            {
+                CultureInfo Culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
+                try
+                {
+                    Session.Demarrer(_Corps);
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = Culture;
+                }
+            });
+        }
+
+        /// <summary>A member, saved through the program's data classes; returns IdAdherent.</summary>
+        static int Adherent(string _Nom, decimal _Cotisation = 0, int _IdModeReglement = 6)
+        {
+            PrevDALNORIO Ds = new PrevDALNORIO();
+            DataRow P = Ds.Personne.NewRow();
+            P["Nom"] = _Nom;
+            P["Prenom"] = "Jean";
+            P["Personne"] = "Jean " + _Nom;
+            P["IdTitre"] = 1;
+            P["Physique"] = true;
+            Ds.Personne.Rows.Add(P);
+            Assert.True(Program.AccesDB.Personne.Update(Ds.Personne));
+            DataRow A = Ds.Adherent.NewRow();
+            A["IdPersonne"] = P["IdPersonne"];
+            A["Code"] = "M-" + _Nom;
+            A["Actif"] = true;
+            A["AdhRetraiteFCR"] = false;
+            A["DateAdhesion"] = new DateTime(2020, 1, 1);
+            A["CotisationMensuelle"] = _Cotisation;
+            A["IdModeReglementPSP"] = _IdModeReglement;
+            Ds.Adherent.Rows.Add(A);
+            Assert.True(Program.AccesDB.Adherent.Update(Ds.Adherent));
+            return Convert.ToInt32(A["IdAdherent"]);
+        }
+
+        /// <summary>An entry of a member's account, saved through ClOperation; returns IdOperation.</summary>
+        static int Ecriture(int _IdAdherent, DateTime _Date, string _Libelle, decimal _Debit, decimal _Credit,
+            int _IdTypeOperation = 1, int _IdTypeEcriture = 4, int _IdModeReglement = 2)
+        {
+            DataTable Dt = new PrevDALNORIO().Operation;
+            DataRow Dr = Dt.NewRow();
+            Dr["IdAdherent"] = _IdAdherent;
+            Dr["DateOp"] = Dr["DateEch"] = _Date;
+            Dr["Libelle"] = _Libelle;
+            Dr["Debit"] = _Debit;
+            Dr["Credit"] = _Credit;
+            Dr["IdTypeOperation"] = _IdTypeOperation;
+            Dr["IdTypeEcriture"] = _IdTypeEcriture;
+            Dr["IdModeReglement"] = _IdModeReglement;
+            Dt.Rows.Add(Dr);
+            Assert.True(Program.AccesDB.Operation.Update(Dt));
+            return Convert.ToInt32(Dr["IdOperation"]);
+        }
+
+        static DataTable Ecritures(int _IdAdherent)
+        {
+            DataTable Dt = new PrevDALNORIO().Operation;
+            Assert.True(Program.AccesDB.Operation.Fill(Dt, _IdAdherent));
+            return Dt;
+        }
+
+        /// <summary>Answers the member list in selection mode: searches the name and picks it.</summary>
+        static Action<Form> Choisir(string _Nom)
+        {
+            return F =>
+            {
+                FrmLst Lst = Assert.IsType<FrmLst>(F);
+                Lst.ChRech = _Nom;
+                Lst.MajAffichage();
+                Bouton(F, "BtnSel").PerformClick();
+            };
+        }
+
+        /// <summary>Opens a form of the main window's menu and runs the body in it, then closes it.</summary>
+        static void Ouvrir(Form _FrmP, string _Menu, string _Item, Action<Form> _Corps)
+        {
+            Ui.Repondre(F =>
+            {
+                _Corps(F);
+                F.Close();
+            });
+            Session.Menu(_FrmP, _Menu, _Item);
+        }
+
+        static ToolStripItem Bouton(Form _Frm, string _Nom)
+        {
+            return Controles(_Frm).OfType<ToolStrip>().SelectMany(T => T.Items.Cast<ToolStripItem>()).Single(I => I.Name == _Nom);
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Controles(Control _Ctrl)
+        {
+            return _Ctrl.Controls.Cast<Control>().SelectMany(C => new[] { C }.Concat(Controles(C)));
+        }
+
+        /// <summary>The statement of a member, opened from the main window.</summary>
+        static void Releve(Form _FrmP, string _Nom, Action<Form, DataGridView> _Corps)
+        {
+            Ouvrir(_FrmP, "Adhérents", "Relevé de compte", F =>
+            {
+                Ui.Repondre(Choisir(_Nom));
+                Ui.Ctrl<Button>(F, "BtnSelClient").PerformClick();
+                _Corps(F, Ui.Ctrl<DataGridView>(F, "DtGrVOp"));
+            });
+        }
+
+        static string[] Libelles(DataGridView _G)
+        {
+            return _G.Rows.Cast<DataGridViewRow>().Select(R => ((DataRowView)R.DataBoundItem)["Libelle"].ToString()).ToArray();
+        }
+
+        static void Selectionner(DataGridView _G, string _Libelle)
+        {
+            _G.CurrentCell = _G.Rows.Cast<DataGridViewRow>().First(R => ((DataRowView)R.DataBoundItem)["Libelle"].ToString() == _Libelle).Cells["ChLibelle"];
+        }
+
+        [Fact]
+        public void J36_Statement_FilteredByDatesAndType()
+        {
+            Lancer(FrmP =>
+            {
+                int A = Adherent("Martin");
+                Ecriture(A, J1, "Cotisation février", 0, 100);
+                Ecriture(A, J2, "Retrait mars", 30, 0);
+                Ecriture(A, J3, "Remboursement prêt", 0, 50, 3, 6);
+                Ecriture(Adherent("Durand"), J2, "Autre adhérent", 0, 999);
+                Releve(FrmP, "Martin", (F, G) =>
+                {
+                    Assert.Equal("Jean Martin", Ui.Ctrl<TextBox>(F, "TxtAdherent").Text);
+                    Assert.Equal(new[] { "Cotisation février", "Retrait mars", "Remboursement prêt" }, Libelles(G));
+                    Assert.Equal(120m.ToString("C"), Ui.Ctrl<TextBox>(F, "TxtSolde").Text);
+                    Ui.Ctrl<DateTimePicker>(F, "DtPkDateDeb").Value = new DateTime(2024, 3, 1);
+                    Assert.Equal(new[] { "Retrait mars", "Remboursement prêt" }, Libelles(G));
+                    Ui.Ctrl<DateTimePicker>(F, "DtPkDateFin").Value = new DateTime(2024, 5, 31);
+                    Assert.Equal(new[] { "Retrait mars" }, Libelles(G));
+                    Assert.Equal((-30m).ToString("C"), Ui.Ctrl<TextBox>(F, "TxtSolde").Text);
+                    Ui.Ctrl<DateTimePicker>(F, "DtPkDateFin").Value = DateTime.Today;
+                    ComboBox Cb = Ui.Ctrl<ComboBox>(F, "CbTypeOperation");
+                    Cb.Focus();
+                    Cb.SelectedValue = 3;
+                    Assert.Equal(new[] { "Remboursement prêt" }, Libelles(G));
+                    Assert.Equal(50m.ToString("C"), Ui.Ctrl<TextBox>(F, "TxtTTCredit").Text);
+                });
+            });
+        }
+
+        [Fact]
+        public void J37_AddEntry()
+        {
+            Lancer(FrmP =>
+            {
+                int A = Adherent("Martin");
+                Releve(FrmP, "Martin", (F, G) =>
+                {
+                    // "Tous" is no type for a new entry.
+                    Ui.Repondre(Session.Message("sélectionner un type d'opération"));
+                    Bouton(F, "TsBtnAddEcr").PerformClick();
+                    ComboBox Cb = Ui.Ctrl<ComboBox>(F, "CbTypeOperation");
+                    Cb.Focus();
+                    Cb.SelectedValue = 1;
+                    foreach (var E in new[] { ("Versement", "", "80"), ("Retrait", "25,5", "") })
+                    {
+                        Ui.Repondre(E2 =>
+                        {
+                            Assert.IsType<FrmEcriture>(E2);
+                            Ui.Ctrl<TextBox>(E2, "TxtNumPiece").Text = "P-" + E.Item1;
+                            Ui.Ctrl<TextBox>(E2, "TxtLibelle").Text = E.Item1;
+                            if (E.Item2.Length > 0) Ui.Ctrl<TextBox>(E2, "TxtDebit").Text = E.Item2;
+                            if (E.Item3.Length > 0) Ui.Ctrl<TextBox>(E2, "TxtCredit").Text = E.Item3;
+                            Ui.Ctrl<DateTimePicker>(E2, "DtPkDateOp").Value = J2;
+                            Ui.Ctrl<ComboBox>(E2, "CbMDR").SelectedValue = 2;
+                            Bouton(E2, "TsBtnValid").PerformClick();
+                        });
+                        Bouton(F, "TsBtnAddEcr").PerformClick();
+                    }
+                    Assert.Equal(new[] { "Versement", "Retrait" }, Libelles(G));
+                    Assert.Equal(54.5m.ToString("C"), Ui.Ctrl<TextBox>(F, "TxtSolde").Text);
+                });
+                DataRow[] Rows = Ecritures(A).Rows.Cast<DataRow>().ToArray();
+                Assert.Equal(new[] { 0m, 25.5m }, Rows.Select(R => (decimal)R["Debit"]));
+                Assert.Equal(new[] { 80m, 0m }, Rows.Select(R => (decimal)R["Credit"]));
+                Assert.All(Rows, R =>
+                {
+                    Assert.Equal(J2, R["DateOp"]);
+                    Assert.Equal(1, R["IdTypeOperation"]);
+                    Assert.Equal(2, R["IdModeReglement"]);
+                });
+                Assert.Equal("P-Versement", Rows[0]["NumPiece"]);
+            });
+        }
+    }
+}
