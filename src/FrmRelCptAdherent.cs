@@ -701,7 +701,7 @@ namespace RalteNia
                     // edit.
                     DsLocal.Operation.AcceptChanges();
                     DataRow dr = ((DataRowView) DtGrVOp.CurrentRow.DataBoundItem).Row;
-                    Form Frm = new FrmEcriture(dr, FrmEcriture.OrigineEcriture.Banque);
+                    Form Frm = new FrmEcriture(dr, FrmEcriture.OrigineEcriture.Adherent);
                     if(Frm.ShowDialog() == DialogResult.OK)
                     {
                         foreach(DataColumn Col in DsLocal.Operation.Columns)

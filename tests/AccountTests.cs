@@ -82,6 +82,35 @@ namespace RalteNia.Tests
             return Convert.ToInt32(Dr["IdOperation"]);
         }
 
+        /// <summary>
+        /// A month of deductions recorded (as the payroll file comes back), saved through ClRetenue:
+        /// one line per member and account with the amounts expected and received.
+        /// </summary>
+        static int Retenue(DateTime _Mois, params (int IdAdherent, int IdTypeOperation, decimal MntInf, decimal MntInfReel, int IdEtatRetenue)[] _Lignes)
+        {
+            PrevDALNORIO Ds = new PrevDALNORIO();
+            DataRow R = Ds.Retenue.NewRow();
+            R["DateRetenue"] = _Mois.AddDays(27);
+            R["MoisRetenue"] = _Mois;
+            Ds.Retenue.Rows.Add(R);
+            Assert.True(Program.AccesDB.Retenue.Update(Ds.Retenue));
+            foreach (var L in _Lignes)
+            {
+                DataRow D = Ds.RetenueDetail.NewRow();
+                D["IdRetenue"] = R["IdRetenue"];
+                D["IdAdherent"] = L.IdAdherent;
+                D["IdTypeOperation"] = L.IdTypeOperation;
+                D["IdModeReglement"] = 6;
+                D["IdEtatRetenue"] = L.IdEtatRetenue;
+                D["DateMVT"] = _Mois;
+                D["MntInf"] = L.MntInf;
+                D["MntInfReel"] = L.MntInfReel;
+                Ds.RetenueDetail.Rows.Add(D);
+            }
+            Assert.True(Program.AccesDB.Retenue.RetenueDetail.Update(Ds.RetenueDetail));
+            return Convert.ToInt32(R["IdRetenue"]);
+        }
+
         static DataTable Ecritures(int _IdAdherent)
         {
             DataTable Dt = new PrevDALNORIO().Operation;
@@ -215,6 +244,71 @@ namespace RalteNia.Tests
                     Assert.Equal(2, R["IdModeReglement"]);
                 });
                 Assert.Equal("P-Versement", Rows[0]["NumPiece"]);
+            });
+        }
+        [Fact]
+        public void J38_EditEntry_LockedEntryRefused()
+        {
+            Lancer(FrmP =>
+            {
+                int A = Adherent("Martin");
+                int Op = Ecriture(A, J2, "Cotisation mars", 0, 100);
+                Ecriture(A, new DateTime(2024, 4, 5), "Retenue avril", 0, 40, 1, 4, 6);
+                Retenue(new DateTime(2024, 4, 1), (A, 1, 40, 40, 1));
+                Releve(FrmP, "Martin", (F, G) =>
+                {
+                    // The deduction of a month already recorded is locked.
+                    Selectionner(G, "Retenue avril");
+                    Ui.Repondre(Session.Message("retenues traitées de 04/2024"));
+                    Bouton(F, "TsBtnAltEcr").PerformClick();
+                    Selectionner(G, "Cotisation mars");
+                    Ui.Repondre(E =>
+                    {
+                        Assert.Equal("Cotisation mars", Ui.Ctrl<TextBox>(E, "TxtLibelle").Text);
+                        Ui.Ctrl<TextBox>(E, "TxtLibelle").Text = "Cotisation de mars";
+                        Ui.Ctrl<TextBox>(E, "TxtCredit").Text = "120";
+                        Bouton(E, "TsBtnValid").PerformClick();
+                    });
+                    Bouton(F, "TsBtnAltEcr").PerformClick();
+                    Assert.Equal(160m.ToString("C"), Ui.Ctrl<TextBox>(F, "TxtSolde").Text);
+                });
+                DataRow Dr = Ecritures(A).Rows.Cast<DataRow>().Single(R => (int)R["IdOperation"] == Op);
+                Assert.Equal("Cotisation de mars", Dr["Libelle"]);
+                Assert.Equal(120m, Dr["Credit"]);
+                Assert.Equal(J2, Dr["DateOp"]);
+                Assert.Equal(4, Dr["IdTypeEcriture"]);
+            });
+        }
+
+        [Fact]
+        public void J39_DeleteEntry_RefundEntryRefused()
+        {
+            Lancer(FrmP =>
+            {
+                int A = Adherent("Martin");
+                Ecriture(A, J1, "Cotisation février", 0, 100);
+                Ecriture(A, J2, "Versement en trop", 0, 15);
+                int Remb = Ecriture(A, J3, "Remb. d'avoir", 30, 0, 1, 9);
+                PrevDALNORIO Ds = new PrevDALNORIO();
+                DataRow R = Ds.RemboursementAvoir.NewRow();
+                R["IdAdherent"] = A;
+                R["IdTypeRemb"] = 1;
+                R["DateRemb"] = J3;
+                R["IdOperation"] = Remb;
+                R["NumRembAv"] = "R7";
+                Ds.RemboursementAvoir.Rows.Add(R);
+                Assert.True(Program.AccesDB.RembAvoir.Update(Ds.RemboursementAvoir));
+                Releve(FrmP, "Martin", (F, G) =>
+                {
+                    Selectionner(G, "Remb. d'avoir");
+                    Ui.Repondre(Session.Message("remboursement d'avoir N° R7"));
+                    Bouton(F, "TsBtnDelEcr").PerformClick();
+                    Selectionner(G, "Versement en trop");
+                    Ui.Repondre(Session.Message("supprimer cette écriture", DialogResult.Yes));
+                    Bouton(F, "TsBtnDelEcr").PerformClick();
+                    Assert.Equal(new[] { "Cotisation février", "Remb. d'avoir" }, Libelles(G));
+                });
+                Assert.Equal(new[] { "Cotisation février", "Remb. d'avoir" }, Ecritures(A).Rows.Cast<DataRow>().Select(R2 => R2["Libelle"]));
             });
         }
     }
