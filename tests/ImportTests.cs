@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -53,32 +54,25 @@ namespace RalteNia.Tests
                 Ecriture(IdAdh, "Cotisation PSP - Auto", new DateTime(2024, 1, 1), 0, 100, 1);
                 Ecriture(IdAdh, "Cotisation février", new DateTime(2024, 2, 1), 0, 100, 1);
                 Ecriture(IdAdh, "Frais divers", new DateTime(2024, 3, 1), 10, 0, 1);
-                Ui.Repondre(F =>
+                ImportAdherent(FrmP, IdAdh, FI =>
                 {
-                    Ui.Repondre(L => Choisir(L, IdAdh));
-                    Ui.Ctrl<Button>(F, "BtnSelClient").PerformClick();
-                    Ui.Repondre(FI =>
-                    {
-                        Assert.Equal("000101", Ui.Ctrl<TextBox>(FI, "TxtMatricule").Text);
-                        // The folder above the old software's holds no FDATE.TXT.
-                        Cliquer(FI, "BtnImport", Dossier(Session.Racine), Session.Message("Le fichier de date n'existe pas"),
-                            Session.Message("Opération terminé avec succès"));
-                        Cliquer(FI, "BtnImport", Dossier(Ancien), Session.Message("Opération terminé avec succès"));
-                        Assert.Equal("2024", Ui.Ctrl<TextBox>(FI, "TxtAnnee").Text);
-                        DataView Old = Vue(FI, "DtGrVDAT"), New = Vue(FI, "DtGrVDATNew");
-                        Assert.Equal(new[] { "Avoir initial", "Intérêt initial", "Cotisation PSP - Auto", "Cotisation PSP - Auto",
-                            "Remboursement - Avoir", "Cotisation retraite - Auto" }, Old.Cast<DataRowView>().Select(R => R["Libelle"]));
-                        // Under Mono the check box cells ignore TrueValue on the int column Sel: the
-                        // ticks are set through the grids' rows.
-                        foreach (DataRowView R in Old) if (R["IdOp_Find"] == DBNull.Value) R["Sel"] = 1;
-                        foreach (DataRowView R in New) if (R["IdOp_Find"] == DBNull.Value) R["Sel"] = 1;
-                        Ui.Repondre(Session.Message("l'ajout de 4 écriture(s) et la suppression de 1 écriture(s)", DialogResult.Yes));
-                        Ui.Ctrl<Button>(FI, "BtnInt").PerformClick();
-                    });
-                    Ui.Ctrl<ToolStrip>(F, "toolStrip1").Items["TsBtnImport"].PerformClick();
-                    F.Close();
+                    Assert.Equal("000101", Ui.Ctrl<TextBox>(FI, "TxtMatricule").Text);
+                    // The folder above the old software's holds no FDATE.TXT.
+                    Cliquer(FI, "BtnImport", Dossier(Session.Racine), Session.Message("Le fichier de date n'existe pas"),
+                        Session.Message("Opération terminé avec succès"));
+                    // The dialog opens on the last folder chosen, kept in the registry.
+                    Cliquer(FI, "BtnImport", Dossier(Ancien, Session.Racine), Session.Message("Opération terminé avec succès"));
+                    Assert.Equal("2024", Ui.Ctrl<TextBox>(FI, "TxtAnnee").Text);
+                    DataView Old = Vue(FI, "DtGrVDAT"), New = Vue(FI, "DtGrVDATNew");
+                    Assert.Equal(new[] { "Avoir initial", "Intérêt initial", "Cotisation PSP - Auto", "Cotisation PSP - Auto",
+                        "Remboursement - Avoir", "Cotisation retraite - Auto" }, Old.Cast<DataRowView>().Select(R => R["Libelle"]));
+                    // Under Mono the check box cells ignore TrueValue on the int column Sel: the
+                    // ticks are set through the grids' rows.
+                    foreach (DataRowView R in Old) if (R["IdOp_Find"] == DBNull.Value) R["Sel"] = 1;
+                    foreach (DataRowView R in New) if (R["IdOp_Find"] == DBNull.Value) R["Sel"] = 1;
+                    Ui.Repondre(Session.Message("l'ajout de 4 écriture(s) et la suppression de 1 écriture(s)", DialogResult.Yes));
+                    Ui.Ctrl<Button>(FI, "BtnInt").PerformClick();
                 });
-                Session.Menu(FrmP, "Adhérents", "Relevé de compte");
                 DataTable Dt = Ecritures(IdAdh);
                 Assert.Equal(6, Dt.Rows.Count);
                 Assert.DoesNotContain(Dt.Rows.Cast<DataRow>(), R => R["Libelle"].Equals("Frais divers"));
@@ -105,6 +99,8 @@ namespace RalteNia.Tests
                     // DURAND has no old matricule yet: it is linked to 000102, the only DURAND
                     // among the old matricules not linked.
                     Membre(F, "DURAND");
+                    DataGridViewCell Cell = Ui.Ctrl<DataGridView>(F, "DtGrVAdh").CurrentCell;
+                    Assert.Equal(Color.LightSalmon, Cell.Style.BackColor);
                     Ui.Repondre(S =>
                     {
                         DataGridView G = Ui.Ctrl<DataGridView>(S, "DtGrVAdh");
@@ -119,6 +115,7 @@ namespace RalteNia.Tests
                         Ui.Ctrl<ToolStrip>(S, "toolStrip1").Items["TsBtnSel"].PerformClick();
                     });
                     Ui.Ctrl<ToolStrip>(F, "toolStrip1").Items["TsBtnMAJMat"].PerformClick();
+                    Assert.Equal(Color.White, Cell.Style.BackColor);
                     Cliquer(F, "BtnTrait", Session.Message("Opération terminé avec succès"));
                     Assert.Equal(660m.ToString("C"), Ui.Ctrl<TextBox>(F, "TxtCreditPSPOld").Text);
                     Ui.Ctrl<ToolStrip>(F, "toolStrip2").Items["TsBtnSelAllEcr"].PerformClick();
@@ -127,8 +124,12 @@ namespace RalteNia.Tests
                     Assert.Equal(1220m.ToString("C"), Ui.Ctrl<TextBox>(F, "TxtCreditPSPOld").Text);
                     Assert.Equal(250m.ToString("C"), Ui.Ctrl<TextBox>(F, "TxtCreditRetOld").Text);
                     Assert.Equal(300m.ToString("C"), Ui.Ctrl<TextBox>(F, "TxtCreditPretOld").Text);
-                    // The entry found on both sides is not added again; the one only in the base is deleted.
-                    foreach (DataRowView R in Vue(F, "DtGrVDAT")) if (R["IdOp_Find"] != DBNull.Value) R["Sel"] = 0;
+                    // The member's button selects, then deselects, MARTIN's entries only; those not
+                    // found in the base are ticked again, and the one only in the base for deletion.
+                    ToolStripItem SelAll = Ui.Ctrl<ToolStrip>(F, "toolStrip2").Items["TsBtnSelAll"];
+                    SelAll.PerformClick();
+                    SelAll.PerformClick();
+                    foreach (DataRowView R in Vue(F, "DtGrVDAT")) if (R["IdOp_Find"] == DBNull.Value) R["Sel"] = 1;
                     foreach (DataRowView R in Vue(F, "DtGrVDATNew")) if (R["IdOp_Find"] == DBNull.Value) R["Sel"] = 1;
                     Cliquer(F, "BtnInt", Session.Message("l'ajout de 11 écriture(s), la suppression de 1 écriture(s) et l'ajout de 1 prêt(s)", DialogResult.Yes),
                         Session.Message("Traitement terminé"));
@@ -143,7 +144,147 @@ namespace RalteNia.Tests
             }));
         }
 
+        [Fact]
+        public void ImportAdherent_Rapprochement_MatriculeCinqChiffresPretEnCoursEtMois()
+        {
+            Session.NouvelleBase();
+            EnFrancais(() => Session.Demarrer(FrmP =>
+            {
+                // A five-digit matricule is the old one without its leading zero.
+                int IdAdh = Adherent("MARTIN", "Paul", "00101");
+                Pret(IdAdh, "P0001");
+                Ecriture(IdAdh, "Retenue prêt mars", new DateTime(2024, 3, 1), 0, 150, 3);
+                ImportAdherent(FrmP, IdAdh, FI =>
+                {
+                    Cliquer(FI, "BtnImport", Dossier(Ancien), Session.Message("Opération terminé avec succès"));
+                    DataView Old = Vue(FI, "DtGrVDAT");
+                    Assert.Equal(8, Old.Count);
+                    // The repayments of the loan in progress come from FCAHPRET; the one of March
+                    // in the base has the same amount but not the same month.
+                    Old.RowFilter = "IdTypeOperation = 3";
+                    Assert.Equal(new[] { 1, 2 }, Old.Cast<DataRowView>().Select(R => ((DateTime)R["DateOp"]).Month));
+                    Assert.All(Old.Cast<DataRowView>(), R => Assert.Equal(DBNull.Value, R["IdOp_Find"]));
+                    Assert.Equal(DBNull.Value, Vue(FI, "DtGrVDATNew")[0]["IdOp_Find"]);
+                });
+            }));
+        }
+
+        [Fact]
+        public void ImportAdherent_Totaux_ParTypeEtCouleurs()
+        {
+            Session.NouvelleBase();
+            EnFrancais(() => Session.Demarrer(FrmP =>
+            {
+                int IdAdh = Adherent("DURAND", "Marie", "000102");
+                Ecriture(IdAdh, "Versement", new DateTime(2024, 5, 1), 0, 660, 1);
+                Ecriture(IdAdh, "Retraite", new DateTime(2024, 5, 1), 0, 40, 2);
+                Ecriture(IdAdh, "Solde", new DateTime(2024, 5, 1), 0, 999, 4);
+                ImportAdherent(FrmP, IdAdh, FI =>
+                {
+                    Cliquer(FI, "BtnImport", Dossier(Ancien), Session.Message("Opération terminé avec succès"));
+                    // Old PSP 500 + 80 + 80 as in the base; retirement 0 against 40; type 4 counts nowhere.
+                    foreach (var Boite in new[] { ("CreditPSP", 660m, 660m), ("DebitPSP", 0m, 0m), ("SoldePSP", 660m, 660m),
+                        ("CreditRet", 0m, 40m), ("DebitRet", 0m, 0m), ("SoldeRet", 0m, 40m), ("CreditPret", 0m, 0m), ("SoldePret", 0m, 0m) })
+                    {
+                        TextBox Old = Ui.Ctrl<TextBox>(FI, "Txt" + Boite.Item1 + "Old"), New = Ui.Ctrl<TextBox>(FI, "Txt" + Boite.Item1 + "New");
+                        Assert.Equal(Boite.Item2.ToString("C"), Old.Text);
+                        Assert.Equal(Boite.Item3.ToString("C"), New.Text);
+                        Assert.Equal(Boite.Item2 == Boite.Item3 ? Color.White : Color.LightCoral, Old.BackColor);
+                        Assert.Equal(Old.BackColor, New.BackColor);
+                    }
+                });
+            }));
+        }
+
+        [Fact]
+        public void ImportAdherent_AnneeDeFDATE_JanvierSiecleAnneeMoins1LigneManquante()
+        {
+            string Racine = Path.Combine(Path.GetTempPath(), "RalteNiaImport");
+            EnFrancais(() => Session.Demarrer(FrmP => ImportAdherent(FrmP, 0, FI =>
+            {
+                // January belongs to the year before; years above 70 are 19xx; a folder named
+                // annee-1 holds the year before; a file without a second line gives no year.
+                foreach (var Cas in new[] { ("a", "0124", "2023"), ("b", "1299", "1999"), ("annee-1", "0624", "2023"), ("c", null, "0") })
+                {
+                    string Dos = Path.Combine(Racine, Cas.Item1);
+                    Directory.CreateDirectory(Dos);
+                    File.WriteAllText(Path.Combine(Dos, "FDATE.TXT"), "DATE\r\n" + Cas.Item2);
+                    if (Cas.Item2 != null)
+                        Cliquer(FI, "BtnImport", Dossier(Dos), Session.Message("Le fichier de données FCAHPR.DAT n'existe pas"),
+                            Session.Message("Opération terminé avec succès"));
+                    else
+                        Cliquer(FI, "BtnImport", Dossier(Dos), Session.Message("Opération terminé avec succès"));
+                    Assert.Equal(Cas.Item3, Ui.Ctrl<TextBox>(FI, "TxtAnnee").Text);
+                }
+            })));
+            Directory.Delete(Racine, true);
+        }
+
+        [Fact]
+        public void ImportTous_Rapprochement_MoisEntierParAdherent()
+        {
+            Session.NouvelleBase();
+            EnFrancais(() => Session.Demarrer(FrmP =>
+            {
+                int Martin = Adherent("MARTIN", "Paul", "A1", "000101");
+                int Durand = Adherent("DURAND", "Marie", "A2", "000102");
+                Ecriture(Martin, "Versement janvier", new DateTime(2024, 1, 15), 0, 100, 1);
+                Ecriture(Durand, "Cotisation PSP - CHQ", new DateTime(2024, 2, 20), 0, 80, 1);
+                Ecriture(Durand, "Cotisation PSP - Auto", new DateTime(2024, 2, 1), 0, 100, 1);
+                Ui.Repondre(F =>
+                {
+                    Cliquer(F, "BtnImport", Dossier(Ancien), Session.Message("Traitement terminé"));
+                    Cliquer(F, "BtnTrait", Session.Message("Opération terminé avec succès"));
+                    DataTable Old = Vue(F, "DtGrVDAT").Table, New = Vue(F, "DtGrVDATNew").Table;
+                    // The same label anywhere in the month, or else the same amounts in the month,
+                    // of the same member: MARTIN's 100 of February is not DURAND's.
+                    Assert.Equal(new object[] { "Cotisation PSP - Auto", "Cotisation PSP - CHQ", DBNull.Value },
+                        New.Rows.Cast<DataRow>().OrderBy(R => R["IdOperation"]).Select(R => R["IdOp_Find"] == DBNull.Value ? DBNull.Value
+                            : Old.Select("IdOperation = " + R["IdOp_Find"])[0]["Libelle"]));
+                    Assert.Equal(new[] { 1, 2 }, Old.Select("IdOp_Find Is Not Null", "DateOp").Select(R => ((DateTime)R["DateOp"]).Month));
+                    F.Close();
+                });
+                Session.Menu(FrmP, "Ancien logiciel", "Import de tous les adhérents");
+            }));
+        }
+
         #region Helpers
+
+        /// <summary>
+        /// Opens the account statement from the main window, picks the member (none for 0), and
+        /// runs the body in the import of its history opened by the statement's import button.
+        /// </summary>
+        static void ImportAdherent(Form _FrmP, int _IdAdherent, Action<Form> _Corps)
+        {
+            Ui.Repondre(F =>
+            {
+                if (_IdAdherent > 0)
+                {
+                    Ui.Repondre(L => Choisir(L, _IdAdherent));
+                    Ui.Ctrl<Button>(F, "BtnSelClient").PerformClick();
+                }
+                Ui.Repondre(FI =>
+                {
+                    _Corps(FI);
+                    if (FI.Visible) FI.Close();
+                });
+                Ui.Ctrl<ToolStrip>(F, "toolStrip1").Items["TsBtnImport"].PerformClick();
+                F.Close();
+            });
+            Session.Menu(_FrmP, "Adhérents", "Relevé de compte");
+        }
+
+        /// <summary>A loan in progress of a member.</summary>
+        static void Pret(int _IdAdherent, string _Numero)
+        {
+            DataTable Dt = new PrevDALNORIO().Pret;
+            DataRow Dr = Dt.NewRow();
+            Dr["IdAdherent"] = _IdAdherent;
+            Dr["Numero"] = _Numero;
+            Dr["IdEtatPret"] = 2;
+            Dt.Rows.Add(Dr);
+            Assert.True(Program.AccesDB.Pret.Update(Dt));
+        }
 
         /// <summary>Enters a member's row in the member grid of the import of all members.</summary>
         static void Membre(Form _Frm, string _Nom)
@@ -153,7 +294,6 @@ namespace RalteNia.Tests
             G.CurrentCell = G.Rows.Cast<DataGridViewRow>().Single(R => ((DataRowView)R.DataBoundItem)["Nom"].Equals(_Nom)).Cells["Nom"];
             Assert.EndsWith(_Nom, Ui.Ctrl<Label>(_Frm, "LblAdherent").Text);
         }
-
 
         /// <summary>Runs the body under the French culture the program is written for.</summary>
         static void EnFrancais(Action _Corps)
@@ -168,11 +308,12 @@ namespace RalteNia.Tests
         }
 
         /// <summary>Answers the folder dialog (under Mono a form owned by the dialog) with a folder.</summary>
-        static Action<Form> Dossier(string _Chemin)
+        static Action<Form> Dossier(string _Chemin, string _Ouvert = null)
         {
             return F =>
             {
                 FolderBrowserDialog Dlg = (FolderBrowserDialog)F.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(F);
+                if (_Ouvert != null) Assert.Equal(_Ouvert, Dlg.SelectedPath);
                 Dlg.SelectedPath = _Chemin;
                 F.DialogResult = DialogResult.OK;
             };
