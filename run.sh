@@ -20,6 +20,8 @@ fi
 
 dotnet build RalteNia.slnx -v q -nologo -clp:ErrorsOnly
 export MONO_IOMAP=all
+# The program reads and writes dates and amounts in the French formats (e.g. 'dd/MM/yyyy' filters).
+export LANG=fr_FR.UTF-8
 
 # The database: MariaDB in .run/db (made afresh from db/ for the tests, kept between starts),
 # and the SQL Server stand-in on 127.0.0.1:1433 handing the program's calls on to it.
