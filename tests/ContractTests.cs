@@ -15,8 +15,8 @@ namespace RalteNia.Tests
     {
         /// <summary>
         /// Opens the member list from the menu and, in it, a new member's record when a name is
-        /// given (filled with it), else the record of the list's current member; runs the body in
-        /// the record, then saves it (BtnValid).
+        /// given (filled with it), else the record of the latest member; runs the body in the
+        /// record, then saves it (BtnValid).
         /// </summary>
         static void Fiche(Form FrmP, string Nom, Action<Form> Corps)
         {
@@ -34,6 +34,11 @@ namespace RalteNia.Tests
                     Ui.Ctrl<Button>(F, "BtnValid").PerformClick();
                     Assert.False(F.Visible, "La fiche n'a pas été enregistrée.");
                 });
+                if (Nom == null)
+                {
+                    DataGridView G = Ui.Ctrl<DataGridView>(L, "DtGrVEnr");
+                    G.CurrentCell = G.Rows.Cast<DataGridViewRow>().Single(R => Convert.ToInt32(((DataRowView)R.DataBoundItem)["IdAdherent"]) == IdAdherent()).Cells.Cast<DataGridViewCell>().First(C => C.Visible);
+                }
                 Clic(L, Nom != null ? "BtnAdd" : "BtnAlt");
                 L.Close();
             });
@@ -196,6 +201,37 @@ namespace RalteNia.Tests
             Clic(F, "BtnSoldePret");
         }
 
+        /// <summary>
+        /// A new member with a loan P1 of 1200 (net 757), validated with cheque CHQ1 and bought
+        /// back by a loan P2 of 2400, pending.
+        /// </summary>
+        static void DeuxPrets(Form FrmP)
+        {
+            Fiche(FrmP, "Martin", F => NouveauPret(F, 12, "1200"));
+            Fiche(FrmP, null, F =>
+            {
+                Valider(F, 0, "CHQ1");
+                Ui.Repondre(Session.Message("effectuer un rachat", DialogResult.Yes), Pret(0, 12, "2400"));
+                Clic(F, "BtnAddPret");
+            });
+        }
+
+        /// <summary>
+        /// Fills FrmModifTempModeRgltPSP: the mode, from today + Debut months to today + Fin months.
+        /// </summary>
+        static Action<Form> Mode(int IdMode, int Debut, int Fin)
+        {
+            return M =>
+            {
+                ComboBox Cb = Ui.Ctrl<ComboBox>(M, "CbModeRglt");
+                Cb.Focus();
+                Cb.SelectedValue = IdMode;
+                Ui.Ctrl<DateTimePicker>(M, "DtPkDateDeb").Value = DateTime.Today.AddMonths(Debut);
+                Ui.Ctrl<DateTimePicker>(M, "DtPkDateFin").Value = DateTime.Today.AddMonths(Fin);
+                Clic(M, "TsBtnValid");
+            };
+        }
+
         [Fact]
         public void J23_OpenPSP()
         {
@@ -287,22 +323,13 @@ namespace RalteNia.Tests
                 Fiche(FrmP, null, F =>
                 {
                     Onglet(F, "OngPrev");
-                    Action<Form> Nouvelle(int Mode, int Debut, int Fin) => M =>
-                    {
-                        ComboBox Cb = Ui.Ctrl<ComboBox>(M, "CbModeRglt");
-                        Cb.Focus();
-                        Cb.SelectedValue = Mode;
-                        Ui.Ctrl<DateTimePicker>(M, "DtPkDateDeb").Value = DateTime.Today.AddMonths(Debut);
-                        Ui.Ctrl<DateTimePicker>(M, "DtPkDateFin").Value = DateTime.Today.AddMonths(Fin);
-                        Clic(M, "TsBtnValid");
-                    };
                     Ui.Repondre(M =>
                     {
                         // The end before the start is refused.
                         Ui.Prochain(Session.Message("La date de début doit être antérieur à la date de fin"));
-                        Nouvelle(4, 1, 0)(M);
-                        Nouvelle(4, 0, 1)(M);
-                    }, Nouvelle(5, 2, 3));
+                        Mode(4, 1, 0)(M);
+                        Mode(4, 0, 1)(M);
+                    }, Mode(5, 2, 3));
                     Clic(F, "BtnAddModifMRPSP");
                     Clic(F, "BtnAddModifMRPSP");
                 });
@@ -383,14 +410,12 @@ namespace RalteNia.Tests
             Session.NouvelleBase();
             Ui.Run(() => Session.Demarrer(FrmP =>
             {
-                Fiche(FrmP, "Martin", F => NouveauPret(F, 12, "1200"));
+                DeuxPrets(FrmP);
                 Fiche(FrmP, null, F =>
                 {
-                    Valider(F, 0, "CHQ1");
                     // A loan already validated is not validated again: no question comes up.
+                    Ligne(F, "DtGrVPret", 0);
                     Clic(F, "TsBtnValidPret");
-                    Ui.Repondre(Session.Message("effectuer un rachat", DialogResult.Yes), Pret(0, 12, "2400"));
-                    Clic(F, "BtnAddPret");
                     Valider(F, 1, "CHQ2");
                 });
                 DataRow[] Pr = Prets();
@@ -451,6 +476,96 @@ namespace RalteNia.Tests
                 DataRow OpBQ = Lire(Dt => Program.AccesDB.OperationBanque.Fill(Dt, Convert.ToInt32(Remb["IdOpBQ"]), 0, true)).Rows[0];
                 Assert.Equal("Solde prêt avec remboursement d'avoir - CHQ", OpBQ["Libelle"]);
                 Assert.Equal(30m, Convert.ToDecimal(OpBQ["Debit"]));
+            }));
+        }
+    
+        [Fact]
+        public void J29_PrintLoanApplication()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                // With no loan, nothing is printed.
+                Fiche(FrmP, "Durand", F =>
+                {
+                    Onglet(F, "OngPret");
+                    Clic(F, "TsBtnPrintPret");
+                });
+                DeuxPrets(FrmP);
+                Fiche(FrmP, null, F =>
+                {
+                    Onglet(F, "OngPret");
+                    Ligne(F, "DtGrVPret", 1);
+                    Ui.Repondre(R =>
+                    {
+                        string[] Lignes = Ui.Ctrl<TextBox>(R, "TxtRapport").Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                        string Pret = Lignes[Array.IndexOf(Lignes, "[Pret]") + 2];
+                        Assert.StartsWith("P2 | ", Pret);
+                        Assert.EndsWith(" | 2400.00 | 12 | 3.0000 | 592.00 | 0.00 | 10.00 | 200.00 | 1040.00", Pret);
+                        Assert.DoesNotContain(Lignes, L => L.StartsWith("P1 "));
+                        Assert.Contains(" | Martin | Jean | ", Lignes[Array.IndexOf(Lignes, "[Adherent]") + 2]);
+                        R.Close();
+                    });
+                    Clic(F, "TsBtnPrintPret");
+                });
+            }));
+        }
+
+        [Fact]
+        public void J34_LoanSchedule()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                DeuxPrets(FrmP);
+                Fiche(FrmP, null, F =>
+                {
+                    Onglet(F, "OngPret");
+                    DataView Vue = (DataView)Ui.Ctrl<DataGridView>(F, "DtGrVEch").DataSource;
+                    DataRow[] Pr = Prets();
+                    for (int i = 1; i >= 0; i--)
+                    {
+                        Ligne(F, "DtGrVPret", i);
+                        Assert.Equal(12, Vue.Count);
+                        Assert.All(Vue.Cast<DataRowView>(), R => Assert.Equal(Pr[i]["IdPret"], R["IdPret"]));
+                        Assert.Equal(Convert.ToDecimal(Pr[i]["MntEcheance"]), Convert.ToDecimal(Vue[0]["Montant"]));
+                    }
+                });
+            }));
+        }
+
+        [Fact]
+        public void J30_LoanPaymentModes()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Fiche(FrmP, "Martin", F => NouveauPret(F, 12, "1200"));
+                Fiche(FrmP, null, F =>
+                {
+                    Onglet(F, "OngPret");
+                    Ligne(F, "DtGrVPret", 0);
+                    Ui.Repondre(M =>
+                    {
+                        Ui.Prochain(Session.Message("La date de début doit être antérieur à la date de fin"));
+                        Mode(4, 1, 0)(M);
+                        Mode(4, 0, 1)(M);
+                    }, Mode(2, 2, 3), Mode(5, 2, 3));
+                    Clic(F, "BtnAddModMRPret");
+                    Clic(F, "BtnAddModMRPret");
+                    Ligne(F, "DtGrVModMRPret", 1);
+                    Clic(F, "BtnAltModMRPret");
+                });
+            }));
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                DataRow Pr = Prets().Single();
+                Assert.Equal(4, Convert.ToInt32(Pr["IdModeReglement"]));
+                DataRow[] Modif = Lire(Dt => Program.AccesDB.Pret.ModifTempModeReglementPret.Fill(Dt, IdAdherent(), 0, true)).Select("", "DateDebut");
+                Assert.All(Modif, R => Assert.Equal(Pr["IdPret"], R["IdPret"]));
+                Assert.Equal(new[] { 4, 5 }, Modif.Select(R => Convert.ToInt32(R["IdModeReglement"])));
+                Assert.Equal(6, Convert.ToInt32(Modif[0]["IdModeReglementPrec"]));
+                Assert.Equal(DBNull.Value, Modif[1]["DateActivation"]);
             }));
         }
     }
