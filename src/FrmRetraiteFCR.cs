@@ -102,6 +102,7 @@ namespace RalteNia
                 // SelectedValue can match the stored ids.
                 this.TxtNumero.Text = this.DrRetraiteFCR["NumContrat"].ToString();
                 this.CbEtatRetraiteFCR.SelectedValue = this.DrRetraiteFCR["IdEtatRetraiteFCR"];
+                this.CbTypeRetraiteFCR.SelectedValue = this.DrRetraiteFCR["IdTypeRetraiteFCR"];
                 this.CbMRglt.SelectedValue = this.DrRetraiteFCR["IdModeReglement"];
                 this.DtPkDemande.Value = Convert.ToDateTime(this.DrRetraiteFCR["DateSouscription"]);
                 this.TxtMontant.Text = this.oExtNum.StringFormat(this.DrRetraiteFCR["MntCotisation"].ToString(), 2);

@@ -232,6 +232,37 @@ namespace RalteNia.Tests
             };
         }
 
+        /// <summary>Fills FrmRetraiteFCR for a new contract, in state 1 (in force), paid by the member.</summary>
+        static Action<Form> Retraite(string Numero, int Type, int IdMode, string Montant)
+        {
+            return R =>
+            {
+                Ui.Ctrl<TextBox>(R, "TxtNumero").Text = Numero;
+                Ui.Ctrl<ComboBox>(R, "CbEtatRetraiteFCR").SelectedValue = 1;
+                Ui.Ctrl<ComboBox>(R, "CbTypeRetraiteFCR").SelectedValue = Type;
+                Ui.Ctrl<ComboBox>(R, "CbMRglt").SelectedValue = IdMode;
+                Ui.Ctrl<ComboBox>(R, "CbCotExt").SelectedIndex = 0;
+                Ui.Ctrl<TextBox>(R, "TxtMontant").Text = Montant;
+                Clic(R, "TsBtnValid");
+            };
+        }
+
+        /// <summary>A new member with a retirement contract FCR1 of 25 a month, class 2, paid by deduction.</summary>
+        static void Retraite(Form FrmP)
+        {
+            Fiche(FrmP, "Martin", F =>
+            {
+                Onglet(F, "OngRetraite");
+                Ui.Repondre(Retraite("FCR1", 2, 6, "25"));
+                Clic(F, "BtnAddRetraite");
+            });
+        }
+
+        static DataRow[] Retraites()
+        {
+            return Lire(Dt => Program.AccesDB.RetraiteFCR.Fill(Dt, IdAdherent(), 0, true)).Select("", "IdRetraiteFCR");
+        }
+
         [Fact]
         public void J23_OpenPSP()
         {
@@ -563,6 +594,114 @@ namespace RalteNia.Tests
                 Assert.Equal(4, Convert.ToInt32(Pr["IdModeReglement"]));
                 DataRow[] Modif = Lire(Dt => Program.AccesDB.Pret.ModifTempModeReglementPret.Fill(Dt, IdAdherent(), 0, true)).Select("", "DateDebut");
                 Assert.All(Modif, R => Assert.Equal(Pr["IdPret"], R["IdPret"]));
+                Assert.Equal(new[] { 4, 5 }, Modif.Select(R => Convert.ToInt32(R["IdModeReglement"])));
+                Assert.Equal(6, Convert.ToInt32(Modif[0]["IdModeReglementPrec"]));
+                Assert.Equal(DBNull.Value, Modif[1]["DateActivation"]);
+            }));
+        }
+    
+        [Fact]
+        public void J31_RetirementContracts()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Retraite(FrmP);
+                Fiche(FrmP, null, F =>
+                {
+                    Onglet(F, "OngRetraite");
+                    Ui.Repondre(Retraite("FCR2", 3, 4, "30"), R =>
+                    {
+                        // Amount and payment mode are set at the subscription only.
+                        Assert.True(Ui.Ctrl<TextBox>(R, "TxtMontant").ReadOnly);
+                        Assert.False(Ui.Ctrl<ComboBox>(R, "CbMRglt").Enabled);
+                        Ui.Ctrl<TextBox>(R, "TxtNumero").Text = "FCR2B";
+                        Ui.Ctrl<ComboBox>(R, "CbEtatRetraiteFCR").SelectedValue = 2;
+                        Clic(R, "TsBtnValid");
+                    });
+                    Clic(F, "BtnAddRetraite");
+                    Ligne(F, "DtGrVRetraite", 1);
+                    Clic(F, "BtnAltRetraite");
+                });
+                DataRow[] Ret = Retraites();
+                Assert.Equal(new[] { "FCR1", "FCR2B" }, Ret.Select(R => R["NumContrat"].ToString()));
+                Assert.Equal(new[] { 1, 2 }, Ret.Select(R => Convert.ToInt32(R["IdEtatRetraiteFCR"])));
+                Assert.Equal(new[] { 2, 3 }, Ret.Select(R => Convert.ToInt32(R["IdTypeRetraiteFCR"])));
+                Assert.Equal(new[] { 6, 4 }, Ret.Select(R => Convert.ToInt32(R["IdModeReglement"])));
+                Assert.Equal(new[] { 25m, 30m }, Ret.Select(R => Convert.ToDecimal(R["MntCotisation"])));
+            }));
+        }
+
+        [Fact]
+        public void J32_RetirementAmountChanges()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Retraite(FrmP);
+                Fiche(FrmP, null, F =>
+                {
+                    Onglet(F, "OngRetraite");
+                    Ligne(F, "DtGrVRetraite", 0);
+                    Action<Form> Nouvelle(string Montant, int Mois) => M =>
+                    {
+                        Saisir(Ui.Ctrl<TextBox>(M, "TxtCotisation"), Montant);
+                        Ui.Ctrl<DateTimePicker>(M, "DtPkDateEffet").Value = DateTime.Today.AddMonths(Mois);
+                        Clic(M, "TsBtnValid");
+                    };
+                    Ui.Repondre(M =>
+                    {
+                        Ui.Prochain(Session.Message("Vous devez saisir le montant"));
+                        Clic(M, "TsBtnValid");
+                        Nouvelle("35", 0)(M);
+                    }, Nouvelle("40", 1), Nouvelle("45", 1));
+                    Clic(F, "BtnAddMAJMntRet");
+                    Clic(F, "BtnAddMAJMntRet");
+                    Ligne(F, "DtGrVMAJMntRet", 1);
+                    Clic(F, "BtnAltMAJMntRet");
+                });
+            }));
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                DataRow Ret = Retraites().Single();
+                Assert.Equal(35m, Convert.ToDecimal(Ret["MntCotisation"]));
+                DataRow[] Maj = Lire(Dt => Program.AccesDB.RetraiteFCR.MAJMontantRetraite.Fill(Dt, 0, 0, IdAdherent(), true)).Select("", "DateEffet");
+                Assert.All(Maj, R => Assert.Equal(Ret["IdRetraiteFCR"], R["IdRetraiteFCR"]));
+                Assert.Equal(new[] { 35m, 45m }, Maj.Select(R => Convert.ToDecimal(R["Montant"])));
+                Assert.Equal(25m, Convert.ToDecimal(Maj[0]["MntPrecedent"]));
+                Assert.Equal(DBNull.Value, Maj[1]["DateApplication"]);
+            }));
+        }
+
+        [Fact]
+        public void J33_RetirementPaymentModes()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Retraite(FrmP);
+                Fiche(FrmP, null, F =>
+                {
+                    Onglet(F, "OngRetraite");
+                    Ligne(F, "DtGrVRetraite", 0);
+                    Ui.Repondre(M =>
+                    {
+                        Ui.Prochain(Session.Message("La date de début doit être antérieur à la date de fin"));
+                        Mode(4, 1, 0)(M);
+                        Mode(4, 0, 1)(M);
+                    }, Mode(2, 2, 3), Mode(5, 2, 3));
+                    Clic(F, "BtnAddModMRRet");
+                    Clic(F, "BtnAddModMRRet");
+                    Ligne(F, "DtGrVModifMRRet", 1);
+                    Clic(F, "BtnAltModMRRet");
+                });
+            }));
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                DataRow Ret = Retraites().Single();
+                Assert.Equal(4, Convert.ToInt32(Ret["IdModeReglement"]));
+                DataRow[] Modif = Lire(Dt => Program.AccesDB.RetraiteFCR.ModifTempModeReglementRetraite.Fill(Dt, IdAdherent(), 0, true)).Select("", "DateDebut");
+                Assert.All(Modif, R => Assert.Equal(Ret["IdRetraiteFCR"], R["IdRetraiteFCR"]));
                 Assert.Equal(new[] { 4, 5 }, Modif.Select(R => Convert.ToInt32(R["IdModeReglement"])));
                 Assert.Equal(6, Convert.ToInt32(Modif[0]["IdModeReglementPrec"]));
                 Assert.Equal(DBNull.Value, Modif[1]["DateActivation"]);
