@@ -707,5 +707,102 @@ namespace RalteNia.Tests
                 Assert.Equal(DBNull.Value, Modif[1]["DateActivation"]);
             }));
         }
+    
+        [Fact]
+        public void LoanArithmetic_RoundedInstalment_Dates_CapitalFromInstalment_NegativeNet()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP => Fiche(FrmP, "Martin", F =>
+            {
+                Onglet(F, "OngPret");
+                Ui.Repondre(P =>
+                {
+                    DataTable Ech = ((FrmPret)P).DsLocal.Echeance;
+                    // Asked on the 26th with one month's deferral: the first instalment is on
+                    // the 25th a month later still; 1000 / 12 gives whole instalments of 83,
+                    // the balance due follows them; extra interest 1000 x 1% / 12 = 0.83 gives 1.
+                    Ui.Ctrl<DateTimePicker>(P, "DtPkDemande").Value = new DateTime(2027, 3, 26);
+                    Ui.Ctrl<NumericUpDown>(P, "NumUDNbMoisReport").Value = 1;
+                    Ui.Ctrl<NumericUpDown>(P, "NumUDNbMensualite").Value = 12;
+                    Saisir(Ui.Ctrl<TextBox>(P, "TxtMontant"), "1000");
+                    Assert.Equal(new[] { "83.00", "1", "25/05/2027", "25/05/2028" }, Textes(P, "TxtMntEch", "TxtMntInteretSup", "TxtDateDebEch", "TxtDateFinEch"));
+                    Assert.Equal(new[] { 913m, 0m }, new[] { Ech.Rows[0], Ech.Rows[11] }.Select(R => Convert.ToDecimal(R["SoldeRestantDu"])));
+                    Assert.Equal(new DateTime(2028, 4, 25), Ech.Rows[11]["DateEcheance"]);
+                    // An instalment typed gives the amount.
+                    Saisir(Ui.Ctrl<TextBox>(P, "TxtMntEch"), "150");
+                    Assert.Equal("1800.00", Ui.Ctrl<TextBox>(P, "TxtMontant").Text);
+                    Assert.Equal(1650m, Convert.ToDecimal(Ech.Rows[0]["SoldeRestantDu"]));
+                    // A net amount below zero is shown in red: 10 - 10 - 4 - 1 - 1.
+                    Saisir(Ui.Ctrl<TextBox>(P, "TxtMontant"), "10");
+                    Assert.Equal("-6.00", Ui.Ctrl<TextBox>(P, "TxtResteNet").Text);
+                    Assert.Equal(System.Drawing.Color.Red, Ui.Ctrl<TextBox>(P, "TxtResteNet").BackColor);
+                    Clic(P, "TsBtnCancel");
+                });
+                Clic(F, "BtnAddPret");
+            })));
+        }
+
+        [Fact]
+        public void LoanNumbering_TypedNumberOrNumberingOff_CounterStays()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Action<Form> Numero(string Propose, string Saisi) => P =>
+                {
+                    Assert.Equal(Propose, Ui.Ctrl<TextBox>(P, "TxtNumero").Text);
+                    Ui.Ctrl<TextBox>(P, "TxtNumero").Text = Saisi;
+                };
+                Fiche(FrmP, "Martin", F =>
+                {
+                    Onglet(F, "OngPret");
+                    Ui.Repondre(Pret(0, 12, "1200", Numero("P1", "X7")));
+                    Clic(F, "BtnAddPret");
+                });
+                string Num;
+                Assert.True(Program.AccesDB.Pret.GetNumPret(out Num));
+                Assert.Equal("P1", Num);
+                // The company stops numbering its loans: none is proposed.
+                Program.SocieteEnCours.Dr["CptPret"] = false;
+                Assert.True(Program.AccesDB.Societe.Update(Program.DsSystem.Tables["Societe"]));
+                Fiche(FrmP, "Durand", F =>
+                {
+                    Onglet(F, "OngPret");
+                    Ui.Repondre(Pret(0, 12, "1200", Numero("", "P1")));
+                    Clic(F, "BtnAddPret");
+                });
+                Assert.Equal("X7", Lire(Dt => Program.AccesDB.Pret.Fill(Dt, 0, 0, true)).Rows[0]["Numero"]);
+                Assert.Equal(1, Convert.ToInt32(Lire(Dt => Program.AccesDB.Societe.Fill(Dt, true)).Rows[0]["NumPret"]));
+            }));
+        }
+
+        [Fact]
+        public void PSPBounds_MissingSetting_EmptyContribution_MaximumIncluded()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Fiche(FrmP, "Martin", F =>
+                {
+                    Onglet(F, "OngPrev");
+                    // Without the company's maximum the contract is not opened.
+                    object Max = Program.SocieteEnCours.Dr["PSPCotisMax"];
+                    Program.SocieteEnCours.Dr["PSPCotisMax"] = DBNull.Value;
+                    Ui.Repondre(Session.Message("montant maximum des cotisations"));
+                    Clic(F, "BtnInitPSP");
+                    Program.SocieteEnCours.Dr["PSPCotisMax"] = Max;
+                    Ui.Repondre(S =>
+                    {
+                        Ui.Ctrl<ComboBox>(S, "CbMDR").SelectedValue = 6;
+                        Ui.Prochain(Session.Message("Vous devez saisir un montant de la cotisation mensuel"));
+                        Clic(S, "TsBtnValid");
+                        Ui.Ctrl<TextBox>(S, "TxtCotisationMen").Text = "200";
+                        Clic(S, "TsBtnValid");
+                    }, Session.Message("Opération réalisé avec succès"));
+                    Clic(F, "BtnInitPSP");
+                });
+                Assert.Equal(200m, Convert.ToDecimal(Adherent()["CotisationMensuelle"]));
+            }));
+        }
     }
 }
