@@ -28,6 +28,7 @@ namespace RalteNia.Tests
                     {
                         Ui.Ctrl<TextBox>(F, "TxtNom").Text = Nom;
                         Ui.Ctrl<TextBox>(F, "TxtPrenom").Text = "Jean";
+                        // Mono leaves a combo bound before its list is filled without selection.
                         Ui.Ctrl<ComboBox>(F, "CbStatut").SelectedIndex = 0;
                     }
                     Corps(F);
@@ -122,8 +123,8 @@ namespace RalteNia.Tests
         }
 
         /// <summary>
-        /// Fills FrmPret as a user does: state and payment mode (Mono leaves a combo bound before
-        /// its list is filled without selection), the deferral, the count, then the amount.
+        /// Fills FrmPret as a user does: state and payment mode (no selection under Mono, as in
+        /// Fiche), the deferral, the count, then the amount.
         /// </summary>
         static Action<Form> Pret(int Report, int NbMens, string Montant, Action<Form> Avant = null)
         {
@@ -232,6 +233,17 @@ namespace RalteNia.Tests
             };
         }
 
+        /// <summary>Fills FrmMAJCotisationPSP: the amount, in force from today + Mois months.</summary>
+        static Action<Form> Montant(string Mnt, int Mois)
+        {
+            return M =>
+            {
+                Saisir(Ui.Ctrl<TextBox>(M, "TxtCotisation"), Mnt);
+                Ui.Ctrl<DateTimePicker>(M, "DtPkDateEffet").Value = DateTime.Today.AddMonths(Mois);
+                Clic(M, "TsBtnValid");
+            };
+        }
+
         /// <summary>Fills FrmRetraiteFCR for a new contract, in state 1 (in force), paid by the member.</summary>
         static Action<Form> Retraite(string Numero, int Type, int IdMode, string Montant)
         {
@@ -288,19 +300,18 @@ namespace RalteNia.Tests
                     }, Session.Message("Opération réalisé avec succès"));
                     Clic(F, "BtnInitPSP");
                 });
-                int Id = IdAdherent();
-                DataRow Adh = Lire(Dt => Program.AccesDB.Adherent.Fill(Dt, Id, true)).Rows[0];
+                DataRow Adh = Adherent();
                 Assert.Equal(40m, Convert.ToDecimal(Adh["CotisationMensuelle"]));
                 Assert.Equal(50m, Convert.ToDecimal(Adh["PremiereMise"]));
                 Assert.Equal(2, Convert.ToInt32(Adh["IdModeReglementPSP"]));
-                DataRow[] Ops = Lire(Dt => Program.AccesDB.Operation.Fill(Dt, Id, 0, 0, true)).Select("", "IdOperation");
+                DataRow[] Ops = Lire(Dt => Program.AccesDB.Operation.Fill(Dt, IdAdherent(), 0, 0, true)).Select("", "IdOperation");
                 Assert.Equal(new[] { 50m, 0m }, Ops.Select(R => Convert.ToDecimal(R["Credit"])));
                 Assert.Equal(new[] { 0m, 10m }, Ops.Select(R => Convert.ToDecimal(R["Debit"])));
                 DataRow OpBQ = Lire(Dt => Program.AccesDB.OperationBanque.Fill(Dt, 0, 0, true)).Rows.Cast<DataRow>().Single();
                 Assert.Equal(65m, Convert.ToDecimal(OpBQ["Credit"]));
             }));
         }
-    
+
         [Fact]
         public void J24_PSPContributionChanges()
         {
@@ -311,18 +322,12 @@ namespace RalteNia.Tests
                 Fiche(FrmP, null, F =>
                 {
                     Onglet(F, "OngPrev");
-                    Action<Form> Nouvelle(string Montant, int Mois) => M =>
-                    {
-                        Saisir(Ui.Ctrl<TextBox>(M, "TxtCotisation"), Montant);
-                        Ui.Ctrl<DateTimePicker>(M, "DtPkDateEffet").Value = DateTime.Today.AddMonths(Mois);
-                        Clic(M, "TsBtnValid");
-                    };
                     Ui.Repondre(M =>
                     {
                         Ui.Prochain(Session.Message("Vous devez saisir le montant"));
                         Clic(M, "TsBtnValid");
-                        Nouvelle("60", 0)(M);
-                    }, Nouvelle("70", 1), Nouvelle("90", 2), Nouvelle("75", 1));
+                        Montant("60", 0)(M);
+                    }, Montant("70", 1), Montant("90", 2), Montant("75", 1));
                     Clic(F, "BtnAddMAJCotPSP");
                     Clic(F, "BtnAddMAJCotPSP");
                     Clic(F, "BtnAddMAJCotPSP");
@@ -375,7 +380,7 @@ namespace RalteNia.Tests
                 Assert.Equal(DBNull.Value, Modif[1]["DateActivation"]);
             }));
         }
-    
+
         [Fact]
         public void J26_Loans()
         {
@@ -413,7 +418,7 @@ namespace RalteNia.Tests
                 Fiche(FrmP, null, F =>
                 {
                     Onglet(F, "OngPret");
-                    // The buy-back value of the loan under way is taken from the new loan.
+                    // The net amount of the loan under way is its buy-back value, deducted from the new one.
                     Ui.Repondre(Session.Message("effectuer un rachat de ce prêt", DialogResult.Yes), P =>
                     {
                         Assert.Equal("1,521", Ui.Ctrl<TextBox>(P, "TxtValeurRachat").Text);
@@ -429,12 +434,13 @@ namespace RalteNia.Tests
                 Assert.Equal(new[] { 2400m, 3000m }, Pr.Select(R => Convert.ToDecimal(R["Montant"])));
                 Assert.Equal(Pr[0]["IdPret"], Pr[1]["IdAncienPret"]);
                 Assert.Equal(1521m, Convert.ToDecimal(Pr[1]["MntRachat"]));
-                Assert.Equal(new[] { 200m, 250m }, Pr.Select(R => Echeances(R["IdPret"]).Single(E => Convert.ToInt32(E["Numero"]) == 1)["Montant"]).Select(Convert.ToDecimal));
+                // The edit replaced P1's schedule; each loan's instalments carry its saved key.
                 Assert.All(Pr, R => Assert.Equal(12, Echeances(R["IdPret"]).Length));
+                Assert.Equal(new[] { 200m, 250m }, Pr.Select(R => Convert.ToDecimal(Echeances(R["IdPret"])[0]["Montant"])));
                 Assert.Equal(3, Convert.ToInt32(Lire(Dt => Program.AccesDB.Societe.Fill(Dt, true)).Rows[0]["NumPret"]));
             }));
         }
-    
+
         [Fact]
         public void J27_ValidateLoan()
         {
@@ -504,12 +510,13 @@ namespace RalteNia.Tests
                 Assert.Equal(Ech[1][0]["IdOperation"], Remb["IdOperation"]);
                 Assert.Equal(Ech[1][0]["IdEcheance"], Remb["IdEcheance"]);
                 Assert.Equal(15m, Convert.ToDecimal(Ops.Select("IdOperation = " + Remb["IdFrais"]).Single()["Debit"]));
+                // The refund keeps its own bank operation, though P3's cheque was saved with it.
                 DataRow OpBQ = Lire(Dt => Program.AccesDB.OperationBanque.Fill(Dt, Convert.ToInt32(Remb["IdOpBQ"]), 0, true)).Rows[0];
                 Assert.Equal("Solde prêt avec remboursement d'avoir - CHQ", OpBQ["Libelle"]);
                 Assert.Equal(30m, Convert.ToDecimal(OpBQ["Debit"]));
             }));
         }
-    
+
         [Fact]
         public void J29_PrintLoanApplication()
         {
@@ -599,7 +606,7 @@ namespace RalteNia.Tests
                 Assert.Equal(DBNull.Value, Modif[1]["DateActivation"]);
             }));
         }
-    
+
         [Fact]
         public void J31_RetirementContracts()
         {
@@ -643,18 +650,12 @@ namespace RalteNia.Tests
                 {
                     Onglet(F, "OngRetraite");
                     Ligne(F, "DtGrVRetraite", 0);
-                    Action<Form> Nouvelle(string Montant, int Mois) => M =>
-                    {
-                        Saisir(Ui.Ctrl<TextBox>(M, "TxtCotisation"), Montant);
-                        Ui.Ctrl<DateTimePicker>(M, "DtPkDateEffet").Value = DateTime.Today.AddMonths(Mois);
-                        Clic(M, "TsBtnValid");
-                    };
                     Ui.Repondre(M =>
                     {
                         Ui.Prochain(Session.Message("Vous devez saisir le montant"));
                         Clic(M, "TsBtnValid");
-                        Nouvelle("35", 0)(M);
-                    }, Nouvelle("40", 1), Nouvelle("45", 1));
+                        Montant("35", 0)(M);
+                    }, Montant("40", 1), Montant("45", 1));
                     Clic(F, "BtnAddMAJMntRet");
                     Clic(F, "BtnAddMAJMntRet");
                     Ligne(F, "DtGrVMAJMntRet", 1);
@@ -707,7 +708,7 @@ namespace RalteNia.Tests
                 Assert.Equal(DBNull.Value, Modif[1]["DateActivation"]);
             }));
         }
-    
+
         [Fact]
         public void LoanArithmetic_RoundedInstalment_Dates_CapitalFromInstalment_NegativeNet()
         {
