@@ -15,8 +15,8 @@ namespace RalteNia.Tests
     {
         /// <summary>
         /// Opens the member list from the menu and, in it, a new member's record when a name is
-        /// given (filled with it), else the record of the list's current member; runs the body in
-        /// the record, then saves it (BtnValid).
+        /// given (filled with it), else the record of the latest member; runs the body in the
+        /// record, then saves it (BtnValid).
         /// </summary>
         static void Fiche(Form FrmP, string Nom, Action<Form> Corps)
         {
@@ -28,12 +28,18 @@ namespace RalteNia.Tests
                     {
                         Ui.Ctrl<TextBox>(F, "TxtNom").Text = Nom;
                         Ui.Ctrl<TextBox>(F, "TxtPrenom").Text = "Jean";
+                        // Mono leaves a combo bound before its list is filled without selection.
                         Ui.Ctrl<ComboBox>(F, "CbStatut").SelectedIndex = 0;
                     }
                     Corps(F);
                     Ui.Ctrl<Button>(F, "BtnValid").PerformClick();
                     Assert.False(F.Visible, "La fiche n'a pas été enregistrée.");
                 });
+                if (Nom == null)
+                {
+                    DataGridView G = Ui.Ctrl<DataGridView>(L, "DtGrVEnr");
+                    G.CurrentCell = G.Rows.Cast<DataGridViewRow>().Single(R => Convert.ToInt32(((DataRowView)R.DataBoundItem)["IdAdherent"]) == IdAdherent()).Cells.Cast<DataGridViewCell>().First(C => C.Visible);
+                }
                 Clic(L, Nom != null ? "BtnAdd" : "BtnAlt");
                 L.Close();
             });
@@ -117,8 +123,8 @@ namespace RalteNia.Tests
         }
 
         /// <summary>
-        /// Fills FrmPret as a user does: state and payment mode (Mono leaves a combo bound before
-        /// its list is filled without selection), the deferral, the count, then the amount.
+        /// Fills FrmPret as a user does: state and payment mode (no selection under Mono, as in
+        /// Fiche), the deferral, the count, then the amount.
         /// </summary>
         static Action<Form> Pret(int Report, int NbMens, string Montant, Action<Form> Avant = null)
         {
@@ -196,6 +202,79 @@ namespace RalteNia.Tests
             Clic(F, "BtnSoldePret");
         }
 
+        /// <summary>
+        /// A new member with a loan P1 of 1200 (net 757), validated with cheque CHQ1 and bought
+        /// back by a loan P2 of 2400, pending.
+        /// </summary>
+        static void DeuxPrets(Form FrmP)
+        {
+            Fiche(FrmP, "Martin", F => NouveauPret(F, 12, "1200"));
+            Fiche(FrmP, null, F =>
+            {
+                Valider(F, 0, "CHQ1");
+                Ui.Repondre(Session.Message("effectuer un rachat", DialogResult.Yes), Pret(0, 12, "2400"));
+                Clic(F, "BtnAddPret");
+            });
+        }
+
+        /// <summary>
+        /// Fills FrmModifTempModeRgltPSP: the mode, from today + Debut months to today + Fin months.
+        /// </summary>
+        static Action<Form> Mode(int IdMode, int Debut, int Fin)
+        {
+            return M =>
+            {
+                ComboBox Cb = Ui.Ctrl<ComboBox>(M, "CbModeRglt");
+                Cb.Focus();
+                Cb.SelectedValue = IdMode;
+                Ui.Ctrl<DateTimePicker>(M, "DtPkDateDeb").Value = DateTime.Today.AddMonths(Debut);
+                Ui.Ctrl<DateTimePicker>(M, "DtPkDateFin").Value = DateTime.Today.AddMonths(Fin);
+                Clic(M, "TsBtnValid");
+            };
+        }
+
+        /// <summary>Fills FrmMAJCotisationPSP: the amount, in force from today + Mois months.</summary>
+        static Action<Form> Montant(string Mnt, int Mois)
+        {
+            return M =>
+            {
+                Saisir(Ui.Ctrl<TextBox>(M, "TxtCotisation"), Mnt);
+                Ui.Ctrl<DateTimePicker>(M, "DtPkDateEffet").Value = DateTime.Today.AddMonths(Mois);
+                Clic(M, "TsBtnValid");
+            };
+        }
+
+        /// <summary>Fills FrmRetraiteFCR for a new contract, in state 1 (in force), paid by the member.</summary>
+        static Action<Form> Retraite(string Numero, int Type, int IdMode, string Montant)
+        {
+            return R =>
+            {
+                Ui.Ctrl<TextBox>(R, "TxtNumero").Text = Numero;
+                Ui.Ctrl<ComboBox>(R, "CbEtatRetraiteFCR").SelectedValue = 1;
+                Ui.Ctrl<ComboBox>(R, "CbTypeRetraiteFCR").SelectedValue = Type;
+                Ui.Ctrl<ComboBox>(R, "CbMRglt").SelectedValue = IdMode;
+                Ui.Ctrl<ComboBox>(R, "CbCotExt").SelectedIndex = 0;
+                Ui.Ctrl<TextBox>(R, "TxtMontant").Text = Montant;
+                Clic(R, "TsBtnValid");
+            };
+        }
+
+        /// <summary>A new member with a retirement contract FCR1 of 25 a month, class 2, paid by deduction.</summary>
+        static void Retraite(Form FrmP)
+        {
+            Fiche(FrmP, "Martin", F =>
+            {
+                Onglet(F, "OngRetraite");
+                Ui.Repondre(Retraite("FCR1", 2, 6, "25"));
+                Clic(F, "BtnAddRetraite");
+            });
+        }
+
+        static DataRow[] Retraites()
+        {
+            return Lire(Dt => Program.AccesDB.RetraiteFCR.Fill(Dt, IdAdherent(), 0, true)).Select("", "IdRetraiteFCR");
+        }
+
         [Fact]
         public void J23_OpenPSP()
         {
@@ -221,19 +300,18 @@ namespace RalteNia.Tests
                     }, Session.Message("Opération réalisé avec succès"));
                     Clic(F, "BtnInitPSP");
                 });
-                int Id = IdAdherent();
-                DataRow Adh = Lire(Dt => Program.AccesDB.Adherent.Fill(Dt, Id, true)).Rows[0];
+                DataRow Adh = Adherent();
                 Assert.Equal(40m, Convert.ToDecimal(Adh["CotisationMensuelle"]));
                 Assert.Equal(50m, Convert.ToDecimal(Adh["PremiereMise"]));
                 Assert.Equal(2, Convert.ToInt32(Adh["IdModeReglementPSP"]));
-                DataRow[] Ops = Lire(Dt => Program.AccesDB.Operation.Fill(Dt, Id, 0, 0, true)).Select("", "IdOperation");
+                DataRow[] Ops = Lire(Dt => Program.AccesDB.Operation.Fill(Dt, IdAdherent(), 0, 0, true)).Select("", "IdOperation");
                 Assert.Equal(new[] { 50m, 0m }, Ops.Select(R => Convert.ToDecimal(R["Credit"])));
                 Assert.Equal(new[] { 0m, 10m }, Ops.Select(R => Convert.ToDecimal(R["Debit"])));
                 DataRow OpBQ = Lire(Dt => Program.AccesDB.OperationBanque.Fill(Dt, 0, 0, true)).Rows.Cast<DataRow>().Single();
                 Assert.Equal(65m, Convert.ToDecimal(OpBQ["Credit"]));
             }));
         }
-    
+
         [Fact]
         public void J24_PSPContributionChanges()
         {
@@ -244,18 +322,12 @@ namespace RalteNia.Tests
                 Fiche(FrmP, null, F =>
                 {
                     Onglet(F, "OngPrev");
-                    Action<Form> Nouvelle(string Montant, int Mois) => M =>
-                    {
-                        Saisir(Ui.Ctrl<TextBox>(M, "TxtCotisation"), Montant);
-                        Ui.Ctrl<DateTimePicker>(M, "DtPkDateEffet").Value = DateTime.Today.AddMonths(Mois);
-                        Clic(M, "TsBtnValid");
-                    };
                     Ui.Repondre(M =>
                     {
                         Ui.Prochain(Session.Message("Vous devez saisir le montant"));
                         Clic(M, "TsBtnValid");
-                        Nouvelle("60", 0)(M);
-                    }, Nouvelle("70", 1), Nouvelle("90", 2), Nouvelle("75", 1));
+                        Montant("60", 0)(M);
+                    }, Montant("70", 1), Montant("90", 2), Montant("75", 1));
                     Clic(F, "BtnAddMAJCotPSP");
                     Clic(F, "BtnAddMAJCotPSP");
                     Clic(F, "BtnAddMAJCotPSP");
@@ -287,22 +359,13 @@ namespace RalteNia.Tests
                 Fiche(FrmP, null, F =>
                 {
                     Onglet(F, "OngPrev");
-                    Action<Form> Nouvelle(int Mode, int Debut, int Fin) => M =>
-                    {
-                        ComboBox Cb = Ui.Ctrl<ComboBox>(M, "CbModeRglt");
-                        Cb.Focus();
-                        Cb.SelectedValue = Mode;
-                        Ui.Ctrl<DateTimePicker>(M, "DtPkDateDeb").Value = DateTime.Today.AddMonths(Debut);
-                        Ui.Ctrl<DateTimePicker>(M, "DtPkDateFin").Value = DateTime.Today.AddMonths(Fin);
-                        Clic(M, "TsBtnValid");
-                    };
                     Ui.Repondre(M =>
                     {
                         // The end before the start is refused.
                         Ui.Prochain(Session.Message("La date de début doit être antérieur à la date de fin"));
-                        Nouvelle(4, 1, 0)(M);
-                        Nouvelle(4, 0, 1)(M);
-                    }, Nouvelle(5, 2, 3));
+                        Mode(4, 1, 0)(M);
+                        Mode(4, 0, 1)(M);
+                    }, Mode(5, 2, 3));
                     Clic(F, "BtnAddModifMRPSP");
                     Clic(F, "BtnAddModifMRPSP");
                 });
@@ -317,7 +380,7 @@ namespace RalteNia.Tests
                 Assert.Equal(DBNull.Value, Modif[1]["DateActivation"]);
             }));
         }
-    
+
         [Fact]
         public void J26_Loans()
         {
@@ -355,7 +418,7 @@ namespace RalteNia.Tests
                 Fiche(FrmP, null, F =>
                 {
                     Onglet(F, "OngPret");
-                    // The buy-back value of the loan under way is taken from the new loan.
+                    // The net amount of the loan under way is its buy-back value, deducted from the new one.
                     Ui.Repondre(Session.Message("effectuer un rachat de ce prêt", DialogResult.Yes), P =>
                     {
                         Assert.Equal("1,521", Ui.Ctrl<TextBox>(P, "TxtValeurRachat").Text);
@@ -371,26 +434,25 @@ namespace RalteNia.Tests
                 Assert.Equal(new[] { 2400m, 3000m }, Pr.Select(R => Convert.ToDecimal(R["Montant"])));
                 Assert.Equal(Pr[0]["IdPret"], Pr[1]["IdAncienPret"]);
                 Assert.Equal(1521m, Convert.ToDecimal(Pr[1]["MntRachat"]));
-                Assert.Equal(new[] { 200m, 250m }, Pr.Select(R => Echeances(R["IdPret"]).Single(E => Convert.ToInt32(E["Numero"]) == 1)["Montant"]).Select(Convert.ToDecimal));
+                // The edit replaced P1's schedule; each loan's instalments carry its saved key.
                 Assert.All(Pr, R => Assert.Equal(12, Echeances(R["IdPret"]).Length));
+                Assert.Equal(new[] { 200m, 250m }, Pr.Select(R => Convert.ToDecimal(Echeances(R["IdPret"])[0]["Montant"])));
                 Assert.Equal(3, Convert.ToInt32(Lire(Dt => Program.AccesDB.Societe.Fill(Dt, true)).Rows[0]["NumPret"]));
             }));
         }
-    
+
         [Fact]
         public void J27_ValidateLoan()
         {
             Session.NouvelleBase();
             Ui.Run(() => Session.Demarrer(FrmP =>
             {
-                Fiche(FrmP, "Martin", F => NouveauPret(F, 12, "1200"));
+                DeuxPrets(FrmP);
                 Fiche(FrmP, null, F =>
                 {
-                    Valider(F, 0, "CHQ1");
                     // A loan already validated is not validated again: no question comes up.
+                    Ligne(F, "DtGrVPret", 0);
                     Clic(F, "TsBtnValidPret");
-                    Ui.Repondre(Session.Message("effectuer un rachat", DialogResult.Yes), Pret(0, 12, "2400"));
-                    Clic(F, "BtnAddPret");
                     Valider(F, 1, "CHQ2");
                 });
                 DataRow[] Pr = Prets();
@@ -448,9 +510,299 @@ namespace RalteNia.Tests
                 Assert.Equal(Ech[1][0]["IdOperation"], Remb["IdOperation"]);
                 Assert.Equal(Ech[1][0]["IdEcheance"], Remb["IdEcheance"]);
                 Assert.Equal(15m, Convert.ToDecimal(Ops.Select("IdOperation = " + Remb["IdFrais"]).Single()["Debit"]));
+                // The refund keeps its own bank operation, though P3's cheque was saved with it.
                 DataRow OpBQ = Lire(Dt => Program.AccesDB.OperationBanque.Fill(Dt, Convert.ToInt32(Remb["IdOpBQ"]), 0, true)).Rows[0];
                 Assert.Equal("Solde prêt avec remboursement d'avoir - CHQ", OpBQ["Libelle"]);
                 Assert.Equal(30m, Convert.ToDecimal(OpBQ["Debit"]));
+            }));
+        }
+
+        [Fact]
+        public void J29_PrintLoanApplication()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                // With no loan, nothing is printed.
+                Fiche(FrmP, "Durand", F =>
+                {
+                    Onglet(F, "OngPret");
+                    Clic(F, "TsBtnPrintPret");
+                });
+                DeuxPrets(FrmP);
+                Fiche(FrmP, null, F =>
+                {
+                    Onglet(F, "OngPret");
+                    Ligne(F, "DtGrVPret", 1);
+                    Ui.Repondre(R =>
+                    {
+                        string[] Lignes = Ui.Ctrl<TextBox>(R, "TxtRapport").Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                        string Pret = Lignes[Array.IndexOf(Lignes, "[Pret]") + 2];
+                        Assert.StartsWith("P2 | ", Pret);
+                        Assert.EndsWith(" | 2400.00 | 12 | 3.0000 | 592.00 | 0.00 | 10.00 | 200.00 | 1040.00", Pret);
+                        Assert.DoesNotContain(Lignes, L => L.StartsWith("P1 "));
+                        Assert.Contains(" | Martin | Jean | ", Lignes[Array.IndexOf(Lignes, "[Adherent]") + 2]);
+                        R.Close();
+                    });
+                    Clic(F, "TsBtnPrintPret");
+                });
+            }));
+        }
+
+        [Fact]
+        public void J34_LoanSchedule()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                DeuxPrets(FrmP);
+                Fiche(FrmP, null, F =>
+                {
+                    Onglet(F, "OngPret");
+                    DataView Vue = (DataView)Ui.Ctrl<DataGridView>(F, "DtGrVEch").DataSource;
+                    DataRow[] Pr = Prets();
+                    for (int i = 1; i >= 0; i--)
+                    {
+                        Ligne(F, "DtGrVPret", i);
+                        Assert.Equal(12, Vue.Count);
+                        Assert.All(Vue.Cast<DataRowView>(), R => Assert.Equal(Pr[i]["IdPret"], R["IdPret"]));
+                        Assert.Equal(Convert.ToDecimal(Pr[i]["MntEcheance"]), Convert.ToDecimal(Vue[0]["Montant"]));
+                    }
+                });
+            }));
+        }
+
+        [Fact]
+        public void J30_LoanPaymentModes()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Fiche(FrmP, "Martin", F => NouveauPret(F, 12, "1200"));
+                Fiche(FrmP, null, F =>
+                {
+                    Onglet(F, "OngPret");
+                    Ligne(F, "DtGrVPret", 0);
+                    Ui.Repondre(M =>
+                    {
+                        Ui.Prochain(Session.Message("La date de début doit être antérieur à la date de fin"));
+                        Mode(4, 1, 0)(M);
+                        Mode(4, 0, 1)(M);
+                    }, Mode(2, 2, 3), Mode(5, 2, 3));
+                    Clic(F, "BtnAddModMRPret");
+                    Clic(F, "BtnAddModMRPret");
+                    Ligne(F, "DtGrVModMRPret", 1);
+                    Clic(F, "BtnAltModMRPret");
+                });
+            }));
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                DataRow Pr = Prets().Single();
+                Assert.Equal(4, Convert.ToInt32(Pr["IdModeReglement"]));
+                DataRow[] Modif = Lire(Dt => Program.AccesDB.Pret.ModifTempModeReglementPret.Fill(Dt, IdAdherent(), 0, true)).Select("", "DateDebut");
+                Assert.All(Modif, R => Assert.Equal(Pr["IdPret"], R["IdPret"]));
+                Assert.Equal(new[] { 4, 5 }, Modif.Select(R => Convert.ToInt32(R["IdModeReglement"])));
+                Assert.Equal(6, Convert.ToInt32(Modif[0]["IdModeReglementPrec"]));
+                Assert.Equal(DBNull.Value, Modif[1]["DateActivation"]);
+            }));
+        }
+
+        [Fact]
+        public void J31_RetirementContracts()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Retraite(FrmP);
+                Fiche(FrmP, null, F =>
+                {
+                    Onglet(F, "OngRetraite");
+                    Ui.Repondre(Retraite("FCR2", 3, 4, "30"), R =>
+                    {
+                        // Amount and payment mode are set at the subscription only.
+                        Assert.True(Ui.Ctrl<TextBox>(R, "TxtMontant").ReadOnly);
+                        Assert.False(Ui.Ctrl<ComboBox>(R, "CbMRglt").Enabled);
+                        Ui.Ctrl<TextBox>(R, "TxtNumero").Text = "FCR2B";
+                        Ui.Ctrl<ComboBox>(R, "CbEtatRetraiteFCR").SelectedValue = 2;
+                        Clic(R, "TsBtnValid");
+                    });
+                    Clic(F, "BtnAddRetraite");
+                    Ligne(F, "DtGrVRetraite", 1);
+                    Clic(F, "BtnAltRetraite");
+                });
+                DataRow[] Ret = Retraites();
+                Assert.Equal(new[] { "FCR1", "FCR2B" }, Ret.Select(R => R["NumContrat"].ToString()));
+                Assert.Equal(new[] { 1, 2 }, Ret.Select(R => Convert.ToInt32(R["IdEtatRetraiteFCR"])));
+                Assert.Equal(new[] { 2, 3 }, Ret.Select(R => Convert.ToInt32(R["IdTypeRetraiteFCR"])));
+                Assert.Equal(new[] { 6, 4 }, Ret.Select(R => Convert.ToInt32(R["IdModeReglement"])));
+                Assert.Equal(new[] { 25m, 30m }, Ret.Select(R => Convert.ToDecimal(R["MntCotisation"])));
+            }));
+        }
+
+        [Fact]
+        public void J32_RetirementAmountChanges()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Retraite(FrmP);
+                Fiche(FrmP, null, F =>
+                {
+                    Onglet(F, "OngRetraite");
+                    Ligne(F, "DtGrVRetraite", 0);
+                    Ui.Repondre(M =>
+                    {
+                        Ui.Prochain(Session.Message("Vous devez saisir le montant"));
+                        Clic(M, "TsBtnValid");
+                        Montant("35", 0)(M);
+                    }, Montant("40", 1), Montant("45", 1));
+                    Clic(F, "BtnAddMAJMntRet");
+                    Clic(F, "BtnAddMAJMntRet");
+                    Ligne(F, "DtGrVMAJMntRet", 1);
+                    Clic(F, "BtnAltMAJMntRet");
+                });
+            }));
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                DataRow Ret = Retraites().Single();
+                Assert.Equal(35m, Convert.ToDecimal(Ret["MntCotisation"]));
+                DataRow[] Maj = Lire(Dt => Program.AccesDB.RetraiteFCR.MAJMontantRetraite.Fill(Dt, 0, 0, IdAdherent(), true)).Select("", "DateEffet");
+                Assert.All(Maj, R => Assert.Equal(Ret["IdRetraiteFCR"], R["IdRetraiteFCR"]));
+                Assert.Equal(new[] { 35m, 45m }, Maj.Select(R => Convert.ToDecimal(R["Montant"])));
+                Assert.Equal(25m, Convert.ToDecimal(Maj[0]["MntPrecedent"]));
+                Assert.Equal(DBNull.Value, Maj[1]["DateApplication"]);
+            }));
+        }
+
+        [Fact]
+        public void J33_RetirementPaymentModes()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Retraite(FrmP);
+                Fiche(FrmP, null, F =>
+                {
+                    Onglet(F, "OngRetraite");
+                    Ligne(F, "DtGrVRetraite", 0);
+                    Ui.Repondre(M =>
+                    {
+                        Ui.Prochain(Session.Message("La date de début doit être antérieur à la date de fin"));
+                        Mode(4, 1, 0)(M);
+                        Mode(4, 0, 1)(M);
+                    }, Mode(2, 2, 3), Mode(5, 2, 3));
+                    Clic(F, "BtnAddModMRRet");
+                    Clic(F, "BtnAddModMRRet");
+                    Ligne(F, "DtGrVModifMRRet", 1);
+                    Clic(F, "BtnAltModMRRet");
+                });
+            }));
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                DataRow Ret = Retraites().Single();
+                Assert.Equal(4, Convert.ToInt32(Ret["IdModeReglement"]));
+                DataRow[] Modif = Lire(Dt => Program.AccesDB.RetraiteFCR.ModifTempModeReglementRetraite.Fill(Dt, IdAdherent(), 0, true)).Select("", "DateDebut");
+                Assert.All(Modif, R => Assert.Equal(Ret["IdRetraiteFCR"], R["IdRetraiteFCR"]));
+                Assert.Equal(new[] { 4, 5 }, Modif.Select(R => Convert.ToInt32(R["IdModeReglement"])));
+                Assert.Equal(6, Convert.ToInt32(Modif[0]["IdModeReglementPrec"]));
+                Assert.Equal(DBNull.Value, Modif[1]["DateActivation"]);
+            }));
+        }
+
+        [Fact]
+        public void LoanArithmetic_RoundedInstalment_Dates_CapitalFromInstalment_NegativeNet()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP => Fiche(FrmP, "Martin", F =>
+            {
+                Onglet(F, "OngPret");
+                Ui.Repondre(P =>
+                {
+                    DataTable Ech = ((FrmPret)P).DsLocal.Echeance;
+                    // Asked on the 26th with one month's deferral: the first instalment is on
+                    // the 25th a month later still; 1000 / 12 gives whole instalments of 83,
+                    // the balance due follows them; extra interest 1000 x 1% / 12 = 0.83 gives 1.
+                    Ui.Ctrl<DateTimePicker>(P, "DtPkDemande").Value = new DateTime(2027, 3, 26);
+                    Ui.Ctrl<NumericUpDown>(P, "NumUDNbMoisReport").Value = 1;
+                    Ui.Ctrl<NumericUpDown>(P, "NumUDNbMensualite").Value = 12;
+                    Saisir(Ui.Ctrl<TextBox>(P, "TxtMontant"), "1000");
+                    Assert.Equal(new[] { "83.00", "1", "25/05/2027", "25/05/2028" }, Textes(P, "TxtMntEch", "TxtMntInteretSup", "TxtDateDebEch", "TxtDateFinEch"));
+                    Assert.Equal(new[] { 913m, 0m }, new[] { Ech.Rows[0], Ech.Rows[11] }.Select(R => Convert.ToDecimal(R["SoldeRestantDu"])));
+                    Assert.Equal(new DateTime(2028, 4, 25), Ech.Rows[11]["DateEcheance"]);
+                    // An instalment typed gives the amount.
+                    Saisir(Ui.Ctrl<TextBox>(P, "TxtMntEch"), "150");
+                    Assert.Equal("1800.00", Ui.Ctrl<TextBox>(P, "TxtMontant").Text);
+                    Assert.Equal(1650m, Convert.ToDecimal(Ech.Rows[0]["SoldeRestantDu"]));
+                    // A net amount below zero is shown in red: 10 - 10 - 4 - 1 - 1.
+                    Saisir(Ui.Ctrl<TextBox>(P, "TxtMontant"), "10");
+                    Assert.Equal("-6.00", Ui.Ctrl<TextBox>(P, "TxtResteNet").Text);
+                    Assert.Equal(System.Drawing.Color.Red, Ui.Ctrl<TextBox>(P, "TxtResteNet").BackColor);
+                    Clic(P, "TsBtnCancel");
+                });
+                Clic(F, "BtnAddPret");
+            })));
+        }
+
+        [Fact]
+        public void LoanNumbering_TypedNumberOrNumberingOff_CounterStays()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Action<Form> Numero(string Propose, string Saisi) => P =>
+                {
+                    Assert.Equal(Propose, Ui.Ctrl<TextBox>(P, "TxtNumero").Text);
+                    Ui.Ctrl<TextBox>(P, "TxtNumero").Text = Saisi;
+                };
+                Fiche(FrmP, "Martin", F =>
+                {
+                    Onglet(F, "OngPret");
+                    Ui.Repondre(Pret(0, 12, "1200", Numero("P1", "X7")));
+                    Clic(F, "BtnAddPret");
+                });
+                string Num;
+                Assert.True(Program.AccesDB.Pret.GetNumPret(out Num));
+                Assert.Equal("P1", Num);
+                // The company stops numbering its loans: none is proposed.
+                Program.SocieteEnCours.Dr["CptPret"] = false;
+                Assert.True(Program.AccesDB.Societe.Update(Program.DsSystem.Tables["Societe"]));
+                Fiche(FrmP, "Durand", F =>
+                {
+                    Onglet(F, "OngPret");
+                    Ui.Repondre(Pret(0, 12, "1200", Numero("", "P1")));
+                    Clic(F, "BtnAddPret");
+                });
+                Assert.Equal("X7", Lire(Dt => Program.AccesDB.Pret.Fill(Dt, 0, 0, true)).Rows[0]["Numero"]);
+                Assert.Equal(1, Convert.ToInt32(Lire(Dt => Program.AccesDB.Societe.Fill(Dt, true)).Rows[0]["NumPret"]));
+            }));
+        }
+
+        [Fact]
+        public void PSPBounds_MissingSetting_EmptyContribution_MaximumIncluded()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Fiche(FrmP, "Martin", F =>
+                {
+                    Onglet(F, "OngPrev");
+                    // Without the company's maximum the contract is not opened.
+                    object Max = Program.SocieteEnCours.Dr["PSPCotisMax"];
+                    Program.SocieteEnCours.Dr["PSPCotisMax"] = DBNull.Value;
+                    Ui.Repondre(Session.Message("montant maximum des cotisations"));
+                    Clic(F, "BtnInitPSP");
+                    Program.SocieteEnCours.Dr["PSPCotisMax"] = Max;
+                    Ui.Repondre(S =>
+                    {
+                        Ui.Ctrl<ComboBox>(S, "CbMDR").SelectedValue = 6;
+                        Ui.Prochain(Session.Message("Vous devez saisir un montant de la cotisation mensuel"));
+                        Clic(S, "TsBtnValid");
+                        Ui.Ctrl<TextBox>(S, "TxtCotisationMen").Text = "200";
+                        Clic(S, "TsBtnValid");
+                    }, Session.Message("Opération réalisé avec succès"));
+                    Clic(F, "BtnInitPSP");
+                });
+                Assert.Equal(200m, Convert.ToDecimal(Adherent()["CotisationMensuelle"]));
             }));
         }
     }
