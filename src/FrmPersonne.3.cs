@@ -45,7 +45,7 @@ namespace RalteNia
                 this.LblTitre.Text = "Forme juridique :";
                 this.LblNom.Text = "Raison sociale :";
                 this.LblPrenom.Visible = true;
-                this.LblPrenom.Text = "Siret :";
+                this.LblNumSS.Text = "Siret :";
                 this.TxtPrenom.Text = "";
                 this.LblPrenom2.Visible = false;
                 this.TxtPrenom2.Visible = false;

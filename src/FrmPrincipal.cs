@@ -48,6 +48,17 @@ namespace RalteNia
                 Program.DsParam.WriteXml(Program.FicParam, XmlWriteMode.WriteSchema);
         }
 
+        /// <summary>
+        /// The company record. Its counters move on in the database (a new member, loan or refund
+        /// takes the next number), so the row in use is read again before it is shown and saved.
+        /// </summary>
+        private void FicheSociete()
+        {
+            if (!Program.AccesDB.Societe.Fill(Program.DsSystem.Tables["Societe"], true)) return;
+            Program.SocieteEnCours.Dr = Program.DsSystem.Tables["Societe"].Rows[0];
+            new FrmPersonne(FrmPersonne.TypePers.Societe, Program.SocieteEnCours.Dr, Program.DsSystem).ShowDialog();
+        }
+
         private void InitializeComponent()
         {
             MnStPrincipal = new MenuStrip();
@@ -74,7 +85,7 @@ namespace RalteNia
             AjouterMenu("Traitements", "Traitement annuel", () => new FrmTraitementAnnuel().ShowDialog());
             AjouterMenu("Ancien logiciel", "Import de tous les adhérents", () => new FrmImportAdhAll().ShowDialog());
             AjouterMenu("Ancien logiciel", "Lecture d'un fichier", () => new FrmFichierAncienLogiciel().ShowDialog());
-            AjouterMenu("Paramètres", "Société", () => new FrmPersonne(FrmPersonne.TypePers.Societe, Program.SocieteEnCours.Dr, Program.DsSystem).ShowDialog());
+            AjouterMenu("Paramètres", "Société", FicheSociete);
             AjouterMenu("Paramètres", "Utilisateurs", () => new FrmLst(FrmLst.TypeEnr.Utilisateur).ShowDialog());
             AjouterMenu("Paramètres", "Types d'écriture", () => new FrmLst(FrmLst.TypeEnr.TypeEcriture).ShowDialog());
             AjouterMenu("Paramètres", "Types analytiques", () => new FrmLst(FrmLst.TypeEnr.TypeAnalytique).ShowDialog());

@@ -31,6 +31,22 @@ namespace RalteNia.Tests
             }
         }
 
+        /// <summary>Clicks the form's save button; the form must close.</summary>
+        static void Valider(Form _Frm, string _Nom)
+        {
+            Clic(_Frm, _Nom);
+            // A modal form closes once its DialogResult is set, when its loop runs again.
+            Assert.True(!_Frm.Visible || _Frm.DialogResult != DialogResult.None, Ui.Texte(_Frm) + " est resté ouvert.");
+        }
+
+        /// <summary>Shows a tab page of the record, as a user clicks on it.</summary>
+        static void Onglet(Form _Frm, string _Nom)
+        {
+            TabControl Tc = Ui.Ctrl<TabControl>(_Frm, "TCtrClient");
+            Tc.SelectedTab = Tc.TabPages[_Nom];
+            Application.DoEvents();
+        }
+
         static void Texte(Form _Frm, string _Nom, string _Valeur)
         {
             Ui.Ctrl<Control>(_Frm, _Nom).Text = _Valeur;
@@ -46,7 +62,7 @@ namespace RalteNia.Tests
                 Ui.Ctrl<ComboBox>(F, "CbCodePostal").Text = _CodePostal;
                 ComboBox Cb = Ui.Ctrl<ComboBox>(F, "CbCodePostal");
                 Cb.SelectedIndex = Cb.FindStringExact(_CodePostal);
-                Clic(F, "TsBtnValid");
+                Valider(F, "TsBtnValid");
             };
         }
 
@@ -57,7 +73,7 @@ namespace RalteNia.Tests
             {
                 Assert.IsType<FrmTelephone>(F);
                 Texte(F, "TxtNumTel", _Numero);
-                Clic(F, "TsBtnValid");
+                Valider(F, "TsBtnValid");
             };
         }
 
@@ -70,8 +86,7 @@ namespace RalteNia.Tests
                 Texte(F, "TxtNom", _Nom);
                 Texte(F, "TxtPrenom", _Prenom);
                 _Actions?.Invoke(F);
-                Clic(F, "BtnValid");
-                Assert.False(F.Visible, "La fiche est restée ouverte.");
+                Valider(F, "BtnValid");
             };
         }
 
@@ -127,6 +142,122 @@ namespace RalteNia.Tests
             ToolStripTextBox Txt = (ToolStripTextBox)Ui.Ctrl<ToolStrip>(_Lst, "TsLst").Items[_Nom];
             Txt.Focus();
             Txt.Text = _Texte;
+        }
+
+        /// <summary>
+        /// Answers the company record of the first start: the Siret in the box the form labels
+        /// "Siret :", then the settings of Session.CreerSociete. Other forms are left to Demarrer.
+        /// </summary>
+        static Action<Form> SocieteAvecSiret(string _Siret)
+        {
+            Action<Form> Rep = null;
+            Rep = F =>
+            {
+                if (!(F is FrmPersonne)) { Ui.Prochain(Rep); return; }
+                Assert.Equal("Siret :", Ui.Ctrl<Label>(F, "LblNumSS").Text);
+                Texte(F, "TxtNumSS", _Siret);
+                Session.CreerSociete(F);
+            };
+            return Rep;
+        }
+
+        /// <summary>Answers FrmCompteBancaire: bank name and RIB.</summary>
+        static Action<Form> Compte(string _Banque, string _CodeBanque = "", string _Agence = "", string _Compte = "", string _Cle = "", bool _Ferme = true)
+        {
+            return F =>
+            {
+                Assert.IsType<FrmCompteBancaire>(F);
+                Texte(F, "TxtBanque", _Banque);
+                Texte(F, "TxtCBanque", _CodeBanque);
+                Texte(F, "TxtCAgence", _Agence);
+                Texte(F, "TxtNumCompte", _Compte);
+                Texte(F, "TxtCleRIB", _Cle);
+                if (_Ferme) Valider(F, "TsBtnValid"); else Clic(F, "TsBtnValid");
+            };
+        }
+
+        static DataRow[] Comptes(int _IdPersonne)
+        {
+            DataTable Dt = new PrevDALNORIO().CompteBancaire;
+            Assert.True(Program.AccesDB.CompteBancaire.Fill(Dt, -1, _IdPersonne, true));
+            return Dt.Rows.Cast<DataRow>().ToArray();
+        }
+
+        [Fact]
+        public void J05_CompanyRecord()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                // A member takes the number 1: the record shows the next one.
+                ListeAdherents(FrmP, Lst => Creer(Lst, "Dupont", "Jean"));
+                Ui.Repondre(F =>
+                {
+                    Assert.Equal("2", Ui.Ctrl<TextBox>(F, "TxtNextNumAdh").Text);
+                    Assert.Equal("12345678900011", Ui.Ctrl<TextBox>(F, "TxtNumSS").Text);
+                    Assert.Equal("Caisse d'entraide", Ui.Ctrl<TextBox>(F, "TxtNom").Text);
+                    Assert.Equal("A", Ui.Ctrl<TextBox>(F, "TxtPrefixNumAdh").Text);
+                    Texte(F, "TxtSrvSMTP", "smtp.caisse.fr");
+                    Texte(F, "TxtPortSMTP", "25");
+                    Texte(F, "TxtLoginSMTP", "caisse");
+                    Texte(F, "TxtPwdSMTP", "secret");
+                    Texte(F, "TxtCstMaxCotPSP", "250");
+                    Texte(F, "TxtNextNumPret", "5");
+                    Ui.Ctrl<CheckBox>(F, "CkBtnNumRembAv").Checked = false;
+                    Onglet(F, "OngBanque");
+                    // A RIB whose key does not match is refused, and the account stays open.
+                    Ui.Repondre(F2 =>
+                    {
+                        Ui.Repondre(Session.Message("Le RIB n'est pas valide"));
+                        Compte("Banque A", "12345", "67890", "12345678901", "05", false)(F2);
+                        Assert.Equal(DialogResult.None, F2.DialogResult);
+                        Compte("Banque A", "12345", "67890", "12345678901", "04")(F2);
+                    });
+                    Clic(F, "BtnAddBQ");
+                    Ui.Repondre(Compte("Banque B"));
+                    Clic(F, "BtnAddBQ");
+                    Ui.Repondre(Compte("Banque C"));
+                    Clic(F, "BtnAddBQ");
+                    DataGridView G = Ui.Ctrl<DataGridView>(F, "DtGrVCompteBancaire");
+                    G.CurrentCell = G.Rows[2].Cells.Cast<DataGridViewCell>().First(C => C.Visible);
+                    Clic(F, "BtnDelBQ");
+                    G.CurrentCell = G.Rows[1].Cells.Cast<DataGridViewCell>().First(C => C.Visible);
+                    Ui.Repondre(Compte("Banque B2"));
+                    Clic(F, "BtnUpdBQ");
+                    Valider(F, "BtnValid");
+                });
+                Session.Menu(FrmP, "Paramètres", "Société");
+                DataRow Soc = Program.SocieteEnCours.Dr;
+                Assert.Equal("smtp.caisse.fr", Soc["SrvSMTP"]);
+                Assert.Equal(250m, Convert.ToDecimal(Soc["PSPCotisMax"]));
+                Assert.Equal(5, Soc["NumPret"]);
+                Assert.False((bool)Soc["CptNumRembAv"]);
+                DataRow[] Cptes = Comptes(Program.SocieteEnCours.IdPersonne);
+                Assert.Equal("Banque A,Banque B2", string.Join(",", Cptes.Select(R => R["Banque"])));
+                Assert.Equal("04", Cptes[0]["CleRIB"]);
+                // The accounts saved, the deductions and the loan cheques are drawn on them.
+                Ui.Repondre(F =>
+                {
+                    Ui.Ctrl<ComboBox>(F, "CbBQRetenue").SelectedValue = Cptes[1]["IdCompteBancaire"];
+                    Ui.Ctrl<ComboBox>(F, "CbBQPret").SelectedValue = Cptes[0]["IdCompteBancaire"];
+                    Texte(F, "TxtPortSMTP", "587");
+                    Valider(F, "BtnValid");
+                });
+                Session.Menu(FrmP, "Paramètres", "Société");
+                Assert.Equal(Cptes[1]["IdCompteBancaire"], Program.SocieteEnCours.IdCBRetenue);
+                Assert.Equal("Banque A", Program.SocieteEnCours.BanqueCHQPret);
+            }, F =>
+            {
+                Ui.Prochain(SocieteAvecSiret("12345678900011"));
+                Session.Login("admin", "admin")(F);
+            }));
+            DataTable Dt = new PrevDALNORIO().Societe;
+            Assert.True(Program.AccesDB.Societe.Fill(Dt, true));
+            Assert.Equal(587, Assert.Single(Dt.Rows.Cast<DataRow>())["PortSMTP"]);
+            Assert.Equal(2, Dt.Rows[0]["NumAdherent"]);
+            DataTable Pers = new PrevDALNORIO().Personne;
+            Assert.True(Program.AccesDB.Personne.Fill(Pers, Program.SocieteEnCours.IdPersonne, true));
+            Assert.Equal("12345678900011", Pers.Rows[0]["Siret"]);
         }
 
         [Fact]
@@ -189,8 +320,7 @@ namespace RalteNia.Tests
                     Texte(F, "TxtNom", "Dupont");
                     Texte(F, "TxtPrenom", "Jacques");
                     Texte(F, "TxtAffect", "Atelier");
-                    Clic(F, "BtnValid");
-                    Assert.False(F.Visible, "La fiche est restée ouverte.");
+                    Valider(F, "BtnValid");
                 });
                 Clic(Lst, "BtnAlt");
                 Assert.Equal("Jacques", ((DataRowView)Ui.Ctrl<DataGridView>(Lst, "DtGrVEnr").Rows[0].DataBoundItem)["Prenom"]);
