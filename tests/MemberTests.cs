@@ -78,7 +78,7 @@ namespace RalteNia.Tests
         }
 
         /// <summary>Answers a new member's record: names, then the actions, then BtnValid.</summary>
-        static Action<Form> Fiche(string _Nom, string _Prenom, Action<Form> _Actions = null)
+        static Action<Form> Fiche(string _Nom, string _Prenom, Action<Form> _Actions = null, bool _Ferme = true)
         {
             return F =>
             {
@@ -86,7 +86,7 @@ namespace RalteNia.Tests
                 Texte(F, "TxtNom", _Nom);
                 Texte(F, "TxtPrenom", _Prenom);
                 _Actions?.Invoke(F);
-                Valider(F, "BtnValid");
+                if (_Ferme) Valider(F, "BtnValid"); else Clic(F, "BtnValid");
             };
         }
 
@@ -370,6 +370,96 @@ namespace RalteNia.Tests
             Assert.Equal("Dupont", Assert.Single(Adherents())["Nom"]);
         }
 
+        /// <summary>Opens a list of the Paramètres menu and runs the body in it, then closes it.</summary>
+        static void Liste(Form _FrmP, string _Item, Action<Form> _Corps)
+        {
+            Ui.Repondre(F =>
+            {
+                Assert.IsType<FrmLst>(F);
+                _Corps(F);
+                F.Close();
+            });
+            Session.Menu(_FrmP, "Paramètres", _Item);
+        }
+
+        /// <summary>Answers a user's record: login, password twice and user type.</summary>
+        static Action<Form> FicheUtil(string _Nom, string _Prenom, string _Login, string _Pwd, int _Type, string _CPwd = null)
+        {
+            return F =>
+            {
+                Texte(F, "TxtLogin", _Login);
+                Texte(F, "TxtPwd", _Pwd);
+                Texte(F, "TxtCPwd", _CPwd ?? _Pwd);
+                Ui.Ctrl<ComboBox>(F, "CbTypeUtilisateur").SelectedValue = _Type;
+                Fiche(_Nom, _Prenom, null, _CPwd == null)(F);
+            };
+        }
+
+        static DataRow Utilisateur(string _Login)
+        {
+            DataTable Dt = new PrevDALNORIO().Utilisateur;
+            Assert.True(Program.AccesDB.Utilisateur.Fill(Dt, 0, -1, true));
+            return Dt.Rows.Cast<DataRow>().SingleOrDefault(R => R["Login"].ToString() == _Login);
+        }
+
+        [Fact]
+        public void J10_Users()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP => Liste(FrmP, "Utilisateurs", Lst =>
+            {
+                Assert.Equal("Administrateur", Noms(Lst));
+                Ui.Repondre(F =>
+                {
+                    // The confirmation must be the password.
+                    Ui.Prochain(Session.Message("confirmation ne sont pas identique"));
+                    FicheUtil("Caissier", "Paul", "caissier", "a", 2, "b")(F);
+                    Texte(F, "TxtCPwd", "a");
+                    Valider(F, "BtnValid");
+                });
+                Clic(Lst, "BtnAdd");
+                Ui.Repondre(FicheUtil("Lecteur", "Anne", "lecteur", "l", 3));
+                Clic(Lst, "BtnAdd");
+                Choisir(Lst, "Caissier");
+                Ui.Repondre(F =>
+                {
+                    Assert.Equal("caissier", Ui.Ctrl<TextBox>(F, "TxtLogin").Text);
+                    Assert.Equal("Paul", Ui.Ctrl<TextBox>(F, "TxtPrenom").Text);
+                    Texte(F, "TxtPwd", "c");
+                    Texte(F, "TxtCPwd", "c");
+                    Valider(F, "BtnValid");
+                });
+                Clic(Lst, "BtnAlt");
+                Choisir(Lst, "Lecteur");
+                Ui.Repondre(Session.Message("supprimer", DialogResult.Yes));
+                Clic(Lst, "BtnDel");
+                // The last administrator can be neither deleted nor, here, deactivated.
+                Choisir(Lst, "Administrateur");
+                Ui.Repondre(Session.Message("supprimer", DialogResult.Yes), Session.Message("dernier administrateur", DialogResult.No));
+                Clic(Lst, "BtnDel");
+                Assert.Equal("Administrateur,Caissier", Noms(Lst));
+            })));
+            Assert.Null(Utilisateur("lecteur"));
+            Assert.Equal(2, Utilisateur("caissier")["IdTypeUtil"]);
+            // A user of type 2 has no delete button; what he enters keeps him from being deleted.
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Liste(FrmP, "Utilisateurs", Lst => Assert.False(((ToolStrip)Ui.Ctrl<ToolStrip>(Lst, "TsLst")).Items["BtnDel"].Visible));
+                DataTable Op = new PrevDALNORIO().Operation;
+                Op.Rows.Add(Op.NewRow());
+                Op.Rows[0]["Libelle"] = "Cotisation";
+                Op.Rows[0]["DateOp"] = DateTime.Today;
+                Assert.True(Program.AccesDB.Operation.Update(Op));
+            }, Session.Login("caissier", "c")));
+            Ui.Run(() => Session.Demarrer(FrmP => Liste(FrmP, "Utilisateurs", Lst =>
+            {
+                Choisir(Lst, "Caissier");
+                Ui.Repondre(Session.Message("supprimer", DialogResult.Yes), Session.Message("désactiver", DialogResult.Yes));
+                Clic(Lst, "BtnDel");
+            })));
+            Assert.False((bool)Utilisateur("caissier")["Actif"]);
+        }
+
         [Fact]
         public void J07_AddMember()
         {
@@ -390,9 +480,7 @@ namespace RalteNia.Tests
                 Ui.Repondre(F =>
                 {
                     Ui.Repondre(Session.Message("existe déjà"));
-                    Texte(F, "TxtNom", "Dupont");
-                    Texte(F, "TxtPrenom", "Jean");
-                    Clic(F, "BtnValid");
+                    Fiche("Dupont", "Jean", null, false)(F);
                     Assert.True(F.Visible);
                     Clic(F, "BtnClose");
                 });
