@@ -122,18 +122,18 @@ namespace RalteNia.Tests
         }
 
         /// <summary>Makes the line of the named record the grid's current line.</summary>
-        static void Choisir(Form _Lst, string _Nom)
+        static void Choisir(Form _Lst, string _Nom, string _Col = "Nom")
         {
             DataGridView G = Ui.Ctrl<DataGridView>(_Lst, "DtGrVEnr");
-            DataGridViewRow R = G.Rows.Cast<DataGridViewRow>().Single(L => ((DataRowView)L.DataBoundItem)["Nom"].ToString() == _Nom);
+            DataGridViewRow R = G.Rows.Cast<DataGridViewRow>().Single(L => ((DataRowView)L.DataBoundItem)[_Col].ToString() == _Nom);
             G.CurrentCell = R.Cells.Cast<DataGridViewCell>().First(C => C.Visible);
         }
 
         /// <summary>The names the grid shows, in order.</summary>
-        static string Noms(Form _Lst)
+        static string Noms(Form _Lst, string _Col = "Nom")
         {
             return string.Join(",", Ui.Ctrl<DataGridView>(_Lst, "DtGrVEnr").Rows.Cast<DataGridViewRow>()
-                .Select(L => ((DataRowView)L.DataBoundItem)["Nom"].ToString()));
+                .Select(L => ((DataRowView)L.DataBoundItem)[_Col].ToString()));
         }
 
         /// <summary>Types in a search box of the list's tool strip, as a user does.</summary>
@@ -458,6 +458,55 @@ namespace RalteNia.Tests
                 Clic(Lst, "BtnDel");
             })));
             Assert.False((bool)Utilisateur("caissier")["Actif"]);
+        }
+
+        /// <summary>
+        /// Adds two labels from a list of the Paramètres menu (an empty one is refused first), then
+        /// renames the second; _Relire reads the list back from the database.
+        /// </summary>
+        static void Libelles(string _Item, Action<DataTable> _Relire, DataTable _Dt)
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP => Liste(FrmP, _Item, Lst =>
+            {
+                Ui.Repondre(F =>
+                {
+                    Assert.IsType<FrmLibelle>(F);
+                    Ui.Repondre(Session.Message("Vous devez saisir le libellé"));
+                    Clic(F, "BtnValid");
+                    Texte(F, "TxtLibelle", "Frais de dossier");
+                    Valider(F, "BtnValid");
+                });
+                Clic(Lst, "BtnAdd");
+                Ui.Repondre(F => { Texte(F, "TxtLibelle", "Don"); Valider(F, "BtnValid"); });
+                Clic(Lst, "BtnAdd");
+                Choisir(Lst, "Don", "Libelle");
+                Ui.Repondre(F =>
+                {
+                    Assert.Equal("Don", Ui.Ctrl<TextBox>(F, "TxtLibelle").Text);
+                    Texte(F, "TxtLibelle", "Don reçu");
+                    Valider(F, "BtnValid");
+                });
+                Clic(Lst, "BtnAlt");
+                Assert.Contains("Don reçu", Noms(Lst, "Libelle").Split(','));
+            })));
+            _Relire(_Dt);
+            string[] Lus = _Dt.Rows.Cast<DataRow>().Select(R => R["Libelle"].ToString()).ToArray();
+            Assert.Contains("Frais de dossier", Lus);
+            Assert.Contains("Don reçu", Lus);
+            Assert.DoesNotContain("Don", Lus);
+        }
+
+        [Fact]
+        public void J11_EntryTypes()
+        {
+            Libelles("Types d'écriture", Dt => Assert.True(Program.AccesDB.Operation.TypeEcriture.Fill(Dt, true)), new PrevDALNORIO().TypeEcriture);
+        }
+
+        [Fact]
+        public void J12_AnalyticTypes()
+        {
+            Libelles("Types analytiques", Dt => Assert.True(Program.AccesDB.TypeAnalytique.Fill(Dt, 0, true)), new PrevDALNORIO().TypeAnalytique);
         }
 
         [Fact]
