@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -507,6 +509,104 @@ namespace RalteNia.Tests
         public void J12_AnalyticTypes()
         {
             Libelles("Types analytiques", Dt => Assert.True(Program.AccesDB.TypeAnalytique.Fill(Dt, 0, true)), new PrevDALNORIO().TypeAnalytique);
+        }
+
+        /// <summary>
+        /// Answers Mono's file dialog as a user does: the file name typed in its name box, then
+        /// its Open or Save button (null: its Cancel button).
+        /// </summary>
+        static Action<Form> Fichier(string _Chemin)
+        {
+            return F =>
+            {
+                Type TypeForm = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
+                object Dlg = TypeForm.GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(F);
+                Func<string, object> Champ = N => typeof(FileDialog).GetField(N, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Dlg);
+                if (_Chemin == null)
+                {
+                    ((Button)Champ("cancelButton")).PerformClick();
+                    return;
+                }
+                ((ComboBox)Champ("fileNameComboBox")).Text = _Chemin;
+                ((Button)Champ("openSaveButton")).PerformClick();
+            };
+        }
+
+        /// <summary>Clicks an item of the member grid's context menu.</summary>
+        static void Menu(Form _Lst, string _Item)
+        {
+            Ui.Ctrl<DataGridView>(_Lst, "DtGrVEnr").ContextMenuStrip.Items[_Item].PerformClick();
+        }
+
+        [Fact]
+        public void J13_ExportList()
+        {
+            string Csv = Path.Combine(Path.GetTempPath(), "membre-export-" + Guid.NewGuid() + ".csv");
+            string Xml = Path.ChangeExtension(Csv, ".xml");
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP => ListeAdherents(FrmP, Lst =>
+            {
+                Creer(Lst, "Dupont", "Jean");
+                Creer(Lst, "Martin", "Paul");
+                Ui.Repondre(F =>
+                {
+                    Assert.IsType<FrmExportDataTable>(F);
+                    // Only the number and the names are exported: the other boxes are unticked
+                    // line by line, and the last line left is committed by going to another.
+                    DataGridView G = Ui.Ctrl<DataGridView>(F, "DtGrVExport");
+                    foreach (DataGridViewRow L in G.Rows)
+                        if (!new[] { "Code", "Nom", "Prenom" }.Contains(L.Cells["Colonne"].Value.ToString()))
+                        {
+                            G.CurrentCell = L.Cells["ChSel"];
+                            L.Cells["ChSel"].Value = 0;
+                        }
+                    G.CurrentCell = G.Rows.Cast<DataGridViewRow>().First(L => L.Cells["Colonne"].Value.ToString() == "Nom").Cells["ChSel"];
+                    Ui.Repondre(Fichier(null), Session.Message("Exportation annulée"));
+                    Ui.Repondre(Fichier(Csv), Session.Message("Exportation terminée"));
+                    Clic(F, "BtnExport");
+                    Ui.Repondre(Fichier(Xml), Session.Message("Exportation terminée"));
+                    Clic(F, "BtnExport");
+                    Clic(F, "BtnExport");
+                    Clic(F, "BtnClose");
+                });
+                Menu(Lst, "TsMItExport");
+            })));
+            Assert.Equal(new[] { "Code;Nom;Prenom", "A1;Dupont;Jean", "A2;Martin;Paul" }, File.ReadAllLines(Csv, System.Text.Encoding.Unicode));
+            DataSet Ds = new DataSet();
+            Ds.ReadXml(Xml);
+            Assert.Equal("Dupont,Martin", string.Join(",", Ds.Tables["Adherent"].Rows.Cast<DataRow>().Select(R => R["Nom"])));
+            File.Delete(Csv);
+            File.Delete(Xml);
+        }
+
+        [Fact]
+        public void J14_GridColumns()
+        {
+            string Ordre = null;
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP => ListeAdherents(FrmP, Lst =>
+            {
+                Ui.Repondre(F =>
+                {
+                    CheckedListBox Ck = Ui.Ctrl<CheckedListBox>(F, "CkLstColonne");
+                    string[] Visibles = Ck.CheckedItems.Cast<object>().Select(I => I.ToString()).ToArray();
+                    Assert.Equal(new[] { "Date Naiss.", "Matricule", "Nom", "Prénom", "Retraite FCR" }, Visibles.OrderBy(N => N));
+                    // A grid with no column is refused.
+                    for (int i = 0; i < Ck.Items.Count; i++) Ck.SetItemChecked(i, false);
+                    Ui.Repondre(Session.Message("Au moins une colonne"));
+                    Clic(F, "BtnValid");
+                    // The birth date hidden, the name brought to the top.
+                    for (int i = 0; i < Ck.Items.Count; i++) Ck.SetItemChecked(i, Visibles.Contains(Ck.Items[i].ToString()) && Ck.Items[i].ToString() != "Date Naiss.");
+                    Ck.SelectedIndex = Ck.Items.Cast<object>().Select(I => I.ToString()).ToList().IndexOf("Nom");
+                    while (Ck.SelectedIndex > 0) Clic(F, "BtnMonter");
+                    Ordre = string.Join(",", Ck.CheckedItems.Cast<object>());
+                    Valider(F, "BtnValid");
+                });
+                Menu(Lst, "TsMItModifCol");
+                Assert.StartsWith("Nom,", Ordre);
+                Assert.Equal(Ordre, string.Join(",", Ui.Ctrl<DataGridView>(Lst, "DtGrVEnr").Columns.Cast<DataGridViewColumn>()
+                    .Where(C => C.Visible).OrderBy(C => C.DisplayIndex).Select(C => C.HeaderText)));
+            })));
         }
 
         [Fact]
