@@ -610,6 +610,47 @@ namespace RalteNia.Tests
         }
 
         [Fact]
+        public void J15_PickMember()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                ListeAdherents(FrmP, Lst =>
+                {
+                    Creer(Lst, "Dupont", "Jean");
+                    Creer(Lst, "Martin", "Paul");
+                });
+                Ui.Repondre(F =>
+                {
+                    Ui.Repondre(Lst =>
+                    {
+                        ToolStrip Ts = Ui.Ctrl<ToolStrip>(Lst, "TsLst");
+                        Assert.False(Ts.Items["BtnAdd"].Visible);
+                        Assert.True(Ts.Items["BtnSel"].Visible);
+                        Clic(Lst, "BtnCancel");
+                    });
+                    Clic(F, "BtnSelClient");
+                    Assert.Equal("", Ui.Ctrl<TextBox>(F, "TxtAdherent").Text);
+                    Ui.Repondre(Lst =>
+                    {
+                        // Nothing to pick in an empty list: it stays open.
+                        Chercher(Lst, "TsTxtRech", "Zz");
+                        Clic(Lst, "BtnSel");
+                        Assert.Equal(DialogResult.None, Lst.DialogResult);
+                        Chercher(Lst, "TsTxtRech", "");
+                        Choisir(Lst, "Martin");
+                        Clic(Lst, "BtnSel");
+                    });
+                    Clic(F, "BtnSelClient");
+                    Assert.Equal("Paul Martin", Ui.Ctrl<TextBox>(F, "TxtAdherent").Text);
+                    Assert.Equal("A2", Ui.Ctrl<TextBox>(F, "TxtMatricule").Text);
+                    F.Close();
+                });
+                Session.Menu(FrmP, "Adhérents", "Situation d'un adhérent");
+            }));
+        }
+
+        [Fact]
         public void J07_AddMember()
         {
             Session.NouvelleBase();
