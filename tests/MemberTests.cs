@@ -650,6 +650,117 @@ namespace RalteNia.Tests
             }));
         }
 
+        /// <summary>
+        /// A new member's record gets two items through the tab's add button (the handlers answer
+        /// the dialogs) and is saved; in the saved record the first item of the grid is edited and
+        /// the second deleted, and the record saved again. Returns the member's row.
+        /// </summary>
+        static DataRow DeuxPuisModifSupp(string _Onglet, string _Grille, string[] _Boutons, Action<Form> _Ajout1, Action<Form> _Ajout2, Action<Form> _Modif)
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP => ListeAdherents(FrmP, Lst =>
+            {
+                Creer(Lst, "Dupont", "Jean", F =>
+                {
+                    Onglet(F, _Onglet);
+                    Ui.Repondre(_Ajout1);
+                    Clic(F, _Boutons[0]);
+                    Ui.Repondre(_Ajout2);
+                    Clic(F, _Boutons[0]);
+                    Assert.Equal(2, Ui.Ctrl<DataGridView>(F, _Grille).Rows.Count);
+                });
+                Choisir(Lst, "Dupont");
+                Ui.Repondre(F =>
+                {
+                    Onglet(F, _Onglet);
+                    DataGridView G = Ui.Ctrl<DataGridView>(F, _Grille);
+                    Assert.Equal(2, G.Rows.Count);
+                    G.CurrentCell = G.Rows[1].Cells.Cast<DataGridViewCell>().First(C => C.Visible);
+                    Clic(F, _Boutons[2]);
+                    G.CurrentCell = G.Rows[0].Cells.Cast<DataGridViewCell>().First(C => C.Visible);
+                    Ui.Repondre(_Modif);
+                    Clic(F, _Boutons[1]);
+                    Valider(F, "BtnValid");
+                });
+                Clic(Lst, "BtnAlt");
+            })));
+            return Adherent("Dupont");
+        }
+
+        [Fact]
+        public void J16_Addresses()
+        {
+            DataRow Adh = DeuxPuisModifSupp("OngCoordonnee", "DtGrVAd", new[] { "BtnAddAdFac", "BtnAltAdFac", "BtnDelAdFac" }, F =>
+            {
+                // An address needs a line.
+                Texte(F, "TxtAdLg1", "x");
+                Texte(F, "TxtAdLg1", "");
+                Ui.Repondre(Session.Message("au moins une ligne d'adresse"));
+                Clic(F, "TsBtnValid");
+                Adresse("1 rue de la Paix", "75015")(F);
+            }, Adresse("2 quai du Port", "13001"), F =>
+            {
+                Assert.NotEqual("", Ui.Ctrl<TextBox>(F, "TxtAdLg1").Text);
+                Adresse("3 place Bellecour", "69001")(F);
+            });
+            DataTable Dt = new PrevDALNORIO().Adresse;
+            Assert.True(Program.AccesDB.Adresse.Fill(Dt, 0, Convert.ToInt32(Adh["IdPersonne"]), true));
+            DataRow Ad = Assert.Single(Dt.Rows.Cast<DataRow>());
+            Assert.Equal("3 place Bellecour", Ad["AdLg1"]);
+            Assert.Equal("69001", Ad["CodePostal"]);
+            Assert.Equal("Lyon", Ad["NomVille"]);
+        }
+
+        [Fact]
+        public void J17_Phones()
+        {
+            DataRow Adh = DeuxPuisModifSupp("OngCoordonnee", "DtGrVTel", new[] { "BtnAddTel", "BtnAltTel", "BtnDelTel" }, F =>
+            {
+                // A phone needs a number.
+                Texte(F, "TxtNumTel", "0");
+                Texte(F, "TxtNumTel", "");
+                Ui.Repondre(Session.Message("numéro de téléphone"));
+                Clic(F, "TsBtnValid");
+                Telephone("0102030405")(F);
+            }, Telephone("0607080910"), F =>
+            {
+                Assert.NotEqual("", Ui.Ctrl<MaskedTextBox>(F, "TxtNumTel").Text.Replace(" ", ""));
+                Ui.Ctrl<ComboBox>(F, "CbTypeTel").SelectedIndex = 1;
+                Telephone("0499999999")(F);
+            });
+            DataTable Dt = new PrevDALNORIO().Telephone;
+            Assert.True(Program.AccesDB.Telephone.Fill(Dt, Convert.ToInt32(Adh["IdPersonne"]), 0, true));
+            DataRow Tel = Assert.Single(Dt.Rows.Cast<DataRow>());
+            Assert.Equal("0499999999", Tel["Numero"]);
+            Assert.Equal(2, Tel["IdTypeTel"]);
+        }
+
+        static Action<Form> Email(string _Email)
+        {
+            return F => { Texte(F, "TxtEmail", _Email); Valider(F, "TsBtnValid"); };
+        }
+
+        [Fact]
+        public void J18_Emails()
+        {
+            DataRow Adh = DeuxPuisModifSupp("OngCoordonnee", "DtGrVEmail", new[] { "BtnAddEmail", "BtnAltEmail", "BtnDelEmail" }, F =>
+            {
+                // An e-mail cannot be empty.
+                Texte(F, "TxtEmail", "x");
+                Texte(F, "TxtEmail", "");
+                Ui.Repondre(Session.Message("renseigner l'email"));
+                Clic(F, "TsBtnValid");
+                Email("jean@exemple.fr")(F);
+            }, Email("dupont@exemple.fr"), F =>
+            {
+                Assert.NotEqual("", Ui.Ctrl<TextBox>(F, "TxtEmail").Text);
+                Email("jean.dupont@exemple.fr")(F);
+            });
+            DataTable Dt = new PrevDALNORIO().Email;
+            Assert.True(Program.AccesDB.Email.Fill(Dt, Convert.ToInt32(Adh["IdPersonne"]), 0, true));
+            Assert.Equal("jean.dupont@exemple.fr", Assert.Single(Dt.Rows.Cast<DataRow>())["Email"]);
+        }
+
         [Fact]
         public void J07_AddMember()
         {
