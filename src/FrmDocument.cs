@@ -21,6 +21,8 @@ namespace RalteNia {
             InitCombo();
             InitData();
             if (_Dr["IdTypeDocument"] != DBNull.Value) CbTypeDocument.SelectedValue = _Dr["IdTypeDocument"];
+            // A row already in a table is a document being edited: its values are shown.
+            if (_Dr.RowState != DataRowState.Detached) AffDocument();
         }
 
         public FrmDocument(PrevDALNORIO _Ds = null) {

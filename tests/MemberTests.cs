@@ -762,6 +762,139 @@ namespace RalteNia.Tests
         }
 
         [Fact]
+        public void J19_CoContributors()
+        {
+            DataRow Adh = DeuxPuisModifSupp("OngContact", "DtGrVCotisantSup", new[] { "BtnAddContact", "BtnAltContact", "BtnDelContact" }, F =>
+            {
+                // A person needs a first name.
+                Assert.Equal("Fiche d'un contisant supplémentaire", F.Text);
+                Ui.Repondre(Session.Message("Vous devez saisir le prénom"));
+                Fiche("Dupont", "", null, false)(F);
+                Fiche("Dupont", "Marie")(F);
+            }, Fiche("Dupont", "Luc"), F =>
+            {
+                Assert.Equal("Dupont", Ui.Ctrl<TextBox>(F, "TxtNom").Text);
+                Fiche("Dupont", "Lucie")(F);
+            });
+            DataTable Dt = new PrevDALNORIO().CotisantSup;
+            Assert.True(Program.AccesDB.CotisantSup.Fill(Dt, Convert.ToInt32(Adh["IdAdherent"]), 0, true));
+            Assert.Equal("Lucie Dupont", Assert.Single(Dt.Rows.Cast<DataRow>())["Cotisant"]);
+        }
+
+        [Fact]
+        public void J20_Beneficiaries()
+        {
+            DataRow Adh = DeuxPuisModifSupp("OngContact", "DtGrVBeneficiaire", new[] { "BtnAddBenef", "BtnAltBenef", "BtnDelBenef" }, F =>
+            {
+                // A person needs a name.
+                Assert.Equal("Fiche d'un bénécifiare", F.Text);
+                Ui.Repondre(Session.Message("Vous devez saisir le nom"));
+                Fiche("", "Marie", null, false)(F);
+                Fiche("Dupont", "Marie")(F);
+            }, Fiche("Durand", "Luc"), F =>
+            {
+                Assert.Equal("Dupont", Ui.Ctrl<TextBox>(F, "TxtNom").Text);
+                Fiche("Dupont", "Maria")(F);
+            });
+            DataTable Dt = new PrevDALNORIO().Beneficiaire;
+            Assert.True(Program.AccesDB.Beneficiaire.Fill(Dt, Convert.ToInt32(Adh["IdPersonne"]), -1, true));
+            Assert.Equal("Maria Dupont", Assert.Single(Dt.Rows.Cast<DataRow>())["Beneficiaire"]);
+        }
+
+        /// <summary>Answers FrmDocument: the file picked with its search button, and a note.</summary>
+        static Action<Form> Document(string _Fichier, string _Note)
+        {
+            return F =>
+            {
+                Assert.IsType<FrmDocument>(F);
+                Ui.Repondre(Fichier(_Fichier));
+                Clic(F, "BtnFindPhoto");
+                Texte(F, "TxtNote", _Note);
+                Valider(F, "TsBtnValid");
+            };
+        }
+
+        [Fact]
+        public void J21_IdentityDocuments()
+        {
+            string Cni = Path.Combine(Path.GetTempPath(), "membre-cni.pdf"), Passeport = Path.ChangeExtension(Cni, ".passeport.pdf");
+            File.WriteAllText(Cni, "%PDF");
+            File.WriteAllText(Passeport, "%PDF");
+            DataRow Adh = DeuxPuisModifSupp("OngDocument", "DtGrVFiche", new[] { "BtnAddPieceCiv", "BtnAltPieceCiv", "BtnDelPieceCiv" }, F =>
+            {
+                // A search given up leaves the path empty.
+                Ui.Repondre(Fichier(null));
+                Clic(F, "BtnFindPhoto");
+                Assert.Equal("", Ui.Ctrl<TextBox>(F, "TxtChemin").Text);
+                Document(Cni, "Carte d'identité")(F);
+            }, Document(Passeport, "Passeport"), F =>
+            {
+                // The document shows what it holds.
+                Assert.Equal(Cni, Ui.Ctrl<TextBox>(F, "TxtChemin").Text);
+                Assert.Equal("Carte d'identité", Ui.Ctrl<TextBox>(F, "TxtNote").Text);
+                Texte(F, "TxtNote", "Carte d'identité, renouvelée");
+                Valider(F, "TsBtnValid");
+            });
+            DataTable Dt = new PrevDALNORIO().Document;
+            Assert.True(Program.AccesDB.Document.Fill(Dt, 0, Convert.ToInt32(Adh["IdPersonne"]), true));
+            DataRow Doc = Assert.Single(Dt.Rows.Cast<DataRow>());
+            Assert.Equal(Cni, Doc["Chemin"]);
+            Assert.Equal("Carte d'identité, renouvelée", Doc["Commentaire"]);
+            Assert.Equal(2, Doc["IdTypeDocument"]);
+            File.Delete(Cni);
+            File.Delete(Passeport);
+        }
+
+        [Fact]
+        public void J35_MemberPhoto()
+        {
+            string Photo = Path.Combine(Path.GetTempPath(), "membre-photo.jpg");
+            File.WriteAllBytes(Photo, new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP => ListeAdherents(FrmP, Lst =>
+            {
+                Creer(Lst, "Dupont", "Jean");
+                Choisir(Lst, "Dupont");
+                // A photo picked, then removed: the record is saved, with no photo anywhere to go.
+                Ui.Repondre(F =>
+                {
+                    Onglet(F, "OngDocument");
+                    Ui.Repondre(Fichier(Photo));
+                    Clic(F, "BtnFindPhoto");
+                    Clic(F, "BtnDelPhoto");
+                    Valider(F, "BtnValid");
+                });
+                Clic(Lst, "BtnAlt");
+            })));
+            DataTable Dt = new PrevDALNORIO().Document;
+            Assert.True(Program.AccesDB.Document.Fill(Dt, 0, Convert.ToInt32(Adherent("Dupont")["IdPersonne"]), true));
+            Assert.Empty(Dt.Rows);
+            File.Delete(Photo);
+        }
+
+        [Fact]
+        public void J22_BankAccounts()
+        {
+            DataRow Adh = DeuxPuisModifSupp("OngBanque", "DtGrVCompteBancaire", new[] { "BtnAddBQ", "BtnUpdBQ", "BtnDelBQ" }, F =>
+            {
+                // A RIB is made of digits and letters.
+                Ui.Repondre(Session.Message("Le caractère ? n'a pas valide"));
+                Compte("Banque A", "1234?", "67890", "12345678901", "04", false)(F);
+                Compte("Banque A", "12345", "67890", "12345678901", "04")(F);
+            }, Compte("Banque B"), F =>
+            {
+                Assert.Equal("12345", Ui.Ctrl<TextBox>(F, "TxtCBanque").Text);
+                Texte(F, "TxtBanque", "Banque A2");
+                Valider(F, "TsBtnValid");
+            });
+            DataTable Dt = new PrevDALNORIO().CompteBancaire;
+            Assert.True(Program.AccesDB.CompteBancaire.Fill(Dt, -1, Convert.ToInt32(Adh["IdPersonne"]), true));
+            DataRow Cb = Assert.Single(Dt.Rows.Cast<DataRow>());
+            Assert.Equal("Banque A2", Cb["Banque"]);
+            Assert.Equal("12345678901", Cb["NumCompte"]);
+        }
+
+        [Fact]
         public void J07_AddMember()
         {
             Session.NouvelleBase();
