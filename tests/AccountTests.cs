@@ -111,6 +111,28 @@ namespace RalteNia.Tests
             return Convert.ToInt32(R["IdRetenue"]);
         }
 
+        /// <summary>The text the stand-in report viewer of a report form shows.</summary>
+        static string Rapport(Form _Frm)
+        {
+            return Controles(_Frm).Single(C => C.GetType().Name == "ReportViewer" || C.GetType().Name == "CrystalReportViewer").Text;
+        }
+
+        /// <summary>A credit refund of a member's entry, saved through ClRembAvoir.</summary>
+        static int RembAvoir(int _IdAdherent, int _IdOperation, string _Num, decimal _Avoir)
+        {
+            PrevDALNORIO Ds = new PrevDALNORIO();
+            DataRow R = Ds.RemboursementAvoir.NewRow();
+            R["IdAdherent"] = _IdAdherent;
+            R["IdTypeRemb"] = 1;
+            R["DateRemb"] = J3;
+            R["IdOperation"] = _IdOperation;
+            R["NumRembAv"] = _Num;
+            R["AvoirAdherent"] = _Avoir;
+            Ds.RemboursementAvoir.Rows.Add(R);
+            Assert.True(Program.AccesDB.RembAvoir.Update(Ds.RemboursementAvoir));
+            return Convert.ToInt32(R["IdRembAvoir"]);
+        }
+
         static DataTable Ecritures(int _IdAdherent)
         {
             DataTable Dt = new PrevDALNORIO().Operation;
@@ -289,15 +311,7 @@ namespace RalteNia.Tests
                 Ecriture(A, J1, "Cotisation février", 0, 100);
                 Ecriture(A, J2, "Versement en trop", 0, 15);
                 int Remb = Ecriture(A, J3, "Remb. d'avoir", 30, 0, 1, 9);
-                PrevDALNORIO Ds = new PrevDALNORIO();
-                DataRow R = Ds.RemboursementAvoir.NewRow();
-                R["IdAdherent"] = A;
-                R["IdTypeRemb"] = 1;
-                R["DateRemb"] = J3;
-                R["IdOperation"] = Remb;
-                R["NumRembAv"] = "R7";
-                Ds.RemboursementAvoir.Rows.Add(R);
-                Assert.True(Program.AccesDB.RembAvoir.Update(Ds.RemboursementAvoir));
+                RembAvoir(A, Remb, "R7", 85);
                 Releve(FrmP, "Martin", (F, G) =>
                 {
                     Selectionner(G, "Remb. d'avoir");
@@ -309,6 +323,71 @@ namespace RalteNia.Tests
                     Assert.Equal(new[] { "Cotisation février", "Remb. d'avoir" }, Libelles(G));
                 });
                 Assert.Equal(new[] { "Cotisation février", "Remb. d'avoir" }, Ecritures(A).Rows.Cast<DataRow>().Select(R2 => R2["Libelle"]));
+            });
+        }
+        [Fact]
+        public void J40_PrintStatement()
+        {
+            Lancer(FrmP =>
+            {
+                int A = Adherent("Martin");
+                Ecriture(A, J1, "Cotisation février", 0, 100);
+                Ecriture(A, J2, "Retrait mars", 30, 0);
+                Ecriture(A, J3, "Cotisation juin", 0, 45.5m);
+                Ouvrir(FrmP, "Adhérents", "Relevé de compte", F =>
+                {
+                    // Nothing to print before a member is chosen.
+                    Bouton(F, "TsBtnPrintFac").PerformClick();
+                    Ui.Repondre(Choisir("Martin"));
+                    Ui.Ctrl<Button>(F, "BtnSelClient").PerformClick();
+                    Ui.Ctrl<DateTimePicker>(F, "DtPkDateDeb").Value = new DateTime(2024, 3, 1);
+                    string Texte = null;
+                    Ui.Repondre(R =>
+                    {
+                        Assert.IsType<FrmRapport>(R);
+                        Texte = Rapport(R);
+                        R.Close();
+                    });
+                    Bouton(F, "TsBtnPrintFac").PerformClick();
+                    Assert.DoesNotContain("Erreur", Texte);
+                    Assert.DoesNotContain("Cotisation février", Texte);
+                    Assert.Contains("Retrait mars | 30", Texte);
+                    Assert.Contains("Cotisation juin | 0", Texte);
+                    Assert.Contains("01/03/2024", Texte);
+                    Assert.Contains("Tous", Texte);
+                });
+            });
+        }
+
+        [Fact]
+        public void J41_PrintRefundReceipt()
+        {
+            Lancer(FrmP =>
+            {
+                int A = Adherent("Martin");
+                Ecriture(A, J1, "Cotisation février", 0, 100);
+                RembAvoir(A, Ecriture(A, J3, "Remb. d'avoir", 40, 0, 1, 9), "R3", 60);
+                RembAvoir(Adherent("Durand"), Ecriture(A, J3, "Autre remboursement", 10, 0, 1, 9), "R4", 0);
+                Releve(FrmP, "Martin", (F, G) =>
+                {
+                    // An entry other than a refund has no receipt.
+                    Selectionner(G, "Cotisation février");
+                    Assert.False(Bouton(F, "TsBtnImpFac").Visible);
+                    Selectionner(G, "Remb. d'avoir");
+                    Assert.True(Bouton(F, "TsBtnImpFac").Visible);
+                    string Texte = null;
+                    Ui.Repondre(R =>
+                    {
+                        Assert.IsType<FrmImpCR>(R);
+                        Texte = Rapport(R);
+                        R.Close();
+                    });
+                    Bouton(F, "TsBtnImpFac").PerformClick();
+                    Assert.StartsWith("CrRptRembAvoir", Texte);
+                    Assert.Contains("| R3 | M-Martin | Jean Martin | Remboursement partiel | 40,00 |", Texte);
+                    Assert.DoesNotContain("R4", Texte);
+                    Assert.Contains("Jean Martin", Texte);
+                });
             });
         }
     }
