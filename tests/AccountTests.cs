@@ -133,6 +133,35 @@ namespace RalteNia.Tests
             return Convert.ToInt32(R["IdRembAvoir"]);
         }
 
+        /// <summary>The fund's bank account (the first one is 201), saved through ClCompteBancaire.</summary>
+        static int CompteSociete(string _Banque)
+        {
+            DataTable Dt = new PrevDALNORIO().CompteBancaire;
+            DataRow Dr = Dt.NewRow();
+            Dr["IdPersonne"] = Program.SocieteEnCours.IdPersonne;
+            Dr["Banque"] = _Banque;
+            Dr["Libelle"] = "Compte courant";
+            Dt.Rows.Add(Dr);
+            Assert.True(Program.AccesDB.CompteBancaire.Update(Dt));
+            return Convert.ToInt32(Dr["IdCompteBancaire"]);
+        }
+
+        /// <summary>The refund screen on a member whose PSP balance is 1000.</summary>
+        static void Remboursement(Form _FrmP, Action<Form> _Corps)
+        {
+            CompteSociete("Banque CIC");
+            int A = Adherent("Martin");
+            Ecriture(A, J1, "Cotisations", 0, 1000);
+            Ecriture(A, J2, "Prêt", 0, 500, 3, 6);
+            Ouvrir(_FrmP, "Adhérents", "Remboursement partiel d'avoir", F =>
+            {
+                Ui.Repondre(Choisir("Martin"));
+                Ui.Ctrl<Button>(F, "BtnSelClient").PerformClick();
+                Assert.Equal(1000m.ToString("C0"), Ui.Ctrl<TextBox>(F, "TxtAvoirPSP").Text);
+                _Corps(F);
+            });
+        }
+
         static DataTable Ecritures(int _IdAdherent)
         {
             DataTable Dt = new PrevDALNORIO().Operation;
@@ -388,6 +417,89 @@ namespace RalteNia.Tests
                     Assert.DoesNotContain("R4", Texte);
                     Assert.Contains("Jean Martin", Texte);
                 });
+            });
+        }
+        [Fact]
+        public void J43_PartialCreditRefund()
+        {
+            Lancer(FrmP =>
+            {
+                Remboursement(FrmP, F =>
+                {
+                    Assert.Equal("R1", Ui.Ctrl<TextBox>(F, "TxtNumRembAv").Text);
+                    Ui.Ctrl<TextBox>(F, "TxtNumPiece").Text = "CHQ 1234";
+                    ComboBox Cb = Ui.Ctrl<ComboBox>(F, "CbTypeRemb");
+                    Cb.Focus();
+                    Cb.SelectedValue = 1;
+                    // 1000 - (960 + 30 + 35) leaves less than the first contribution (50).
+                    Ui.Ctrl<TextBox>(F, "TxtMnt").Text = "960";
+                    Ui.Repondre(Session.Message("solde PSP disponible est insuffisant"));
+                    Bouton(F, "TsBtnValid").PerformClick();
+                    Ui.Ctrl<TextBox>(F, "TxtMnt").Text = "200";
+                    Assert.Equal(65m.ToString("C0"), Ui.Ctrl<TextBox>(F, "TxtRetenus").Text);
+                    Assert.Equal(735m.ToString("C0"), Ui.Ctrl<TextBox>(F, "TxtNewAvoir").Text);
+                    string Recu = null;
+                    Ui.Repondre(R =>
+                    {
+                        Assert.IsType<FrmImpCR>(R);
+                        Recu = Rapport(R);
+                        R.Close();
+                    });
+                    Bouton(F, "TsBtnValid").PerformClick();
+                    Assert.Equal(DialogResult.OK, F.DialogResult);
+                    Assert.Contains("| R1 | M-Martin | Jean Martin | Remboursement partiel | 200,00 |", Recu);
+                });
+                DataTable Remb = new PrevDALNORIO().RemboursementAvoir;
+                Assert.True(Program.AccesDB.RembAvoir.Fill(Remb));
+                DataRow R1 = Assert.Single(Remb.Rows.Cast<DataRow>());
+                Assert.Equal("R1", R1["NumRembAv"]);
+                Assert.Equal(1000m, R1["AvoirAdherent"]);
+                DataTable Ops = Ecritures(Convert.ToInt32(R1["IdAdherent"]));
+                DataRow Op = Ops.Rows.Cast<DataRow>().Single(R => R["IdOperation"].Equals(R1["IdOperation"]));
+                Assert.Equal(200m, Op["Debit"]);
+                Assert.Equal(9, Op["IdTypeEcriture"]);
+                DataRow Frais = Ops.Rows.Cast<DataRow>().Single(R => R["IdOperation"].Equals(R1["IdFrais"]));
+                Assert.Equal(65m, Frais["Debit"]);
+                Assert.Equal(5, Frais["IdTypeEcriture"]);
+                DataTable Bq = new PrevDALNORIO().OperationBanque;
+                Assert.True(Program.AccesDB.OperationBanque.Fill(Bq, Convert.ToInt32(R1["IdOpBQ"])));
+                Assert.Equal(201, Bq.Rows[0]["IdCompteBancaire"]);
+                Assert.Equal("CHQ 1234", Bq.Rows[0]["NumPiece"]);
+                Assert.Equal(200m, Bq.Rows[0]["Debit"]);
+                Assert.Equal("R2", Program.AccesDB.Societe.NumRembAv);
+                decimal Solde;
+                Assert.True(Program.AccesDB.Adherent.Solde(Convert.ToInt32(R1["IdAdherent"]), 1, out Solde));
+                Assert.Equal(735m, Solde);
+            });
+        }
+
+        /// <summary>
+        /// The fees withheld by refund type (partial: both parts, mutation, resignation), and the
+        /// confirmation asked when a mutation or resignation leaves a positive balance.
+        /// </summary>
+        [Fact]
+        public void RembAvoir_FeesByRefundType()
+        {
+            Lancer(FrmP =>
+            {
+                Remboursement(FrmP, F =>
+                {
+                    ComboBox Cb = Ui.Ctrl<ComboBox>(F, "CbTypeRemb");
+                    Ui.Ctrl<TextBox>(F, "TxtMnt").Text = "100";
+                    Cb.Focus();
+                    foreach (var T in new[] { (1, 65m, 835m), (2, 20m, 880m), (3, 25m, 875m) })
+                    {
+                        Cb.SelectedValue = T.Item1;
+                        Assert.Equal(T.Item2.ToString("C0"), Ui.Ctrl<TextBox>(F, "TxtRetenus").Text);
+                        Assert.Equal(T.Item3.ToString("C0"), Ui.Ctrl<TextBox>(F, "TxtNewAvoir").Text);
+                    }
+                    Ui.Repondre(Session.Message("toujours suppérieur à 0", DialogResult.No));
+                    Bouton(F, "TsBtnValid").PerformClick();
+                    Assert.Equal(DialogResult.None, F.DialogResult);
+                });
+                DataTable Remb = new PrevDALNORIO().RemboursementAvoir;
+                Assert.True(Program.AccesDB.RembAvoir.Fill(Remb));
+                Assert.Empty(Remb.Rows);
             });
         }
     }
