@@ -260,6 +260,7 @@ namespace RalteNia
 
         private void InitData()
         {
+            AffOperation();
         }
 
         private void AffOperation()
@@ -267,7 +268,7 @@ namespace RalteNia
             try
             {
                 // If Fill reports failure, the text boxes keep their previous contents.
-                if (!Program.AccesDB.Adherent.SituationAdherent.Fill(DtSoldeTotal,0,2023,true)) //Annee courante
+                if (!Program.AccesDB.Adherent.SituationAdherent.Fill(DsLocal.SituationAdherent,0,DateTime.Now.Year,true)) //Annee courante
                 {
                     return;
                 }

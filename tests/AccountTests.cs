@@ -162,6 +162,26 @@ namespace RalteNia.Tests
             });
         }
 
+        /// <summary>The grid's rows as "column=value" text, one string a row, for the columns named.</summary>
+        static string[] Lignes(DataGridView _G, params string[] _Colonnes)
+        {
+            return _G.Rows.Cast<DataGridViewRow>().Select(R => string.Join(" ", _Colonnes.Select(C => Convert.ToString(((DataRowView)R.DataBoundItem)[C])))).ToArray();
+        }
+
+        /// <summary>Clicks a print button and returns the text of the report it opens.</summary>
+        static string Imprimer(Form _Frm, string _Bouton)
+        {
+            string Texte = null;
+            Ui.Repondre(R =>
+            {
+                Texte = Rapport(R);
+                R.Close();
+            });
+            Bouton(_Frm, _Bouton).PerformClick();
+            Assert.DoesNotContain("Erreur", Texte);
+            return Texte;
+        }
+
         static DataTable Ecritures(int _IdAdherent)
         {
             DataTable Dt = new PrevDALNORIO().Operation;
@@ -500,6 +520,72 @@ namespace RalteNia.Tests
                 DataTable Remb = new PrevDALNORIO().RemboursementAvoir;
                 Assert.True(Program.AccesDB.RembAvoir.Fill(Remb));
                 Assert.Empty(Remb.Rows);
+            });
+        }
+        [Fact]
+        public void J44_MemberSituation_ForAYear()
+        {
+            Lancer(FrmP =>
+            {
+                int A = Adherent("Martin");
+                Ecriture(A, new DateTime(2023, 5, 10), "Cotisations 2023", 0, 300);
+                Ecriture(A, J1, "Cotisation février", 0, 100);
+                Ecriture(A, J2, "Retrait mars", 30, 0, 1, 3);
+                Ecriture(A, new DateTime(2024, 12, 31), "Intérêts 2024", 0, 12, 1, 7);
+                Ecriture(A, J3, "Cotisation retraite", 0, 40, 2, 8);
+                Ecriture(A, J3, "Remboursement prêt", 0, 50, 3, 6);
+                Ecriture(Adherent("Durand"), J1, "Autre adhérent", 0, 999);
+                Ouvrir(FrmP, "Adhérents", "Situation d'un adhérent", F =>
+                {
+                    // A cancelled choice leaves the screen empty.
+                    Ui.Repondre(L => Bouton(L, "BtnCancel").PerformClick());
+                    Ui.Ctrl<Button>(F, "BtnSelClient").PerformClick();
+                    Assert.Equal("", Ui.Ctrl<TextBox>(F, "TxtAdherent").Text);
+                    Ui.Repondre(Choisir("Martin"));
+                    Ui.Ctrl<Button>(F, "BtnSelClient").PerformClick();
+                    Assert.Equal("M-Martin", Ui.Ctrl<TextBox>(F, "TxtMatricule").Text);
+                    ComboBox Cb = Ui.Ctrl<ComboBox>(F, "CbInfAnnee");
+                    Cb.Focus();
+                    Cb.SelectedValue = 2024;
+                    Assert.Equal(70m.ToString("N0"), Ui.Ctrl<TextBox>(F, "TxtAvoirBrut").Text);
+                    Assert.Equal(12m.ToString("N0"), Ui.Ctrl<TextBox>(F, "TxtInt").Text);
+                    Assert.Equal(82m.ToString("N0"), Ui.Ctrl<TextBox>(F, "TxtAvoirNet").Text);
+                    Assert.Equal(382m.ToString("N0"), Ui.Ctrl<TextBox>(F, "TxtAvoirTotal").Text);
+                    string[] Mois = Lignes(Ui.Ctrl<DataGridView>(F, "DtGrVEnr"), "TxtMois", "PSPCotis", "PSPRet", "RETCotis", "PRETRemb");
+                    Assert.Equal(12, Mois.Length);
+                    Assert.Equal("Février 100,00 0,00 0,00 0,00", Mois[1]);
+                    Assert.Equal("Mars 0,00 30,00 0,00 0,00", Mois[2]);
+                    Assert.Equal("Juin 0,00 0,00 40,00 50,00", Mois[5]);
+                    Assert.Equal("Décembre 0,00 0,00 0,00 0,00", Mois[11]);
+                    string Texte = Imprimer(F, "TsBtnPrint");
+                    Assert.Contains("Février | 100,00 | 0,00 | 0,00 | 0,00 | 0,00 |", Texte);
+                    Assert.Contains("Juin | 0,00 | 0,00 | 40,00 | 0,00 | 50,00 |", Texte);
+                    Assert.Contains("31/12/2024 | 70,00 | 82,00 | 12,00 | 382,00", Texte);
+                });
+            });
+        }
+
+        [Fact]
+        public void J45_AllMembersSituation()
+        {
+            int Annee = DateTime.Today.Year;
+            Lancer(FrmP =>
+            {
+                int A = Adherent("Martin"), B = Adherent("Durand");
+                Adherent("Petit");
+                Ecriture(A, new DateTime(Annee, 1, 10), "Cotisation", 0, 100);
+                Ecriture(A, new DateTime(Annee, 2, 10), "Cotisation", 0, 100);
+                Ecriture(A, new DateTime(Annee - 1, 2, 10), "Cotisation de l'an passé", 0, 500);
+                Ecriture(B, new DateTime(Annee, 1, 10), "Retrait", 20, 0);
+                Ecriture(B, new DateTime(Annee, 1, 10), "Prêt", 0, 60, 3, 6);
+                Ouvrir(FrmP, "Adhérents", "Situation de tous les adhérents", F =>
+                {
+                    Assert.Equal(new[] { "Durand 0,00 20,00 60,00", "Martin 200,00 0,00 0,00", "Petit 0,00 0,00 0,00" },
+                        Lignes(Ui.Ctrl<DataGridView>(F, "DtGrVEnr"), "Nom", "PSPCotis", "PSPRet", "PRETRemb"));
+                    string Texte = Imprimer(F, "TsBtnPrint");
+                    Assert.Contains(Annee + " | 200,00 | 0,00 | 0,00 | 0,00 | 0,00 |", Texte);
+                    Assert.Contains(Annee + " | 0,00 | 20,00 | 0,00 | 0,00 | 60,00 |", Texte);
+                });
             });
         }
     }
