@@ -347,7 +347,7 @@ namespace RalteNia
                 if (Dr.RowState == DataRowState.Detached) DsLocal.InfoEtat.Rows.Add(Dr);
                 else Dr.EndEdit();
 
-                FrmRapport frm = new FrmRapport(FrmRapport.TypeRpt.SituationAdherent, DsLocal);
+                FrmRapport frm = new FrmRapport(FrmRapport.TypeRpt.CahierPSP, DsLocal);
                 frm.ShowDialog();
             }
             catch (Exception ex) { Program.Err.SendErreur(ex); }

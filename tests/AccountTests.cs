@@ -182,6 +182,39 @@ namespace RalteNia.Tests
             return Texte;
         }
 
+        /// <summary>A loan, saved through ClPret; returns IdPret.</summary>
+        static int Pret(int _IdAdherent, string _Numero, DateTime _DateValidation, decimal _Montant, decimal _MntEcheance, int _IdEtatPret = 2, int _IdModeReglement = 6)
+        {
+            DataTable Dt = new PrevDALNORIO().Pret;
+            DataRow Dr = Dt.NewRow();
+            Dr["IdAdherent"] = _IdAdherent;
+            Dr["Numero"] = _Numero;
+            Dr["IdEtatPret"] = _IdEtatPret;
+            Dr["IdModeReglement"] = _IdModeReglement;
+            Dr["NbMensualite"] = 10;
+            Dr["DateDemande"] = _DateValidation.AddDays(-7);
+            if (_IdEtatPret > 1) Dr["DateValidation"] = _DateValidation;
+            Dr["DateDebEch"] = new DateTime(_DateValidation.Year, _DateValidation.Month, 1).AddMonths(1);
+            Dr["DateDernEch"] = new DateTime(_DateValidation.Year, _DateValidation.Month, 1).AddMonths(10);
+            Dr["Montant"] = _Montant;
+            Dr["Fonctionnement"] = 10m;
+            Dr["MntAssurance"] = 5m;
+            Dr["MntInteret"] = _Montant * 0.03m;
+            Dr["MntEcheance"] = _MntEcheance;
+            Dr["MntResteNet"] = _Montant - 15m;
+            Dt.Rows.Add(Dr);
+            Assert.True(Program.AccesDB.Pret.Update(Dt));
+            return Convert.ToInt32(Dr["IdPret"]);
+        }
+
+        /// <summary>Chooses a year in a book's year list, as the user does.</summary>
+        static void Annee(Form _Frm, int _Annee)
+        {
+            ComboBox Cb = Ui.Ctrl<ComboBox>(_Frm, "CbInfAnnee");
+            Cb.Focus();
+            Cb.SelectedValue = _Annee;
+        }
+
         static DataTable Ecritures(int _IdAdherent)
         {
             DataTable Dt = new PrevDALNORIO().Operation;
@@ -585,6 +618,108 @@ namespace RalteNia.Tests
                     string Texte = Imprimer(F, "TsBtnPrint");
                     Assert.Contains(Annee + " | 200,00 | 0,00 | 0,00 | 0,00 | 0,00 |", Texte);
                     Assert.Contains(Annee + " | 0,00 | 20,00 | 0,00 | 0,00 | 60,00 |", Texte);
+                });
+            });
+        }
+        [Fact]
+        public void J46_PspBook_WithTotals()
+        {
+            Lancer(FrmP =>
+            {
+                int A = Adherent("Martin"), B = Adherent("Durand");
+                Ecriture(A, new DateTime(2023, 5, 10), "Cotisations 2023", 0, 300, 1, 4, 6);
+                Ecriture(A, J1, "Cotisation PSP - Auto", 0, 100, 1, 4, 6);
+                Ecriture(A, J2, "Cotisation PSP - CHQ", 0, 50, 1, 4, 2);
+                Ecriture(B, J2, "Cotisation PSP - Regul", 0, 20, 1, 10);
+                Ecriture(B, J2, "Retenue - Regul", 5, 0, 1, 10);
+                Ecriture(B, J3, "Remb. d'avoir", 30, 0, 1, 9);
+                Ecriture(B, J3, "Retenue - T.P", 7, 0, 1, 11);
+                Ecriture(B, new DateTime(2024, 12, 31), "Intérêts", 0, 12, 1, 7);
+                Ecriture(B, J3, "Cotisation retraite", 0, 999, 2, 8);
+                Ouvrir(FrmP, "Cahiers", "Cahier PSP", F =>
+                {
+                    Annee(F, 2024);
+                    Assert.Equal(128m.ToString("N2"), Ui.Ctrl<TextBox>(F, "TxtAvoirBrut").Text);
+                    Assert.Equal(12m.ToString("N2"), Ui.Ctrl<TextBox>(F, "TxtInt").Text);
+                    Assert.Equal(140m.ToString("N2"), Ui.Ctrl<TextBox>(F, "TxtAvoirNet").Text);
+                    Assert.Equal(440m.ToString("N2"), Ui.Ctrl<TextBox>(F, "TxtAvoirTotal").Text);
+                    string[] Mois = Lignes(Ui.Ctrl<DataGridView>(F, "DtGrVEnr"), "TxtMois", "CotInf", "VersCHQ", "VersRegul", "RetRembAv", "RetTP", "RetRegul");
+                    Assert.Equal(13, Mois.Length);
+                    Assert.Equal("Février 100,00 0,00 0,00 0,00 0,00 0,00", Mois[1]);
+                    Assert.Equal("Mars 0,00 50,00 20,00 0,00 0,00 5,00", Mois[2]);
+                    Assert.Equal("Juin 0,00 0,00 0,00 30,00 7,00 0,00", Mois[5]);
+                    Assert.Equal("Total 100,00 50,00 20,00 30,00 7,00 5,00", Mois[12]);
+                    string Texte = Imprimer(F, "TsBtnPrint");
+                    Assert.StartsWith("RalteNia.Rapport.RptCahierPSP", Texte);
+                    Assert.Contains("Mars | 0,00 | 50,00 | 20,00 | 0,00 | 0,00 | 5,00", Texte);
+                    Assert.Contains("Total | 100,00 | 50,00 | 20,00 | 30,00 | 7,00 | 5,00", Texte);
+                    Assert.Contains("31/12/2024", Texte);
+                });
+            });
+        }
+
+        [Fact]
+        public void J47_LoanBook()
+        {
+            Lancer(FrmP =>
+            {
+                int A = Adherent("Martin"), B = Adherent("Durand");
+                Pret(A, "P1", new DateTime(2023, 9, 1), 1000, 110);
+                Pret(B, "P2", new DateTime(2024, 1, 15), 2000, 210);
+                Pret(B, "P3", new DateTime(2024, 5, 15), 500, 55, 1);
+                Ecriture(A, J1, "Retenue Pret - Auto", 0, 110, 3, 6, 6);
+                Ecriture(B, J2, "Rglt Prêt - CHQ", 0, 210, 3, 6, 2);
+                Ecriture(A, J3, "Solde prêt", 0, 200, 3, 6, 7);
+                Ecriture(A, new DateTime(2023, 10, 5), "Retenue 2023", 0, 110, 3, 6, 6);
+                Ouvrir(FrmP, "Cahiers", "Cahier prêts", F =>
+                {
+                    // The loan in progress validated last.
+                    Assert.Equal("P2", Ui.Ctrl<TextBox>(F, "TxtNumLastPret").Text);
+                    Assert.Equal(2000m.ToString("N2"), Ui.Ctrl<TextBox>(F, "TxtMntBrut").Text);
+                    Assert.Equal(210m.ToString("N2"), Ui.Ctrl<TextBox>(F, "TxtMntEch").Text);
+                    Assert.Equal("01/02/2024", Ui.Ctrl<TextBox>(F, "TxtDebEch").Text);
+                    Annee(F, 2024);
+                    string[] Mois = Lignes(Ui.Ctrl<DataGridView>(F, "DtGrVEnr"), "TxtMois", "CotInf", "CotCHQ", "RembAv");
+                    Assert.Equal(13, Mois.Length);
+                    Assert.Equal("Février 110,00 0,00 0,00", Mois[1]);
+                    Assert.Equal("Mars 0,00 210,00 0,00", Mois[2]);
+                    Assert.Equal("Juin 0,00 0,00 200,00", Mois[5]);
+                    Assert.Equal("Octobre 0,00 0,00 0,00", Mois[9]);
+                    Assert.Equal("Total 110,00 210,00 200,00", Mois[12]);
+                    string Texte = Imprimer(F, "TsBtnPrint");
+                    Assert.Contains("Total | 110,00 | 210,00 | 200,00", Texte);
+                    Assert.Contains("P2 | 2000,00 | 210,00", Texte);
+                    Assert.Contains("P1 | 1000,00 | 110,00", Texte);
+                    Assert.Contains("31/12/2024", Texte);
+                });
+            });
+        }
+
+        [Fact]
+        public void J48_RetirementBook()
+        {
+            Lancer(FrmP =>
+            {
+                int A = Adherent("Martin"), B = Adherent("Durand");
+                Ecriture(A, new DateTime(2023, 4, 5), "Cotisation retraite 2023", 0, 80, 2, 8, 6);
+                Ecriture(A, J1, "Cotisation retraite - Auto", 0, 40, 2, 8, 6);
+                Ecriture(B, J2, "Cotisation retraite - CHQ", 0, 60, 2, 8, 2);
+                Ecriture(B, J3, "Retenue", 25, 0, 2, 12, 6);
+                Ecriture(B, J3, "Cotisation PSP", 0, 999, 1, 4, 6);
+                Ouvrir(FrmP, "Cahiers", "Cahier retraite", F =>
+                {
+                    Annee(F, 2024);
+                    Assert.Equal(75m.ToString("N0"), Ui.Ctrl<TextBox>(F, "TxtAvoirBrut").Text);
+                    Assert.Equal(80m.ToString("N0"), Ui.Ctrl<TextBox>(F, "TxtAvoirBrutOld").Text);
+                    string[] Mois = Lignes(Ui.Ctrl<DataGridView>(F, "DtGrVEnr"), "TxtMois", "CotInf", "CotCHQ", "Retenue");
+                    Assert.Equal(13, Mois.Length);
+                    Assert.Equal("Février 40,00 0,00 0,00", Mois[1]);
+                    Assert.Equal("Juin 0,00 0,00 25,00", Mois[5]);
+                    Assert.Equal("Total 40,00 60,00 25,00", Mois[12]);
+                    string Texte = Imprimer(F, "TsBtnPrint");
+                    Assert.Contains("Mars | 0,00 | 60,00 | 0,00", Texte);
+                    Assert.Contains("Total | 40,00 | 60,00 | 25,00", Texte);
+                    Assert.Contains("31/12/2024", Texte);
                 });
             });
         }
