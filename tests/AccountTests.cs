@@ -723,5 +723,53 @@ namespace RalteNia.Tests
                 });
             });
         }
+        [Fact]
+        public void J49_MonthlyDeductionsFollowUp()
+        {
+            Lancer(FrmP =>
+            {
+                int A = Adherent("Martin"), B = Adherent("Durand");
+                int Mars = Retenue(new DateTime(2024, 3, 1), (A, 1, 50, 50, 1), (A, 3, 110, 0, 2), (B, 1, 30, 40, 3));
+                int Avril = Retenue(new DateTime(2024, 4, 1), (A, 1, 50, 50, 1));
+                Ouvrir(FrmP, "Traitements", "Suivi des traitements mensuels", F =>
+                {
+                    DataGridView Resume = Ui.Ctrl<DataGridView>(F, "DtGrVEnr"), TT = Ui.Ctrl<DataGridView>(F, "DtGrVTT");
+                    ComboBox Cb = Ui.Ctrl<ComboBox>(F, "CbRetenue");
+                    Assert.Equal(new[] { Avril, Mars }, Cb.Items.Cast<DataRowView>().Select(R => (int)R["IdRetenue"]));
+                    Cb.Focus();
+                    Cb.SelectedValue = Avril;
+                    Assert.Equal(new[] { "Martin 50,00" }, Lignes(Resume, "Nom", "MntTT"));
+                    Cb.SelectedValue = Mars;
+                    Assert.Equal(new[] { "Durand 30,00 30,00 0,00 40,00 3", "Martin 160,00 50,00 110,00 50,00 2" },
+                        Lignes(Resume, "Nom", "MntTT", "MntPSPInf", "MntPretInf", "MntRecuAuto", "IdEtatRetenue"));
+                    Assert.Equal(new[] { "2 1 1 190,00 80,00 110,00" }, Lignes(TT, "NbAdherent", "NbLitige", "NbTropPercu", "MntTTInf", "MntTTPSPInf", "MntTTPretInf"));
+                    // A member's lines.
+                    DataGridView Detail = Ui.Ctrl<DataGridView>(F, "DtGrVDetail");
+                    Resume.Focus();
+                    Resume.CurrentCell = Resume.Rows[1].Cells["Nom"];
+                    Assert.Equal(new[] { "Prévoyance 50,00 50,00", "Prêt 110,00 0,00" }, Lignes(Detail, "TypeOperation", "MntInf", "MntInfReel"));
+                    Resume.CurrentCell = Resume.Rows[0].Cells["Nom"];
+                    Assert.Equal(new[] { "Prévoyance 30,00 40,00" }, Lignes(Detail, "TypeOperation", "MntInf", "MntInfReel"));
+                });
+            });
+        }
+
+        /// <summary>
+        /// A member's state over a recorded month: in dispute when one of his lines is, else
+        /// overpaid, else resolved, else conforming.
+        /// </summary>
+        [Fact]
+        public void Retenue_DisputeStates()
+        {
+            Lancer(FrmP =>
+            {
+                int A = Adherent("A"), B = Adherent("B"), C = Adherent("C"), D = Adherent("D");
+                int Id = Retenue(new DateTime(2024, 3, 1), (A, 1, 50, 50, 1), (A, 3, 110, 0, 2), (A, 2, 20, 30, 3),
+                    (B, 1, 50, 60, 3), (B, 3, 10, 10, 4), (C, 1, 50, 50, 4), (C, 2, 20, 20, 1), (D, 1, 50, 50, 1));
+                DataTable Dt = new PrevDALNORIO().RetenueMensuelResume;
+                Assert.True(Program.AccesDB.Retenue.RetenueDetail.FillResume(Dt, Id));
+                Assert.Equal(new[] { "A 2", "B 3", "C 4", "D 1" }, Dt.Rows.Cast<DataRow>().Select(R => R["Nom"] + " " + R["IdEtatRetenue"]));
+            });
+        }
     }
 }
