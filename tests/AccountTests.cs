@@ -168,6 +168,13 @@ namespace RalteNia.Tests
             return _G.Rows.Cast<DataGridViewRow>().Select(R => string.Join(" ", _Colonnes.Select(C => Convert.ToString(((DataRowView)R.DataBoundItem)[C])))).ToArray();
         }
 
+        /// <summary>The rows a grid is bound to (its view or table), as Lignes reads them.</summary>
+        static string[] Liees(DataGridView _G, params string[] _Colonnes)
+        {
+            DataView Vue = _G.DataSource as DataView ?? ((DataTable)_G.DataSource).DefaultView;
+            return Vue.Cast<DataRowView>().Select(R => string.Join(" ", _Colonnes.Select(C => Convert.ToString(R[C])))).ToArray();
+        }
+
         /// <summary>Clicks a print button and returns the text of the report it opens.</summary>
         static string Imprimer(Form _Frm, string _Bouton)
         {
@@ -213,6 +220,35 @@ namespace RalteNia.Tests
             ComboBox Cb = Ui.Ctrl<ComboBox>(_Frm, "CbInfAnnee");
             Cb.Focus();
             Cb.SelectedValue = _Annee;
+        }
+
+        /// <summary>A retirement contract in force, saved through ClRetraiteFCR.</summary>
+        static void RetraiteFCR(int _IdAdherent, string _Num, DateTime _Souscription, decimal _Montant)
+        {
+            DataTable Dt = new PrevDALNORIO().RetraiteFCR;
+            DataRow Dr = Dt.NewRow();
+            Dr["IdAdherent"] = _IdAdherent;
+            Dr["NumContrat"] = _Num;
+            Dr["IdEtatRetraiteFCR"] = 1;
+            Dr["IdTypeRetraiteFCR"] = 1;
+            Dr["IdModeReglement"] = 6;
+            Dr["DateSouscription"] = _Souscription;
+            Dr["MntCotisation"] = _Montant;
+            Dt.Rows.Add(Dr);
+            Assert.True(Program.AccesDB.RetraiteFCR.Update(Dt));
+        }
+
+        /// <summary>Answers the save dialog: the file type of the name's extension, the name, Save.</summary>
+        static Action<Form> Enregistrer(string _Fichier)
+        {
+            return F =>
+            {
+                ComboBox[] Cb = Controles(F).OfType<ComboBox>().Where(C => C.GetType() == typeof(ComboBox)).ToArray();
+                ComboBox Type = Cb.Single(C => C.DropDownStyle == ComboBoxStyle.DropDownList);
+                Type.SelectedIndex = Type.Items.Cast<object>().ToList().FindIndex(I => Type.GetItemText(I).Contains(System.IO.Path.GetExtension(_Fichier).TrimStart('.').ToUpper()) || Type.GetItemText(I).Contains("Point Virgule"));
+                Cb.Single(C => C.DropDownStyle == ComboBoxStyle.DropDown).Text = _Fichier;
+                Controles(F).OfType<Button>().Single(B => B.Text == "Save").PerformClick();
+            };
         }
 
         static DataTable Ecritures(int _IdAdherent)
@@ -770,6 +806,62 @@ namespace RalteNia.Tests
                 Assert.True(Program.AccesDB.Retenue.RetenueDetail.FillResume(Dt, Id));
                 Assert.Equal(new[] { "A 2", "B 3", "C 4", "D 1" }, Dt.Rows.Cast<DataRow>().Select(R => R["Nom"] + " " + R["IdEtatRetenue"]));
             });
+        }
+        [Fact]
+        public void J50_MonthlyProcessing_ExportsTheDeductionFile()
+        {
+            DateTime Mois = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            string Fichier = System.IO.Path.Combine(Session.Racine, ".run", "Retenues.csv");
+            System.IO.File.Delete(Fichier);
+            Lancer(FrmP =>
+            {
+                int A = Adherent("Martin", 30), B = Adherent("Durand", 45), C = Adherent("Petit", 25, 2);
+                RetraiteFCR(A, "FCR1", Mois.AddMonths(-6), 20);
+                RetraiteFCR(B, "FCR2", Mois.AddMonths(1), 15);
+                Pret(B, "P1", Mois.AddMonths(-3), 1000, 110);
+                Pret(C, "P2", Mois.AddDays(-3), 500, 55, 1);
+                PrevDALNORIO Ds = new PrevDALNORIO();
+                Ds.MAJCotisationPSP.Rows.Add(Ds.MAJCotisationPSP.NewRow());
+                Ds.MAJCotisationPSP.Rows[0]["IdAdherent"] = C;
+                Ds.MAJCotisationPSP.Rows[0]["Montant"] = 35m;
+                Ds.MAJCotisationPSP.Rows[0]["DateEffet"] = Mois.AddMonths(1);
+                Assert.True(Program.AccesDB.Adherent.MAJCotisationPSP.Update(Ds.MAJCotisationPSP));
+                Ds.ModifTempModeReglementPSP.Rows.Add(Ds.ModifTempModeReglementPSP.NewRow());
+                Ds.ModifTempModeReglementPSP.Rows[0]["IdAdherent"] = A;
+                Ds.ModifTempModeReglementPSP.Rows[0]["IdModeReglement"] = 2;
+                Ds.ModifTempModeReglementPSP.Rows[0]["DateDebut"] = Mois.AddMonths(1);
+                Ds.ModifTempModeReglementPSP.Rows[0]["DateFin"] = Mois.AddMonths(3);
+                Assert.True(Program.AccesDB.Adherent.ModifTempModeReglementPSP.Update(Ds.ModifTempModeReglementPSP));
+                Ouvrir(FrmP, "Traitements", "Traitement mensuel", F =>
+                {
+                    Ui.Ctrl<Button>(F, "BtnRecupInfo").PerformClick();
+                    Assert.Equal("4", Ui.Ctrl<TextBox>(F, "TxtNbEcr").Text);
+                    Assert.Equal("2", Ui.Ctrl<TextBox>(F, "TxtNbAdh").Text);
+                    Assert.Equal(205m.ToString("#,##"), Ui.Ctrl<TextBox>(F, "TxtMntTT").Text);
+                    DataGridView G = Ui.Ctrl<DataGridView>(F, "DtGrVEnr");
+                    // Mono drops the grids' columns generated before the window is shown: the
+                    // rows are read from what each grid is bound to.
+                    Assert.Equal(new[] { "Jean Durand Prévoyance 45,00", "Jean Durand Prêt 110,00", "Jean Martin Prévoyance 30,00", "Jean Martin Retraite 20,00" },
+                        Liees(G, "Adherent", "TypeOperation", "Montant"));
+                    Assert.Equal(new[] { "Jean Petit 25,00 35,00" }, Liees(Ui.Ctrl<DataGridView>(F, "DtGrVMntCotisPSP"), "Adherent", "OldMnt", "NewMnt"));
+                    Assert.Equal(new[] { "Jean Martin Retenue sur salaire Chèque" }, Liees(Ui.Ctrl<DataGridView>(F, "DtGrVMRPSP"), "Adherent", "OldMRgltPSP", "NewMRgltPSP"));
+                    Assert.Equal(new[] { "Jean Petit P2" }, Liees(Ui.Ctrl<DataGridView>(F, "DtGrVPret"), "Adherent", "Numero"));
+                    Assert.Equal(new[] { "Jean Durand 15,00" }, Liees(Ui.Ctrl<DataGridView>(F, "DtGrVRetaiteFCR"), "Adherent", "MntCotisation"));
+                    ComboBox Cb = Ui.Ctrl<ComboBox>(F, "CbTypeOp");
+                    Cb.Focus();
+                    Cb.SelectedValue = 2;
+                    Assert.Equal(new[] { "Jean Martin Retraite 20,00" }, Liees(G, "Adherent", "TypeOperation", "Montant"));
+                    Cb.SelectedIndex = 0;
+                    Assert.Equal(4, Liees(G, "Code").Length);
+                    // The file dialog closed without a name cancels the export.
+                    Ui.Repondre(D => Controles(D).OfType<Button>().Single(B2 => B2.Text == "Cancel").PerformClick(), Session.Message("Exportation annulée"));
+                    Ui.Ctrl<Button>(F, "BtnExe").PerformClick();
+                    Ui.Repondre(Enregistrer(Fichier), Session.Message("Exportation terminée avec succès"));
+                    Ui.Ctrl<Button>(F, "BtnExe").PerformClick();
+                });
+            });
+            Assert.Equal(new[] { "Adherent;Code;Montant;TypeOperation", "Jean Durand;M-Durand;45,00;Prévoyance", "Jean Durand;M-Durand;110,00;Prêt",
+                "Jean Martin;M-Martin;30,00;Prévoyance", "Jean Martin;M-Martin;20,00;Retraite" }, System.IO.File.ReadAllLines(Fichier));
         }
     }
 }
