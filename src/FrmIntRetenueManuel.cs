@@ -198,7 +198,7 @@ namespace RalteNia
         {
             try
             {
-                MAJCouleur();
+                MAJVerifRetenue();
                 MessageBox.Show("Récupération terminée");
             }
             catch (Exception ex) 

@@ -251,6 +251,20 @@ namespace RalteNia.Tests
             };
         }
 
+        /// <summary>An operation on one of the fund's bank accounts, saved through ClOperationBanque.</summary>
+        static void OperationBanque(int _IdCompte, DateTime _Date, decimal _Debit, decimal _Credit)
+        {
+            DataTable Dt = new PrevDALNORIO().OperationBanque;
+            DataRow Dr = Dt.NewRow();
+            Dr["IdCompteBancaire"] = _IdCompte;
+            Dr["DateOp"] = Dr["DateEch"] = _Date;
+            Dr["Libelle"] = "Opération";
+            Dr["Debit"] = _Debit;
+            Dr["Credit"] = _Credit;
+            Dt.Rows.Add(Dr);
+            Assert.True(Program.AccesDB.OperationBanque.Update(Dt));
+        }
+
         static DataTable Ecritures(int _IdAdherent)
         {
             DataTable Dt = new PrevDALNORIO().Operation;
@@ -862,6 +876,84 @@ namespace RalteNia.Tests
             });
             Assert.Equal(new[] { "Adherent;Code;Montant;TypeOperation", "Jean Durand;M-Durand;45,00;Prévoyance", "Jean Durand;M-Durand;110,00;Prêt",
                 "Jean Martin;M-Martin;30,00;Prévoyance", "Jean Martin;M-Martin;20,00;Retraite" }, System.IO.File.ReadAllLines(Fichier));
+        }
+        /// <summary>
+        /// The screen gets the month's expected deductions to check the entries to integrate
+        /// against; nothing in the program loads those entries, so its list stays empty.
+        /// </summary>
+        [Fact]
+        public void J51_ManualDeductionsIntegration()
+        {
+            Lancer(FrmP =>
+            {
+                Adherent("Martin", 30);
+                Adherent("Durand", 45);
+                Ouvrir(FrmP, "Traitements", "Intégration des retenues manuelles", F =>
+                {
+                    Ui.Ctrl<DateTimePicker>(F, "DtPkMois").Value = new DateTime(2024, 3, 1);
+                    Ui.Repondre(Session.Message("Récupération terminée"));
+                    Ui.Ctrl<Button>(F, "BtnRecupInfo").PerformClick();
+                    Assert.Empty(Liees(Ui.Ctrl<DataGridView>(F, "DtGrVEnr"), "Code"));
+                });
+            });
+        }
+
+        [Fact]
+        public void J54_YearEndFigures()
+        {
+            Lancer(FrmP =>
+            {
+                int Cic = CompteSociete("Banque CIC"), Poste = CompteSociete("La Poste");
+                OperationBanque(Cic, new DateTime(2024, 1, 10), 0, 5000);
+                OperationBanque(Cic, new DateTime(2024, 3, 1), 1000, 0);
+                OperationBanque(Poste, new DateTime(2024, 6, 1), 0, 500);
+                OperationBanque(Cic, new DateTime(2025, 2, 1), 0, 999);
+                int A = Adherent("Martin"), B = Adherent("Durand");
+                Ecriture(A, J1, "Cotisations", 0, 3000);
+                Ecriture(A, J2, "Retrait", 200, 0);
+                Ecriture(B, J3, "Cotisations", 0, 1000);
+                Ecriture(B, new DateTime(2025, 2, 1), "Cotisations 2025", 0, 777);
+                Ecriture(A, J3, "Cotisation retraite", 0, 300, 2, 8);
+                int P = Pret(B, "P1", new DateTime(2024, 2, 15), 1000, 110);
+                DataTable Ech = new PrevDALNORIO().Echeance;
+                for (int i = 1; i <= 3; i++)
+                {
+                    DataRow Dr = Ech.NewRow();
+                    Dr["IdPret"] = P;
+                    Dr["Numero"] = i;
+                    Dr["Montant"] = 110m;
+                    Dr["DateEcheance"] = new DateTime(2024, 2 + i, 1);
+                    Dr["Solde"] = i == 1;
+                    Ech.Rows.Add(Dr);
+                }
+                Assert.True(Program.AccesDB.Echeance.Update(Ech));
+                Ouvrir(FrmP, "Traitements", "Traitement annuel", F =>
+                {
+                    ComboBox Cb = Ui.Ctrl<ComboBox>(F, "CbAnnee");
+                    Cb.Focus();
+                    Cb.SelectedValue = 2024;
+                    Assert.Equal(new[] { "Banque CIC 4000,00", "La Poste 500,00" }, Liees(Ui.Ctrl<DataGridView>(F, "DtGrVEnr"), "Banque", "Solde"));
+                    foreach (var T in new[] { ("TxtTTSoldeBQ", 4500m), ("TxtPretResteDu", 220m), ("TxtCapital", 4720m), ("TxtAvoirSoc", 3800m),
+                        ("TxtIntBrut", 920m), ("TxtFondsB", 300m), ("TxtIntARep", 620m) })
+                        Assert.Equal(T.Item2.ToString("C2"), Ui.Ctrl<TextBox>(F, T.Item1).Text);
+                    Assert.Equal(16.32m.ToString("N2") + "%", Ui.Ctrl<TextBox>(F, "TxtTxInteret").Text);
+                    Cb.SelectedValue = 2025;
+                    Assert.Equal(5499m.ToString("C2"), Ui.Ctrl<TextBox>(F, "TxtTTSoldeBQ").Text);
+                    Assert.Equal(4577m.ToString("C2"), Ui.Ctrl<TextBox>(F, "TxtAvoirSoc").Text);
+                });
+            });
+        }
+
+        [Fact]
+        public void J57_DeathOfAMember_ScreenOpens()
+        {
+            Lancer(FrmP => Ouvrir(FrmP, "Adhérents", "Décès d'un adhérent", F =>
+            {
+                Assert.IsType<FrmDeces>(F);
+                Assert.Equal("Décès d'un adhérent", F.Text);
+                Assert.Equal("Procédure de décès d'un adhérent", Ui.Ctrl<Button>(F, "button1").Text);
+                Assert.True(Ui.Ctrl<Button>(F, "BtnSelClient").Visible);
+            }));
         }
     }
 }
