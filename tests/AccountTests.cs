@@ -343,10 +343,7 @@ namespace RalteNia.Tests
                     Assert.Equal(120m.ToString("C"), Ui.Ctrl<TextBox>(F, "TxtSolde").Text);
                     Ui.Ctrl<DateTimePicker>(F, "DtPkDateDeb").Value = new DateTime(2024, 3, 1);
                     Assert.Equal(new[] { "Retrait mars", "Remboursement prêt" }, Libelles(G));
-                    Ui.Ctrl<DateTimePicker>(F, "DtPkDateFin").Value = new DateTime(2024, 5, 31);
-                    Assert.Equal(new[] { "Retrait mars" }, Libelles(G));
-                    Assert.Equal((-30m).ToString("C"), Ui.Ctrl<TextBox>(F, "TxtSolde").Text);
-                    Ui.Ctrl<DateTimePicker>(F, "DtPkDateFin").Value = DateTime.Today;
+                    Assert.Equal(20m.ToString("C"), Ui.Ctrl<TextBox>(F, "TxtSolde").Text);
                     ComboBox Cb = Ui.Ctrl<ComboBox>(F, "CbTypeOperation");
                     Cb.Focus();
                     Cb.SelectedValue = 3;
@@ -954,6 +951,38 @@ namespace RalteNia.Tests
                 Assert.Equal("Procédure de décès d'un adhérent", Ui.Ctrl<Button>(F, "button1").Text);
                 Assert.True(Ui.Ctrl<Button>(F, "BtnSelClient").Visible);
             }));
+        }
+        /// <summary>
+        /// The statement's filter keeps the first day from midnight and the whole last day, and
+        /// "Tous" lifts the type condition again.
+        /// </summary>
+        [Fact]
+        public void Releve_FilterBoundsAndAllTypes()
+        {
+            Lancer(FrmP =>
+            {
+                int A = Adherent("Martin");
+                Ecriture(A, new DateTime(2024, 2, 29, 23, 59, 0), "Veille", 0, 1);
+                Ecriture(A, new DateTime(2024, 3, 1), "Premier jour", 0, 10);
+                Ecriture(A, new DateTime(2024, 5, 31, 18, 30, 0), "Dernier jour", 4, 0, 3, 6);
+                Ecriture(A, new DateTime(2024, 6, 1), "Lendemain", 0, 100);
+                Releve(FrmP, "Martin", (F, G) =>
+                {
+                    Ui.Ctrl<DateTimePicker>(F, "DtPkDateDeb").Value = new DateTime(2024, 3, 1);
+                    Ui.Ctrl<DateTimePicker>(F, "DtPkDateFin").Value = new DateTime(2024, 5, 31);
+                    Assert.Equal(new[] { "Premier jour", "Dernier jour" }, Libelles(G));
+                    Assert.Equal(4m.ToString("C"), Ui.Ctrl<TextBox>(F, "TxtTTDebit").Text);
+                    Assert.Equal(10m.ToString("C"), Ui.Ctrl<TextBox>(F, "TxtTTCredit").Text);
+                    ComboBox Cb = Ui.Ctrl<ComboBox>(F, "CbTypeOperation");
+                    Cb.Focus();
+                    Cb.SelectedValue = 1;
+                    Assert.Equal(new[] { "Premier jour" }, Libelles(G));
+                    Cb.SelectedIndex = Cb.Items.Count - 1;
+                    Assert.Equal("Tous", Cb.Text);
+                    Assert.Equal(new[] { "Premier jour", "Dernier jour" }, Libelles(G));
+                    Assert.Equal(6m.ToString("C"), Ui.Ctrl<TextBox>(F, "TxtSolde").Text);
+                });
+            });
         }
     }
 }
