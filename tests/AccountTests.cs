@@ -42,44 +42,28 @@ namespace RalteNia.Tests
         static int Adherent(string _Nom, decimal _Cotisation = 0, int _IdModeReglement = 6)
         {
             PrevDALNORIO Ds = new PrevDALNORIO();
-            DataRow P = Ds.Personne.NewRow();
-            P["Nom"] = _Nom;
-            P["Prenom"] = "Jean";
-            P["Personne"] = "Jean " + _Nom;
-            P["IdTitre"] = 1;
-            P["Physique"] = true;
-            Ds.Personne.Rows.Add(P);
-            Assert.True(Program.AccesDB.Personne.Update(Ds.Personne));
-            DataRow A = Ds.Adherent.NewRow();
-            A["IdPersonne"] = P["IdPersonne"];
-            A["Code"] = "M-" + _Nom;
-            A["Actif"] = true;
-            A["AdhRetraiteFCR"] = false;
-            A["DateAdhesion"] = new DateTime(2020, 1, 1);
-            A["CotisationMensuelle"] = _Cotisation;
-            A["IdModeReglementPSP"] = _IdModeReglement;
-            Ds.Adherent.Rows.Add(A);
-            Assert.True(Program.AccesDB.Adherent.Update(Ds.Adherent));
-            return Convert.ToInt32(A["IdAdherent"]);
+            DataRow P = Creer(Ds.Personne, Program.AccesDB.Personne.Update, "Nom", _Nom, "Prenom", "Jean", "Personne", "Jean " + _Nom, "IdTitre", 1, "Physique", true);
+            return (int)Creer(Ds.Adherent, Program.AccesDB.Adherent.Update, "IdPersonne", P["IdPersonne"], "Code", "M-" + _Nom, "Actif", true, "AdhRetraiteFCR", false,
+                "DateAdhesion", new DateTime(2020, 1, 1), "CotisationMensuelle", _Cotisation, "IdModeReglementPSP", _IdModeReglement)["IdAdherent"];
+        }
+
+        /// <summary>A row of the table, from name-value pairs, saved through the program's data class.</summary>
+        static DataRow Creer(DataTable _Dt, Func<DataTable, bool> _Update, params object[] _Valeurs)
+        {
+            DataRow Dr = _Dt.NewRow();
+            for (int i = 0; i < _Valeurs.Length; i += 2) Dr[(string)_Valeurs[i]] = _Valeurs[i + 1];
+            _Dt.Rows.Add(Dr);
+            Assert.True(_Update(_Dt));
+            return Dr;
         }
 
         /// <summary>An entry of a member's account, saved through ClOperation; returns IdOperation.</summary>
         static int Ecriture(int _IdAdherent, DateTime _Date, string _Libelle, decimal _Debit, decimal _Credit,
             int _IdTypeOperation = 1, int _IdTypeEcriture = 4, int _IdModeReglement = 2)
         {
-            DataTable Dt = new PrevDALNORIO().Operation;
-            DataRow Dr = Dt.NewRow();
-            Dr["IdAdherent"] = _IdAdherent;
-            Dr["DateOp"] = Dr["DateEch"] = _Date;
-            Dr["Libelle"] = _Libelle;
-            Dr["Debit"] = _Debit;
-            Dr["Credit"] = _Credit;
-            Dr["IdTypeOperation"] = _IdTypeOperation;
-            Dr["IdTypeEcriture"] = _IdTypeEcriture;
-            Dr["IdModeReglement"] = _IdModeReglement;
-            Dt.Rows.Add(Dr);
-            Assert.True(Program.AccesDB.Operation.Update(Dt));
-            return Convert.ToInt32(Dr["IdOperation"]);
+            return (int)Creer(new PrevDALNORIO().Operation, Program.AccesDB.Operation.Update, "IdAdherent", _IdAdherent, "DateOp", _Date, "DateEch", _Date,
+                "Libelle", _Libelle, "Debit", _Debit, "Credit", _Credit, "IdTypeOperation", _IdTypeOperation, "IdTypeEcriture", _IdTypeEcriture,
+                "IdModeReglement", _IdModeReglement)["IdOperation"];
         }
 
         /// <summary>
@@ -89,26 +73,11 @@ namespace RalteNia.Tests
         static int Retenue(DateTime _Mois, params (int IdAdherent, int IdTypeOperation, decimal MntInf, decimal MntInfReel, int IdEtatRetenue)[] _Lignes)
         {
             PrevDALNORIO Ds = new PrevDALNORIO();
-            DataRow R = Ds.Retenue.NewRow();
-            R["DateRetenue"] = _Mois.AddDays(27);
-            R["MoisRetenue"] = _Mois;
-            Ds.Retenue.Rows.Add(R);
-            Assert.True(Program.AccesDB.Retenue.Update(Ds.Retenue));
+            int Id = (int)Creer(Ds.Retenue, Program.AccesDB.Retenue.Update, "DateRetenue", _Mois.AddDays(27), "MoisRetenue", _Mois)["IdRetenue"];
             foreach (var L in _Lignes)
-            {
-                DataRow D = Ds.RetenueDetail.NewRow();
-                D["IdRetenue"] = R["IdRetenue"];
-                D["IdAdherent"] = L.IdAdherent;
-                D["IdTypeOperation"] = L.IdTypeOperation;
-                D["IdModeReglement"] = 6;
-                D["IdEtatRetenue"] = L.IdEtatRetenue;
-                D["DateMVT"] = _Mois;
-                D["MntInf"] = L.MntInf;
-                D["MntInfReel"] = L.MntInfReel;
-                Ds.RetenueDetail.Rows.Add(D);
-            }
-            Assert.True(Program.AccesDB.Retenue.RetenueDetail.Update(Ds.RetenueDetail));
-            return Convert.ToInt32(R["IdRetenue"]);
+                Creer(Ds.RetenueDetail, Program.AccesDB.Retenue.RetenueDetail.Update, "IdRetenue", Id, "IdAdherent", L.IdAdherent, "IdTypeOperation", L.IdTypeOperation,
+                    "IdModeReglement", 6, "IdEtatRetenue", L.IdEtatRetenue, "DateMVT", _Mois, "MntInf", L.MntInf, "MntInfReel", L.MntInfReel);
+            return Id;
         }
 
         /// <summary>The text the stand-in report viewer of a report form shows.</summary>
@@ -118,32 +87,17 @@ namespace RalteNia.Tests
         }
 
         /// <summary>A credit refund of a member's entry, saved through ClRembAvoir.</summary>
-        static int RembAvoir(int _IdAdherent, int _IdOperation, string _Num, decimal _Avoir)
+        static void RembAvoir(int _IdAdherent, int _IdOperation, string _Num, decimal _Avoir)
         {
-            PrevDALNORIO Ds = new PrevDALNORIO();
-            DataRow R = Ds.RemboursementAvoir.NewRow();
-            R["IdAdherent"] = _IdAdherent;
-            R["IdTypeRemb"] = 1;
-            R["DateRemb"] = J3;
-            R["IdOperation"] = _IdOperation;
-            R["NumRembAv"] = _Num;
-            R["AvoirAdherent"] = _Avoir;
-            Ds.RemboursementAvoir.Rows.Add(R);
-            Assert.True(Program.AccesDB.RembAvoir.Update(Ds.RemboursementAvoir));
-            return Convert.ToInt32(R["IdRembAvoir"]);
+            Creer(new PrevDALNORIO().RemboursementAvoir, Program.AccesDB.RembAvoir.Update, "IdAdherent", _IdAdherent, "IdTypeRemb", 1, "DateRemb", J3,
+                "IdOperation", _IdOperation, "NumRembAv", _Num, "AvoirAdherent", _Avoir);
         }
 
         /// <summary>The fund's bank account (the first one is 201), saved through ClCompteBancaire.</summary>
         static int CompteSociete(string _Banque)
         {
-            DataTable Dt = new PrevDALNORIO().CompteBancaire;
-            DataRow Dr = Dt.NewRow();
-            Dr["IdPersonne"] = Program.SocieteEnCours.IdPersonne;
-            Dr["Banque"] = _Banque;
-            Dr["Libelle"] = "Compte courant";
-            Dt.Rows.Add(Dr);
-            Assert.True(Program.AccesDB.CompteBancaire.Update(Dt));
-            return Convert.ToInt32(Dr["IdCompteBancaire"]);
+            return (int)Creer(new PrevDALNORIO().CompteBancaire, Program.AccesDB.CompteBancaire.Update, "IdPersonne", Program.SocieteEnCours.IdPersonne,
+                "Banque", _Banque, "Libelle", "Compte courant")["IdCompteBancaire"];
         }
 
         /// <summary>The refund screen on a member whose PSP balance is 1000.</summary>
@@ -162,7 +116,7 @@ namespace RalteNia.Tests
             });
         }
 
-        /// <summary>The grid's rows as "column=value" text, one string a row, for the columns named.</summary>
+        /// <summary>The grid's rows, one string a row: the values of the columns named, space-separated.</summary>
         static string[] Lignes(DataGridView _G, params string[] _Colonnes)
         {
             return _G.Rows.Cast<DataGridViewRow>().Select(R => string.Join(" ", _Colonnes.Select(C => Convert.ToString(((DataRowView)R.DataBoundItem)[C])))).ToArray();
@@ -190,28 +144,14 @@ namespace RalteNia.Tests
         }
 
         /// <summary>A loan, saved through ClPret; returns IdPret.</summary>
-        static int Pret(int _IdAdherent, string _Numero, DateTime _DateValidation, decimal _Montant, decimal _MntEcheance, int _IdEtatPret = 2, int _IdModeReglement = 6)
+        static int Pret(int _IdAdherent, string _Numero, DateTime _DateValidation, decimal _Montant, decimal _MntEcheance, int _IdEtatPret = 2)
         {
-            DataTable Dt = new PrevDALNORIO().Pret;
-            DataRow Dr = Dt.NewRow();
-            Dr["IdAdherent"] = _IdAdherent;
-            Dr["Numero"] = _Numero;
-            Dr["IdEtatPret"] = _IdEtatPret;
-            Dr["IdModeReglement"] = _IdModeReglement;
-            Dr["NbMensualite"] = 10;
-            Dr["DateDemande"] = _DateValidation.AddDays(-7);
-            if (_IdEtatPret > 1) Dr["DateValidation"] = _DateValidation;
-            Dr["DateDebEch"] = new DateTime(_DateValidation.Year, _DateValidation.Month, 1).AddMonths(1);
-            Dr["DateDernEch"] = new DateTime(_DateValidation.Year, _DateValidation.Month, 1).AddMonths(10);
-            Dr["Montant"] = _Montant;
-            Dr["Fonctionnement"] = 10m;
-            Dr["MntAssurance"] = 5m;
-            Dr["MntInteret"] = _Montant * 0.03m;
-            Dr["MntEcheance"] = _MntEcheance;
-            Dr["MntResteNet"] = _Montant - 15m;
-            Dt.Rows.Add(Dr);
-            Assert.True(Program.AccesDB.Pret.Update(Dt));
-            return Convert.ToInt32(Dr["IdPret"]);
+            DateTime Mois = new DateTime(_DateValidation.Year, _DateValidation.Month, 1);
+            return (int)Creer(new PrevDALNORIO().Pret, Program.AccesDB.Pret.Update, "IdAdherent", _IdAdherent, "Numero", _Numero, "IdEtatPret", _IdEtatPret,
+                "IdModeReglement", 6, "NbMensualite", 10, "DateDemande", _DateValidation.AddDays(-7),
+                "DateValidation", _IdEtatPret > 1 ? (object)_DateValidation : DBNull.Value, "DateDebEch", Mois.AddMonths(1), "DateDernEch", Mois.AddMonths(10),
+                "Montant", _Montant, "Fonctionnement", 10m, "MntAssurance", 5m, "MntInteret", _Montant * 0.03m, "MntEcheance", _MntEcheance,
+                "MntResteNet", _Montant - 15m)["IdPret"];
         }
 
         /// <summary>Chooses a year in a book's year list, as the user does.</summary>
@@ -225,17 +165,8 @@ namespace RalteNia.Tests
         /// <summary>A retirement contract in force, saved through ClRetraiteFCR.</summary>
         static void RetraiteFCR(int _IdAdherent, string _Num, DateTime _Souscription, decimal _Montant)
         {
-            DataTable Dt = new PrevDALNORIO().RetraiteFCR;
-            DataRow Dr = Dt.NewRow();
-            Dr["IdAdherent"] = _IdAdherent;
-            Dr["NumContrat"] = _Num;
-            Dr["IdEtatRetraiteFCR"] = 1;
-            Dr["IdTypeRetraiteFCR"] = 1;
-            Dr["IdModeReglement"] = 6;
-            Dr["DateSouscription"] = _Souscription;
-            Dr["MntCotisation"] = _Montant;
-            Dt.Rows.Add(Dr);
-            Assert.True(Program.AccesDB.RetraiteFCR.Update(Dt));
+            Creer(new PrevDALNORIO().RetraiteFCR, Program.AccesDB.RetraiteFCR.Update, "IdAdherent", _IdAdherent, "NumContrat", _Num, "IdEtatRetraiteFCR", 1,
+                "IdTypeRetraiteFCR", 1, "IdModeReglement", 6, "DateSouscription", _Souscription, "MntCotisation", _Montant);
         }
 
         /// <summary>Answers the save dialog: the file type of the name's extension, the name, Save.</summary>
@@ -254,17 +185,11 @@ namespace RalteNia.Tests
         /// <summary>An operation on one of the fund's bank accounts, saved through ClOperationBanque.</summary>
         static void OperationBanque(int _IdCompte, DateTime _Date, decimal _Debit, decimal _Credit)
         {
-            DataTable Dt = new PrevDALNORIO().OperationBanque;
-            DataRow Dr = Dt.NewRow();
-            Dr["IdCompteBancaire"] = _IdCompte;
-            Dr["DateOp"] = Dr["DateEch"] = _Date;
-            Dr["Libelle"] = "Opération";
-            Dr["Debit"] = _Debit;
-            Dr["Credit"] = _Credit;
-            Dt.Rows.Add(Dr);
-            Assert.True(Program.AccesDB.OperationBanque.Update(Dt));
+            Creer(new PrevDALNORIO().OperationBanque, Program.AccesDB.OperationBanque.Update, "IdCompteBancaire", _IdCompte, "DateOp", _Date, "DateEch", _Date,
+                "Libelle", "Opération", "Debit", _Debit, "Credit", _Credit);
         }
 
+        /// <summary>A member's entries as saved.</summary>
         static DataTable Ecritures(int _IdAdherent)
         {
             DataTable Dt = new PrevDALNORIO().Operation;
@@ -295,11 +220,13 @@ namespace RalteNia.Tests
             Session.Menu(_FrmP, _Menu, _Item);
         }
 
+        /// <summary>A toolbar button of a form, by name.</summary>
         static ToolStripItem Bouton(Form _Frm, string _Nom)
         {
             return Controles(_Frm).OfType<ToolStrip>().SelectMany(T => T.Items.Cast<ToolStripItem>()).Single(I => I.Name == _Nom);
         }
 
+        /// <summary>Every control of a form, nested ones included.</summary>
         static System.Collections.Generic.IEnumerable<Control> Controles(Control _Ctrl)
         {
             return _Ctrl.Controls.Cast<Control>().SelectMany(C => new[] { C }.Concat(Controles(C)));
@@ -316,11 +243,13 @@ namespace RalteNia.Tests
             });
         }
 
+        /// <summary>The labels of the statement's rows.</summary>
         static string[] Libelles(DataGridView _G)
         {
             return _G.Rows.Cast<DataGridViewRow>().Select(R => ((DataRowView)R.DataBoundItem)["Libelle"].ToString()).ToArray();
         }
 
+        /// <summary>Makes the statement's row with that label the current one.</summary>
         static void Selectionner(DataGridView _G, string _Libelle)
         {
             _G.CurrentCell = _G.Rows.Cast<DataGridViewRow>().First(R => ((DataRowView)R.DataBoundItem)["Libelle"].ToString() == _Libelle).Cells["ChLibelle"];
@@ -831,18 +760,9 @@ namespace RalteNia.Tests
                 RetraiteFCR(B, "FCR2", Mois.AddMonths(1), 15);
                 Pret(B, "P1", Mois.AddMonths(-3), 1000, 110);
                 Pret(C, "P2", Mois.AddDays(-3), 500, 55, 1);
-                PrevDALNORIO Ds = new PrevDALNORIO();
-                Ds.MAJCotisationPSP.Rows.Add(Ds.MAJCotisationPSP.NewRow());
-                Ds.MAJCotisationPSP.Rows[0]["IdAdherent"] = C;
-                Ds.MAJCotisationPSP.Rows[0]["Montant"] = 35m;
-                Ds.MAJCotisationPSP.Rows[0]["DateEffet"] = Mois.AddMonths(1);
-                Assert.True(Program.AccesDB.Adherent.MAJCotisationPSP.Update(Ds.MAJCotisationPSP));
-                Ds.ModifTempModeReglementPSP.Rows.Add(Ds.ModifTempModeReglementPSP.NewRow());
-                Ds.ModifTempModeReglementPSP.Rows[0]["IdAdherent"] = A;
-                Ds.ModifTempModeReglementPSP.Rows[0]["IdModeReglement"] = 2;
-                Ds.ModifTempModeReglementPSP.Rows[0]["DateDebut"] = Mois.AddMonths(1);
-                Ds.ModifTempModeReglementPSP.Rows[0]["DateFin"] = Mois.AddMonths(3);
-                Assert.True(Program.AccesDB.Adherent.ModifTempModeReglementPSP.Update(Ds.ModifTempModeReglementPSP));
+                Creer(new PrevDALNORIO().MAJCotisationPSP, Program.AccesDB.Adherent.MAJCotisationPSP.Update, "IdAdherent", C, "Montant", 35m, "DateEffet", Mois.AddMonths(1));
+                Creer(new PrevDALNORIO().ModifTempModeReglementPSP, Program.AccesDB.Adherent.ModifTempModeReglementPSP.Update, "IdAdherent", A, "IdModeReglement", 2,
+                    "DateDebut", Mois.AddMonths(1), "DateFin", Mois.AddMonths(3));
                 Ouvrir(FrmP, "Traitements", "Traitement mensuel", F =>
                 {
                     Ui.Ctrl<Button>(F, "BtnRecupInfo").PerformClick();
@@ -914,16 +834,7 @@ namespace RalteNia.Tests
                 int P = Pret(B, "P1", new DateTime(2024, 2, 15), 1000, 110);
                 DataTable Ech = new PrevDALNORIO().Echeance;
                 for (int i = 1; i <= 3; i++)
-                {
-                    DataRow Dr = Ech.NewRow();
-                    Dr["IdPret"] = P;
-                    Dr["Numero"] = i;
-                    Dr["Montant"] = 110m;
-                    Dr["DateEcheance"] = new DateTime(2024, 2 + i, 1);
-                    Dr["Solde"] = i == 1;
-                    Ech.Rows.Add(Dr);
-                }
-                Assert.True(Program.AccesDB.Echeance.Update(Ech));
+                    Creer(Ech, Program.AccesDB.Echeance.Update, "IdPret", P, "Numero", i, "Montant", 110m, "DateEcheance", new DateTime(2024, 2 + i, 1), "Solde", i == 1);
                 Ouvrir(FrmP, "Traitements", "Traitement annuel", F =>
                 {
                     ComboBox Cb = Ui.Ctrl<ComboBox>(F, "CbAnnee");
