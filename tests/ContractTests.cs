@@ -13,6 +13,12 @@ namespace RalteNia.Tests
     /// </summary>
     public class ContractTests
     {
+        /// <summary>An amount as the forms write it, in the culture the program runs in.</summary>
+        static string M(decimal _Montant, string _Format = "F2")
+        {
+            return _Montant.ToString(_Format);
+        }
+
         /// <summary>
         /// Opens the member list from the menu and, in it, a new member's record when a name is
         /// given (filled with it), else the record of the latest member; runs the body in the
@@ -287,7 +293,7 @@ namespace RalteNia.Tests
                     Ui.Repondre(S =>
                     {
                         Assert.IsType<FrmSaisiePSP>(S);
-                        Assert.Equal("50.00", Ui.Ctrl<TextBox>(S, "Txt1ErMise").Text);
+                        Assert.Equal(M(50), Ui.Ctrl<TextBox>(S, "Txt1ErMise").Text);
                         Ui.Ctrl<ComboBox>(S, "CbMDR").SelectedValue = 2;
                         Ui.Ctrl<TextBox>(S, "TxtCotisationMen").Text = "10";
                         Ui.Prochain(Session.Message("trop faible"));
@@ -395,7 +401,7 @@ namespace RalteNia.Tests
                     // interest 1200 x 1% / 12 x 2 = 2, net 1200 - 10 - 432 - 1 (insurance) - 2.
                     Ui.Repondre(Pret(2, 12, "1200", P =>
                     {
-                        Assert.Equal(new[] { "P1", "100.00", "432.00", "2", "755.00" }, Textes(P, "TxtNumero", "TxtMntEch", "TxtMntInteret", "TxtMntInteretSup", "TxtResteNet"));
+                        Assert.Equal(new[] { "P1", M(100), M(432), "2", M(755) }, Textes(P, "TxtNumero", "TxtMntEch", "TxtMntInteret", "TxtMntInteretSup", "TxtResteNet"));
                         Assert.Equal(12, ((FrmPret)P).DsLocal.Echeance.Rows.Count);
                     }));
                     Clic(F, "BtnAddPret");
@@ -409,7 +415,7 @@ namespace RalteNia.Tests
                     Ui.Repondre(P =>
                     {
                         Saisir(Ui.Ctrl<TextBox>(P, "TxtMontant"), "2400");
-                        Assert.Equal(new[] { "200.00", "864.00", "4", "1,521.00" }, Textes(P, "TxtMntEch", "TxtMntInteret", "TxtMntInteretSup", "TxtResteNet"));
+                        Assert.Equal(new[] { M(200), M(864), "4", M(1521, "N2") }, Textes(P, "TxtMntEch", "TxtMntInteret", "TxtMntInteretSup", "TxtResteNet"));
                         Clic(P, "TsBtnValid");
                     });
                     Clic(F, "BtnAltPret");
@@ -424,7 +430,7 @@ namespace RalteNia.Tests
                         Assert.Equal("1,521", Ui.Ctrl<TextBox>(P, "TxtValeurRachat").Text);
                         Ui.Prochain(Session.Message("ne peut pas être inférieur à la valeur de rachat"));
                         Pret(2, 12, "1000")(P);
-                        Pret(2, 12, "3000", Q => Assert.Equal(new[] { "P2", "533.00", "932.00" }, Textes(Q, "TxtNumero", "TxtMntInteret", "TxtResteNet")))(P);
+                        Pret(2, 12, "3000", Q => Assert.Equal(new[] { "P2", M(533), M(932) }, Textes(Q, "TxtNumero", "TxtMntInteret", "TxtResteNet")))(P);
                     });
                     Clic(F, "BtnAddPret");
                 });
@@ -726,12 +732,12 @@ namespace RalteNia.Tests
                     Ui.Ctrl<NumericUpDown>(P, "NumUDNbMoisReport").Value = 1;
                     Ui.Ctrl<NumericUpDown>(P, "NumUDNbMensualite").Value = 12;
                     Saisir(Ui.Ctrl<TextBox>(P, "TxtMontant"), "1000");
-                    Assert.Equal(new[] { "83.00", "1", "25/05/2027", "25/05/2028" }, Textes(P, "TxtMntEch", "TxtMntInteretSup", "TxtDateDebEch", "TxtDateFinEch"));
+                    Assert.Equal(new[] { M(83), "1", "25/05/2027", "25/05/2028" }, Textes(P, "TxtMntEch", "TxtMntInteretSup", "TxtDateDebEch", "TxtDateFinEch"));
                     Assert.Equal(new[] { 913m, 0m }, new[] { Ech.Rows[0], Ech.Rows[11] }.Select(R => Convert.ToDecimal(R["SoldeRestantDu"])));
                     Assert.Equal(new DateTime(2028, 4, 25), Ech.Rows[11]["DateEcheance"]);
                     // An instalment typed gives the amount.
                     Saisir(Ui.Ctrl<TextBox>(P, "TxtMntEch"), "150");
-                    Assert.Equal("1800.00", Ui.Ctrl<TextBox>(P, "TxtMontant").Text);
+                    Assert.Equal(M(1800), Ui.Ctrl<TextBox>(P, "TxtMontant").Text);
                     Assert.Equal(1650m, Convert.ToDecimal(Ech.Rows[0]["SoldeRestantDu"]));
                     // A net amount below zero is shown in red: 10 - 10 - 4 - 1 - 1.
                     Saisir(Ui.Ctrl<TextBox>(P, "TxtMontant"), "10");
