@@ -61,7 +61,6 @@ namespace RalteNia.Tests
             {
                 Assert.IsType<FrmAdresse>(F);
                 Texte(F, "TxtAdLg1", _Ligne);
-                Ui.Ctrl<ComboBox>(F, "CbCodePostal").Text = _CodePostal;
                 ComboBox Cb = Ui.Ctrl<ComboBox>(F, "CbCodePostal");
                 Cb.SelectedIndex = Cb.FindStringExact(_CodePostal);
                 Valider(F, "TsBtnValid");
@@ -266,35 +265,78 @@ namespace RalteNia.Tests
         public void J06_ListSearchFilterMembers()
         {
             Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                ListeAdherents(FrmP, Lst =>
+                {
+                    Creer(Lst, "Dupont", "Jean");
+                    Creer(Lst, "Durand", "Marie");
+                    Creer(Lst, "Martin", "Paul", F => Ui.Ctrl<CheckBox>(F, "CkBtnActif").Checked = false);
+                });
+                ListeAdherents(FrmP, Lst =>
+                {
+                    // The list opens on the active members.
+                    Assert.Equal("Dupont,Durand", Noms(Lst));
+                    Chercher(Lst, "TsTxtRech", "Du");
+                    Chercher(Lst, "TsTxtRech2", "Ma");
+                    Assert.Equal("Durand", Noms(Lst));
+                    Assert.Equal("1", Ui.Ctrl<StatusStrip>(Lst, "statusStrip1").Items["TsLblNbEnr"].Text);
+                    // A quote in a search box is taken as a letter.
+                    Chercher(Lst, "TsTxtRech2", "O'");
+                    Assert.Equal("", Noms(Lst));
+                    Chercher(Lst, "TsTxtRech2", "");
+                    Chercher(Lst, "TsTxtRech", "");
+                    Chercher(Lst, "TsTxtRech3", "A1");
+                    Assert.Equal("Dupont", Noms(Lst));
+                    Chercher(Lst, "TsTxtRech3", "");
+                    ToolStripComboBox CbAff = (ToolStripComboBox)Ui.Ctrl<ToolStrip>(Lst, "TsLst").Items["CbAffichage"];
+                    CbAff.Focus();
+                    CbAff.SelectedIndex = 1;
+                    Assert.Equal("Martin", Noms(Lst));
+                    CbAff.SelectedIndex = 2;
+                    Assert.Equal("Dupont,Durand,Martin", Noms(Lst));
+                });
+            }));
+        }
+
+        [Fact]
+        public void J07_AddMember()
+        {
+            Session.NouvelleBase();
             Ui.Run(() => Session.Demarrer(FrmP => ListeAdherents(FrmP, Lst =>
             {
-                Creer(Lst, "Dupont", "Jean");
-                Creer(Lst, "Durand", "Marie");
-                Creer(Lst, "Martin", "Paul", F => Ui.Ctrl<CheckBox>(F, "CkBtnActif").Checked = false);
+                Creer(Lst, "Dupont", "Jean", F =>
+                {
+                    // The number the company gives the next member.
+                    Assert.Equal("A1", Ui.Ctrl<TextBox>(F, "TxtCode").Text);
+                    Ui.Repondre(Adresse("1 rue de la Paix", "75015"));
+                    Clic(F, "BtnAddAdFac");
+                    Ui.Repondre(Telephone("0102030405"));
+                    Clic(F, "BtnAddTel");
+                });
+                Creer(Lst, "Martin", "Paul");
+                // The same name and first name again: refused, the record stays open.
+                Ui.Repondre(F =>
+                {
+                    Ui.Repondre(Session.Message("existe déjà"));
+                    Fiche("Dupont", "Jean", null, false)(F);
+                    Assert.True(F.Visible);
+                    Clic(F, "BtnClose");
+                });
+                Clic(Lst, "BtnAdd");
+                Assert.Equal(2, Ui.Ctrl<DataGridView>(Lst, "DtGrVEnr").Rows.Count);
             })));
-            Ui.Run(() => Session.Demarrer(FrmP => ListeAdherents(FrmP, Lst =>
-            {
-                // The list opens on the active members.
-                Assert.Equal("Dupont,Durand", Noms(Lst));
-                Chercher(Lst, "TsTxtRech", "Du");
-                Chercher(Lst, "TsTxtRech2", "Ma");
-                Assert.Equal("Durand", Noms(Lst));
-                Assert.Equal("1", Ui.Ctrl<StatusStrip>(Lst, "statusStrip1").Items["TsLblNbEnr"].Text);
-                // A quote in a search box is taken as a letter.
-                Chercher(Lst, "TsTxtRech2", "O'");
-                Assert.Equal("", Noms(Lst));
-                Chercher(Lst, "TsTxtRech2", "");
-                Chercher(Lst, "TsTxtRech", "");
-                Chercher(Lst, "TsTxtRech3", "A1");
-                Assert.Equal("Dupont", Noms(Lst));
-                Chercher(Lst, "TsTxtRech3", "");
-                ToolStripComboBox CbAff = (ToolStripComboBox)Ui.Ctrl<ToolStrip>(Lst, "TsLst").Items["CbAffichage"];
-                CbAff.Focus();
-                CbAff.SelectedIndex = 1;
-                Assert.Equal("Martin", Noms(Lst));
-                CbAff.SelectedIndex = 2;
-                Assert.Equal("Dupont,Durand,Martin", Noms(Lst));
-            })));
+            Assert.Equal(2, Adherents().Length);
+            DataRow Dupont = Adherent("Dupont");
+            Assert.Equal("A1", Dupont["Code"]);
+            Assert.Equal("A2", Adherent("Martin")["Code"]);
+            int IdPers = Convert.ToInt32(Dupont["IdPersonne"]);
+            DataTable Ad = new PrevDALNORIO().Adresse;
+            Assert.True(Program.AccesDB.Adresse.Fill(Ad, 0, IdPers, true));
+            Assert.Equal("75015", Assert.Single(Ad.Rows.Cast<DataRow>())["CodePostal"]);
+            DataTable Tel = new PrevDALNORIO().Telephone;
+            Assert.True(Program.AccesDB.Telephone.Fill(Tel, IdPers, 0, true));
+            Assert.Equal("0102030405", Assert.Single(Tel.Rows.Cast<DataRow>())["Numero"]);
         }
 
         [Fact]
@@ -372,6 +414,38 @@ namespace RalteNia.Tests
             Assert.Equal("Dupont", Assert.Single(Adherents())["Nom"]);
         }
 
+        [Fact]
+        public void Adherent_NumberAndDuplicate_Rules()
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                ListeAdherents(FrmP, Lst =>
+                {
+                    // A number typed over the one offered is kept; the counter waits.
+                    Creer(Lst, "Dupont", "Jean", F => Texte(F, "TxtCode", "X9"));
+                    Creer(Lst, "Martin", "Paul", F => Assert.Equal("A1", Ui.Ctrl<TextBox>(F, "TxtCode").Text));
+                    // A member renamed after another is refused.
+                    Choisir(Lst, "Martin");
+                    Ui.Repondre(F =>
+                    {
+                        Ui.Repondre(Session.Message("existe déjà"));
+                        Fiche("Dupont", "Jean", null, false)(F);
+                        Clic(F, "BtnClose");
+                    });
+                    Clic(Lst, "BtnAlt");
+                });
+                // Without numbering, a new member is offered no number.
+                Program.SocieteEnCours.Dr["CptAdherent"] = false;
+                Assert.True(Program.AccesDB.Societe.Update(Program.DsSystem.Tables["Societe"]));
+                ListeAdherents(FrmP, Lst => Creer(Lst, "Durand", "Marie", F => Assert.Equal("", Ui.Ctrl<TextBox>(F, "TxtCode").Text)));
+            }));
+            Assert.Equal("X9", Adherent("Dupont")["Code"]);
+            Assert.Equal("A1", Adherent("Martin")["Code"]);
+            Assert.Equal("Paul", Adherent("Martin")["Prenom"]);
+            Assert.Equal(DBNull.Value, Adherent("Durand")["Code"]);
+        }
+
         /// <summary>Opens a list of the Paramètres menu and runs the body in it, then closes it.</summary>
         static void Liste(Form _FrmP, string _Item, Action<Form> _Corps)
         {
@@ -446,7 +520,7 @@ namespace RalteNia.Tests
             // A user of type 2 has no delete button; what he enters keeps him from being deleted.
             Ui.Run(() => Session.Demarrer(FrmP =>
             {
-                Liste(FrmP, "Utilisateurs", Lst => Assert.False(((ToolStrip)Ui.Ctrl<ToolStrip>(Lst, "TsLst")).Items["BtnDel"].Visible));
+                Liste(FrmP, "Utilisateurs", Lst => Assert.False(Ui.Ctrl<ToolStrip>(Lst, "TsLst").Items["BtnDel"].Visible));
                 DataTable Op = new PrevDALNORIO().Operation;
                 Op.Rows.Add(Op.NewRow());
                 Op.Rows[0]["Libelle"] = "Cotisation";
@@ -846,6 +920,28 @@ namespace RalteNia.Tests
         }
 
         [Fact]
+        public void J22_BankAccounts()
+        {
+            DataRow Adh = DeuxPuisModifSupp("OngBanque", "DtGrVCompteBancaire", new[] { "BtnAddBQ", "BtnUpdBQ", "BtnDelBQ" }, F =>
+            {
+                // A RIB is made of digits and letters.
+                Ui.Repondre(Session.Message("Le caractère ? n'a pas valide"));
+                Compte("Banque A", "1234?", "67890", "12345678901", "04", false)(F);
+                Compte("Banque A", "12345", "67890", "12345678901", "04")(F);
+            }, Compte("Banque B"), F =>
+            {
+                Assert.Equal("12345", Ui.Ctrl<TextBox>(F, "TxtCBanque").Text);
+                Texte(F, "TxtBanque", "Banque A2");
+                Valider(F, "TsBtnValid");
+            });
+            DataTable Dt = new PrevDALNORIO().CompteBancaire;
+            Assert.True(Program.AccesDB.CompteBancaire.Fill(Dt, -1, Convert.ToInt32(Adh["IdPersonne"]), true));
+            DataRow Cb = Assert.Single(Dt.Rows.Cast<DataRow>());
+            Assert.Equal("Banque A2", Cb["Banque"]);
+            Assert.Equal("12345678901", Cb["NumCompte"]);
+        }
+
+        [Fact]
         public void J35_MemberPhoto()
         {
             string Photo = Path.Combine(Path.GetTempPath(), "membre-photo.jpg");
@@ -870,68 +966,6 @@ namespace RalteNia.Tests
             Assert.True(Program.AccesDB.Document.Fill(Dt, 0, Convert.ToInt32(Adherent("Dupont")["IdPersonne"]), true));
             Assert.Empty(Dt.Rows);
             File.Delete(Photo);
-        }
-
-        [Fact]
-        public void J22_BankAccounts()
-        {
-            DataRow Adh = DeuxPuisModifSupp("OngBanque", "DtGrVCompteBancaire", new[] { "BtnAddBQ", "BtnUpdBQ", "BtnDelBQ" }, F =>
-            {
-                // A RIB is made of digits and letters.
-                Ui.Repondre(Session.Message("Le caractère ? n'a pas valide"));
-                Compte("Banque A", "1234?", "67890", "12345678901", "04", false)(F);
-                Compte("Banque A", "12345", "67890", "12345678901", "04")(F);
-            }, Compte("Banque B"), F =>
-            {
-                Assert.Equal("12345", Ui.Ctrl<TextBox>(F, "TxtCBanque").Text);
-                Texte(F, "TxtBanque", "Banque A2");
-                Valider(F, "TsBtnValid");
-            });
-            DataTable Dt = new PrevDALNORIO().CompteBancaire;
-            Assert.True(Program.AccesDB.CompteBancaire.Fill(Dt, -1, Convert.ToInt32(Adh["IdPersonne"]), true));
-            DataRow Cb = Assert.Single(Dt.Rows.Cast<DataRow>());
-            Assert.Equal("Banque A2", Cb["Banque"]);
-            Assert.Equal("12345678901", Cb["NumCompte"]);
-        }
-
-        [Fact]
-        public void J07_AddMember()
-        {
-            Session.NouvelleBase();
-            Ui.Run(() => Session.Demarrer(FrmP => ListeAdherents(FrmP, Lst =>
-            {
-                Ui.Repondre(Fiche("Dupont", "Jean", F =>
-                {
-                    Ui.Repondre(Adresse("1 rue de la Paix", "75015"));
-                    Clic(F, "BtnAddAdFac");
-                    Ui.Repondre(Telephone("0102030405"));
-                    Clic(F, "BtnAddTel");
-                }));
-                Clic(Lst, "BtnAdd");
-                Ui.Repondre(Fiche("Martin", "Paul"));
-                Clic(Lst, "BtnAdd");
-                // The same name and first name again: refused, the record stays open.
-                Ui.Repondre(F =>
-                {
-                    Ui.Repondre(Session.Message("existe déjà"));
-                    Fiche("Dupont", "Jean", null, false)(F);
-                    Assert.True(F.Visible);
-                    Clic(F, "BtnClose");
-                });
-                Clic(Lst, "BtnAdd");
-                Assert.Equal(2, Ui.Ctrl<DataGridView>(Lst, "DtGrVEnr").Rows.Count);
-            })));
-            Assert.Equal(2, Adherents().Length);
-            DataRow Dupont = Adherent("Dupont");
-            Assert.Equal("A1", Dupont["Code"]);
-            Assert.Equal("A2", Adherent("Martin")["Code"]);
-            int IdPers = Convert.ToInt32(Dupont["IdPersonne"]);
-            DataTable Ad = new PrevDALNORIO().Adresse;
-            Assert.True(Program.AccesDB.Adresse.Fill(Ad, 0, IdPers, true));
-            Assert.Equal("75015", Assert.Single(Ad.Rows.Cast<DataRow>())["CodePostal"]);
-            DataTable Tel = new PrevDALNORIO().Telephone;
-            Assert.True(Program.AccesDB.Telephone.Fill(Tel, IdPers, 0, true));
-            Assert.Equal("0102030405", Assert.Single(Tel.Rows.Cast<DataRow>())["Numero"]);
         }
     }
 }
