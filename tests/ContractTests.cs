@@ -16,7 +16,7 @@ namespace RalteNia.Tests
         /// <summary>An amount as the forms write it, in the culture the program runs in.</summary>
         static string M(decimal _Montant, string _Format = "F2")
         {
-            return _Montant.ToString(_Format);
+            return _Montant.ToString(_Format, new System.Globalization.CultureInfo("fr-FR"));
         }
 
         /// <summary>
@@ -427,7 +427,7 @@ namespace RalteNia.Tests
                     // The net amount of the loan under way is its buy-back value, deducted from the new one.
                     Ui.Repondre(Session.Message("effectuer un rachat de ce prêt", DialogResult.Yes), P =>
                     {
-                        Assert.Equal("1,521", Ui.Ctrl<TextBox>(P, "TxtValeurRachat").Text);
+                        Assert.Equal(M(1521, "N0"), Ui.Ctrl<TextBox>(P, "TxtValeurRachat").Text);
                         Ui.Prochain(Session.Message("ne peut pas être inférieur à la valeur de rachat"));
                         Pret(2, 12, "1000")(P);
                         Pret(2, 12, "3000", Q => Assert.Equal(new[] { "P2", M(533), M(932) }, Textes(Q, "TxtNumero", "TxtMntInteret", "TxtResteNet")))(P);
@@ -545,7 +545,7 @@ namespace RalteNia.Tests
                         string[] Lignes = Ui.Ctrl<TextBox>(R, "TxtRapport").Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
                         string Pret = Lignes[Array.IndexOf(Lignes, "[Pret]") + 2];
                         Assert.StartsWith("P2 | ", Pret);
-                        Assert.EndsWith(" | 2400.00 | 12 | 3.0000 | 592.00 | 0.00 | 10.00 | 200.00 | 1040.00", Pret);
+                        Assert.EndsWith(" | 2400,00 | 12 | 3,0000 | 592,00 | 0,00 | 10,00 | 200,00 | 1040,00", Pret);
                         Assert.DoesNotContain(Lignes, L => L.StartsWith("P1 "));
                         Assert.Contains(" | Martin | Jean | ", Lignes[Array.IndexOf(Lignes, "[Adherent]") + 2]);
                         R.Close();
@@ -741,7 +741,7 @@ namespace RalteNia.Tests
                     Assert.Equal(1650m, Convert.ToDecimal(Ech.Rows[0]["SoldeRestantDu"]));
                     // A net amount below zero is shown in red: 10 - 10 - 4 - 1 - 1.
                     Saisir(Ui.Ctrl<TextBox>(P, "TxtMontant"), "10");
-                    Assert.Equal("-6.00", Ui.Ctrl<TextBox>(P, "TxtResteNet").Text);
+                    Assert.Equal(M(-6), Ui.Ctrl<TextBox>(P, "TxtResteNet").Text);
                     Assert.Equal(System.Drawing.Color.Red, Ui.Ctrl<TextBox>(P, "TxtResteNet").BackColor);
                     Clic(P, "TsBtnCancel");
                 });
