@@ -174,6 +174,8 @@ namespace RalteNia.Tests
         {
             return F =>
             {
+                // Mono's dialog opens on the desktop folder, which a fresh machine may lack.
+                System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
                 ComboBox[] Cb = Controles(F).OfType<ComboBox>().Where(C => C.GetType() == typeof(ComboBox)).ToArray();
                 ComboBox Type = Cb.Single(C => C.DropDownStyle == ComboBoxStyle.DropDownList);
                 Type.SelectedIndex = Type.Items.Cast<object>().ToList().FindIndex(I => Type.GetItemText(I).Contains(System.IO.Path.GetExtension(_Fichier).TrimStart('.').ToUpper()) || Type.GetItemText(I).Contains("Point Virgule"));
