@@ -43,7 +43,7 @@ namespace RalteNia
             DtChp = new DataTable("Champ");
             DtChp.Columns.Add("Colonne");
             DtChp.Columns["Colonne"].ReadOnly = true;
-            DtChp.Columns.Add("Sel", typeof(Int32));
+            DtChp.Columns.Add("Sel", typeof(Boolean));
 
             RecupChamp();
         }
@@ -328,10 +328,10 @@ namespace RalteNia
             // 
             this.ChSel.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.DisplayedCells;
             this.ChSel.DataPropertyName = "Sel";
-            this.ChSel.FalseValue = "0";
+            this.ChSel.FalseValue = false;
             this.ChSel.HeaderText = "Exporter";
             this.ChSel.Name = "ChSel";
-            this.ChSel.TrueValue = "1";
+            this.ChSel.TrueValue = true;
             this.ChSel.Width = 52;
             // 
             // BtnClose

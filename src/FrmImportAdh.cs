@@ -141,7 +141,7 @@ namespace RalteNia
             DsLocal.Operation.Columns.Add("IdOp_Find", typeof(System.Int32));
             // Sel is never null and starts at 0, so selection checks need no null test. The same
             // rule is applied to DsImport below.
-            DsLocal.Operation.Columns.Add("Sel", typeof(System.Int32)); DsLocal.Operation.Columns["Sel"].AllowDBNull = false; DsLocal.Operation.Columns["Sel"].DefaultValue = 0;
+            DsLocal.Operation.Columns.Add("Sel", typeof(System.Boolean)); DsLocal.Operation.Columns["Sel"].AllowDBNull = false; DsLocal.Operation.Columns["Sel"].DefaultValue = 0;
 
             DsImport.Operation.Columns["IdOperation"].AllowDBNull = false;
             DsImport.Operation.Columns["IdOperation"].AutoIncrement = true;
@@ -150,7 +150,7 @@ namespace RalteNia
             DsImport.Operation.Columns["IdOperation"].AutoIncrementSeed = -1;
             DsImport.Operation.Columns["IdOperation"].AutoIncrementStep = -1;
             DsImport.Operation.Columns.Add("IdOp_Find", typeof(System.Int32));
-            DsImport.Operation.Columns.Add("Sel", typeof(System.Int32)); DsImport.Operation.Columns["Sel"].AllowDBNull = false; DsImport.Operation.Columns["Sel"].DefaultValue = 0;
+            DsImport.Operation.Columns.Add("Sel", typeof(System.Boolean)); DsImport.Operation.Columns["Sel"].AllowDBNull = false; DsImport.Operation.Columns["Sel"].DefaultValue = 0;
 
             InitDataGrid();
 

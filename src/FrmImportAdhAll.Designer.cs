@@ -658,10 +658,10 @@ namespace RalteNia
             // ChSel
             // 
             this.ChSel.DataPropertyName = "Sel";
-            this.ChSel.FalseValue = 0;
+            this.ChSel.FalseValue = false;
             this.ChSel.HeaderText = "Sel.";
             this.ChSel.Name = "ChSel";
-            this.ChSel.TrueValue = 1;
+            this.ChSel.TrueValue = true;
             this.ChSel.Width = 35;
             // 
             // ChDateOp
@@ -798,10 +798,10 @@ namespace RalteNia
             // ColSelNewDB
             // 
             this.ColSelNewDB.DataPropertyName = "Sel";
-            this.ColSelNewDB.FalseValue = 0;
+            this.ColSelNewDB.FalseValue = false;
             this.ColSelNewDB.HeaderText = "Sel.";
             this.ColSelNewDB.Name = "ColSelNewDB";
-            this.ColSelNewDB.TrueValue = 1;
+            this.ColSelNewDB.TrueValue = true;
             this.ColSelNewDB.Width = 35;
             // 
             // dataGridViewTextBoxColumn1
@@ -908,10 +908,10 @@ namespace RalteNia
             // dataGridViewCheckBoxColumn1
             // 
             this.dataGridViewCheckBoxColumn1.DataPropertyName = "Sel";
-            this.dataGridViewCheckBoxColumn1.FalseValue = 0;
+            this.dataGridViewCheckBoxColumn1.FalseValue = false;
             this.dataGridViewCheckBoxColumn1.HeaderText = "Sel.";
             this.dataGridViewCheckBoxColumn1.Name = "dataGridViewCheckBoxColumn1";
-            this.dataGridViewCheckBoxColumn1.TrueValue = 1;
+            this.dataGridViewCheckBoxColumn1.TrueValue = true;
             this.dataGridViewCheckBoxColumn1.Width = 35;
             // 
             // dataGridViewTextBoxColumn8

@@ -170,7 +170,7 @@ namespace RalteNia
             // IdOp_Find and Sel exist only in memory to pair and tick operations for the
             // comparison; Sel is never null so grid checkbox bindings always read 0 or 1.
             DsLocal.Operation.Columns.Add("IdOp_Find", typeof(int));
-            DsLocal.Operation.Columns.Add("Sel", typeof(int));
+            DsLocal.Operation.Columns.Add("Sel", typeof(bool));
             DsLocal.Operation.Columns["Sel"].AllowDBNull = false;
             DsLocal.Operation.Columns["Sel"].DefaultValue = 0;
 
@@ -183,7 +183,7 @@ namespace RalteNia
 
             DsImport.Operation.Columns.Add("IdOp_Find", typeof(int));
 
-            DsImport.Operation.Columns.Add("Sel", typeof(int));
+            DsImport.Operation.Columns.Add("Sel", typeof(bool));
             DsImport.Operation.Columns["Sel"].AllowDBNull = false;
             DsImport.Operation.Columns["Sel"].DefaultValue = 0;
 
@@ -199,7 +199,7 @@ namespace RalteNia
             DsLocal.Pret.Columns["New"].AllowDBNull = false;
             DsLocal.Pret.Columns["New"].DefaultValue = false;
 
-            DsLocal.Pret.Columns.Add("Sel", typeof(int));
+            DsLocal.Pret.Columns.Add("Sel", typeof(bool));
             DsLocal.Pret.Columns["Sel"].AllowDBNull = false;
             DsLocal.Pret.Columns["Sel"].DefaultValue = 0;
 

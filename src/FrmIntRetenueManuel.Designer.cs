@@ -117,6 +117,13 @@ namespace RalteNia
             | System.Windows.Forms.AnchorStyles.Right)));
             this.DtGrVEnr.BackgroundColor = System.Drawing.Color.White;
             this.DtGrVEnr.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            // The columns that InitDataGrid shows are declared, bound by name: under Mono a grid
+            // drops its generated columns when its window is created after AutoGenerateColumns = false.
+            this.DtGrVEnr.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "Code", DataPropertyName = "Code" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "Adherent", DataPropertyName = "Adherent" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "Libelle", DataPropertyName = "Libelle" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "Credit", DataPropertyName = "Credit" }});
             this.DtGrVEnr.Location = new System.Drawing.Point(5, 44);
             this.DtGrVEnr.Name = "DtGrVEnr";
             this.DtGrVEnr.ReadOnly = true;

@@ -247,6 +247,8 @@ namespace RalteNia
             // 
             this.TsTxtRech.Name = "TsTxtRech";
             this.TsTxtRech.Size = new System.Drawing.Size(101, 31);
+            // Under Mono a tool-strip text box is as wide as its hosted box asks: its minimum keeps the width.
+            this.TsTxtRech.TextBox.MinimumSize = new System.Drawing.Size(101, 0);
             this.TsTxtRech.TextChanged += new System.EventHandler(this.TsTxt_TextChanged);
             // 
             // TsSepRech2
@@ -266,6 +268,7 @@ namespace RalteNia
             // 
             this.TsTxtRech2.Name = "TsTxtRech2";
             this.TsTxtRech2.Size = new System.Drawing.Size(101, 31);
+            this.TsTxtRech2.TextBox.MinimumSize = new System.Drawing.Size(101, 0);
             this.TsTxtRech2.TextChanged += new System.EventHandler(this.TsTxt_TextChanged);
             // 
             // TsSepRech3
@@ -284,6 +287,7 @@ namespace RalteNia
             // 
             this.TsTxtRech3.Name = "TsTxtRech3";
             this.TsTxtRech3.Size = new System.Drawing.Size(47, 31);
+            this.TsTxtRech3.TextBox.MinimumSize = new System.Drawing.Size(47, 0);
             this.TsTxtRech3.TextChanged += new System.EventHandler(this.TsTxt_TextChanged);
             // 
             // TsSepAff

@@ -207,6 +207,14 @@ namespace RalteNia
             this.DtGrVEch.AllowUserToDeleteRows = false;
             this.DtGrVEch.BackgroundColor = System.Drawing.Color.White;
             this.DtGrVEch.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            // The columns that InitDataGrid shows are declared, bound by name: under Mono a grid
+            // drops its generated columns when its window is created after AutoGenerateColumns = false.
+            this.DtGrVEch.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "Numero", DataPropertyName = "Numero" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "Montant", DataPropertyName = "Montant" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "DateEcheance", DataPropertyName = "DateEcheance" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "SoldeRestantDu", DataPropertyName = "SoldeRestantDu" },
+            new System.Windows.Forms.DataGridViewCheckBoxColumn() { Name = "Solde", DataPropertyName = "Solde" }});
             this.DtGrVEch.Location = new System.Drawing.Point(6, 44);
             this.DtGrVEch.Name = "DtGrVEch";
             this.DtGrVEch.RowHeadersWidth = 11;

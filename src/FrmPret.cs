@@ -28,8 +28,8 @@ namespace RalteNia {
             else
                 DsLocal = new PrevDALNORIO();
             DrAncienPret = _DrAncienPret;
-            InitDataGrid();
             InitData();
+            InitDataGrid();
 
             // A row that is not yet attached to a table is a new loan. It gets a fresh number and
             // the company's default fees and rates. An attached row is shown as stored.
@@ -166,8 +166,7 @@ namespace RalteNia {
         private void InitData() {
             try {
                 // Lookup tables are loaded once and shared through the global dataset.
-                // InitDataGrid runs before this, so the combos are bound to whatever those tables
-                // hold at construction time.
+                // InitDataGrid runs after this, so the combos are bound to filled tables.
                 if (Program.DsGlobal.EtatPret.Rows.Count == 0) {
                     if (!Program.AccesDB.Pret.EtatPret.Fill(true))
                         return;

@@ -73,10 +73,10 @@ namespace RalteNia
         
         private void FrmRetraiteFCR_Load(object sender, EventArgs e)
         {
-            // Iniitalisation des éléments affichés
-            this.InitDataGrid();
             // Initialisation des données
             this.InitData();
+            // Iniitalisation des éléments affichés
+            this.InitDataGrid();
             // Affiche les informations
             if (DrRetraiteFCR.RowState != DataRowState.Detached)
             {
@@ -154,8 +154,7 @@ namespace RalteNia
         // Initialisation des datagrid
         private void InitDataGrid()
         {// Initialisation des combo à partir des tables mémoires
-            // Combos are bound before InitData fills empty tables. Rows added later appear through
-            // the binding.
+            // Combos are bound after InitData has filled their tables, so each one starts on a row.
             try
             {
                 // Combo Etat

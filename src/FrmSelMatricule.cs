@@ -235,6 +235,12 @@ namespace RalteNia
             DtGrVAdh.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             DtGrVAdh.BackgroundColor = Color.White;
             DtGrVAdh.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            // The columns that InitDataGrid shows are declared, bound by name: under Mono a grid
+            // drops its generated columns when its window is created after AutoGenerateColumns = false.
+            DtGrVAdh.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "Code", DataPropertyName = "Code" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "Nom", DataPropertyName = "Nom" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "Prenom", DataPropertyName = "Prenom" }});
             DtGrVAdh.Location = new Point(6, 71);
             DtGrVAdh.Name = "DtGrVAdh";
             DtGrVAdh.ReadOnly = true;

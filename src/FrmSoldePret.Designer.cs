@@ -157,6 +157,14 @@ public partial class FrmSoldePret
         this.DtGrVEch.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
         this.DtGrVEch.BackgroundColor = Color.White;
         this.DtGrVEch.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+        // The columns that InitDataGrid shows are declared, bound by name: under Mono a grid
+        // drops its generated columns when its window is created after AutoGenerateColumns = false.
+        this.DtGrVEch.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+        new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "Numero", DataPropertyName = "Numero" },
+        new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "Montant", DataPropertyName = "Montant" },
+        new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "DateEcheance", DataPropertyName = "DateEcheance" },
+        new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "SoldeRestantDu", DataPropertyName = "SoldeRestantDu" },
+        new System.Windows.Forms.DataGridViewCheckBoxColumn() { Name = "Solde", DataPropertyName = "Solde" }});
         this.DtGrVEch.Location = new System.Drawing.Point(6, 44);
         this.DtGrVEch.Name = "DtGrVEch";
         this.DtGrVEch.RowHeadersWidth = 11;

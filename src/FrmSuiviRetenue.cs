@@ -728,15 +728,15 @@ namespace RalteNia
         }
 
 		/// <summary>
-		/// Order matters here. The list and grids are bound before any data arrives, so filling the
-		/// tables populates them. The month list is filled before AffRetenueDetail, which needs a
-		/// selected IdRetenue. The detail filter is set last, once summary rows exist.
+		/// Order matters here. The month list is filled before it is bound, so it opens on a month,
+		/// and before AffRetenueDetail, which needs a selected IdRetenue. The detail filter is set
+		/// last, once summary rows exist.
 		/// </summary>
 		private void FrmSuiviRetenue_Load(object sender, System.EventArgs e)
 		{
+			InitData();
 			InitCombo();
 			InitDataGrid();
-			InitData();
 			AffRetenueDetail();
             // Called directly because the grid is not focused at load, so its own handler would
             // not set the filter.

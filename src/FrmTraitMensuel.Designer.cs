@@ -290,6 +290,12 @@ namespace RalteNia
             | System.Windows.Forms.AnchorStyles.Right)));
             this.DtGrVEnr.BackgroundColor = System.Drawing.Color.White;
             this.DtGrVEnr.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            // The columns that InitDataGrid shows are declared, bound by name: under Mono a grid
+            // drops its generated columns when its window is created after AutoGenerateColumns = false.
+            this.DtGrVEnr.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "Code", DataPropertyName = "Code" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "Adherent", DataPropertyName = "Adherent" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "Montant", DataPropertyName = "Montant" }});
             this.DtGrVEnr.Location = new System.Drawing.Point(6, 6);
             this.DtGrVEnr.Name = "DtGrVEnr";
             this.DtGrVEnr.ReadOnly = true;
@@ -329,6 +335,11 @@ namespace RalteNia
             | System.Windows.Forms.AnchorStyles.Right)));
             this.DtGrVMntCotisPSP.BackgroundColor = System.Drawing.Color.White;
             this.DtGrVMntCotisPSP.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DtGrVMntCotisPSP.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "Code", DataPropertyName = "Code" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "Adherent", DataPropertyName = "Adherent" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "OldMnt", DataPropertyName = "OldMnt" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "NewMnt", DataPropertyName = "NewMnt" }});
             this.DtGrVMntCotisPSP.Location = new System.Drawing.Point(6, 6);
             this.DtGrVMntCotisPSP.Name = "DtGrVMntCotisPSP";
             this.DtGrVMntCotisPSP.ReadOnly = true;
@@ -346,6 +357,11 @@ namespace RalteNia
             | System.Windows.Forms.AnchorStyles.Right)));
             this.DtGrVMRPSP.BackgroundColor = System.Drawing.Color.White;
             this.DtGrVMRPSP.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DtGrVMRPSP.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "Code", DataPropertyName = "Code" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "Adherent", DataPropertyName = "Adherent" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "OldMRgltPSP", DataPropertyName = "OldMRgltPSP" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "NewMRgltPSP", DataPropertyName = "NewMRgltPSP" }});
             this.DtGrVMRPSP.Location = new System.Drawing.Point(6, 6);
             this.DtGrVMRPSP.Name = "DtGrVMRPSP";
             this.DtGrVMRPSP.ReadOnly = true;
@@ -363,6 +379,11 @@ namespace RalteNia
             | System.Windows.Forms.AnchorStyles.Right)));
             this.DtGrVPret.BackgroundColor = System.Drawing.Color.White;
             this.DtGrVPret.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DtGrVPret.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "Code", DataPropertyName = "Code" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "Adherent", DataPropertyName = "Adherent" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "Numero", DataPropertyName = "Numero" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "MntEcheance", DataPropertyName = "MntEcheance" }});
             this.DtGrVPret.Location = new System.Drawing.Point(6, 6);
             this.DtGrVPret.Name = "DtGrVPret";
             this.DtGrVPret.ReadOnly = true;
@@ -380,6 +401,11 @@ namespace RalteNia
             | System.Windows.Forms.AnchorStyles.Right)));
             this.DtGrVRetaiteFCR.BackgroundColor = System.Drawing.Color.White;
             this.DtGrVRetaiteFCR.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DtGrVRetaiteFCR.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "Code", DataPropertyName = "Code" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "Adherent", DataPropertyName = "Adherent" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "TypeRetraiteFCR", DataPropertyName = "TypeRetraiteFCR" },
+            new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "MntCotisation", DataPropertyName = "MntCotisation" }});
             this.DtGrVRetaiteFCR.Location = new System.Drawing.Point(6, 6);
             this.DtGrVRetaiteFCR.Name = "DtGrVRetaiteFCR";
             this.DtGrVRetaiteFCR.ReadOnly = true;

@@ -231,7 +231,7 @@ namespace RalteNia
                             break;
                     }
                 }
-                DtGrVPret.AutoGenerateColumns = false;
+                DtGrVRetaiteFCR.AutoGenerateColumns = false;
             }
             catch (Exception er)
             {

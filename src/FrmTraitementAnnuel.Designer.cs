@@ -348,6 +348,11 @@ namespace RalteNia
             | System.Windows.Forms.AnchorStyles.Right)));
 			this.DtGrVEnr.BackgroundColor = System.Drawing.Color.White;
 			this.DtGrVEnr.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+			// The columns that InitDataGrid shows are declared, bound by name: under Mono a grid
+			// drops its generated columns when its window is created after AutoGenerateColumns = false.
+			this.DtGrVEnr.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+			new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "Banque", DataPropertyName = "Banque" },
+			new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "Solde", DataPropertyName = "Solde" }});
 			this.DtGrVEnr.Location = new System.Drawing.Point(9, 29);
 			this.DtGrVEnr.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
 			this.DtGrVEnr.Name = "DtGrVEnr";

@@ -122,11 +122,11 @@ namespace RalteNia.Tests
             return _G.Rows.Cast<DataGridViewRow>().Select(R => string.Join(" ", _Colonnes.Select(C => Convert.ToString(((DataRowView)R.DataBoundItem)[C])))).ToArray();
         }
 
-        /// <summary>The rows a grid is bound to (its view or table), as Lignes reads them.</summary>
-        static string[] Liees(DataGridView _G, params string[] _Colonnes)
+        /// <summary>The rows of a grid as the user sees them: its visible cells, in display order.</summary>
+        static string[] Vues(DataGridView _G)
         {
-            DataView Vue = _G.DataSource as DataView ?? ((DataTable)_G.DataSource).DefaultView;
-            return Vue.Cast<DataRowView>().Select(R => string.Join(" ", _Colonnes.Select(C => Convert.ToString(R[C])))).ToArray();
+            DataGridViewColumn[] Cols = _G.Columns.Cast<DataGridViewColumn>().Where(C => C.Visible).OrderBy(C => C.DisplayIndex).ToArray();
+            return _G.Rows.Cast<DataGridViewRow>().Select(R => string.Join(" ", Cols.Select(C => R.Cells[C.Index].FormattedValue))).ToArray();
         }
 
         /// <summary>Clicks a print button and returns the text of the report it opens.</summary>
@@ -714,9 +714,10 @@ namespace RalteNia.Tests
                     DataGridView Resume = Ui.Ctrl<DataGridView>(F, "DtGrVEnr"), TT = Ui.Ctrl<DataGridView>(F, "DtGrVTT");
                     ComboBox Cb = Ui.Ctrl<ComboBox>(F, "CbRetenue");
                     Assert.Equal(new[] { Avril, Mars }, Cb.Items.Cast<DataRowView>().Select(R => (int)R["IdRetenue"]));
-                    Cb.Focus();
-                    Cb.SelectedValue = Avril;
+                    // It opens on the latest month's figures.
+                    Assert.Equal(Avril, Cb.SelectedValue);
                     Assert.Equal(new[] { "Martin 50,00" }, Lignes(Resume, "Nom", "MntTT"));
+                    Cb.Focus();
                     Cb.SelectedValue = Mars;
                     Assert.Equal(new[] { "Durand 30,00 30,00 0,00 40,00 3", "Martin 160,00 50,00 110,00 50,00 2" },
                         Lignes(Resume, "Nom", "MntTT", "MntPSPInf", "MntPretInf", "MntRecuAuto", "IdEtatRetenue"));
@@ -772,20 +773,22 @@ namespace RalteNia.Tests
                     Assert.Equal("2", Ui.Ctrl<TextBox>(F, "TxtNbAdh").Text);
                     Assert.Equal(205m.ToString("#,##"), Ui.Ctrl<TextBox>(F, "TxtMntTT").Text);
                     DataGridView G = Ui.Ctrl<DataGridView>(F, "DtGrVEnr");
-                    // Mono drops the grids' columns generated before the window is shown: the
-                    // rows are read from what each grid is bound to.
-                    Assert.Equal(new[] { "Jean Durand Prévoyance 45,00", "Jean Durand Prêt 110,00", "Jean Martin Prévoyance 30,00", "Jean Martin Retraite 20,00" },
-                        Liees(G, "Adherent", "TypeOperation", "Montant"));
-                    Assert.Equal(new[] { "Jean Petit 25,00 35,00" }, Liees(Ui.Ctrl<DataGridView>(F, "DtGrVMntCotisPSP"), "Adherent", "OldMnt", "NewMnt"));
-                    Assert.Equal(new[] { "Jean Martin Retenue sur salaire Chèque" }, Liees(Ui.Ctrl<DataGridView>(F, "DtGrVMRPSP"), "Adherent", "OldMRgltPSP", "NewMRgltPSP"));
-                    Assert.Equal(new[] { "Jean Petit P2" }, Liees(Ui.Ctrl<DataGridView>(F, "DtGrVPret"), "Adherent", "Numero"));
-                    Assert.Equal(new[] { "Jean Durand 15,00" }, Liees(Ui.Ctrl<DataGridView>(F, "DtGrVRetaiteFCR"), "Adherent", "MntCotisation"));
+                    Assert.Equal(new[] { "M-Durand Jean Durand 45,00", "M-Durand Jean Durand 110,00", "M-Martin Jean Martin 30,00", "M-Martin Jean Martin 20,00" }, Vues(G));
+                    // The other tabs' grids, as each tab shows them.
+                    foreach (var Onglet in new[] { ("OngCotisPSP", "DtGrVMntCotisPSP", "M-Petit Jean Petit 25,00 35,00"), ("OngMRPSP", "DtGrVMRPSP", "M-Martin Jean Martin Retenue sur salaire Chèque"),
+                        ("OngPret", "DtGrVPret", "M-Petit Jean Petit P2 55,00"), ("OngRetFCR", "DtGrVRetaiteFCR", "M-Durand Jean Durand Classe 1 15,00") })
+                    {
+                        TabPage Page = Ui.Ctrl<TabPage>(F, Onglet.Item1);
+                        ((TabControl)Page.Parent).SelectedTab = Page;
+                        Application.DoEvents();
+                        Assert.Equal(new[] { Onglet.Item3 }, Vues(Ui.Ctrl<DataGridView>(F, Onglet.Item2)));
+                    }
                     ComboBox Cb = Ui.Ctrl<ComboBox>(F, "CbTypeOp");
                     Cb.Focus();
                     Cb.SelectedValue = 2;
-                    Assert.Equal(new[] { "Jean Martin Retraite 20,00" }, Liees(G, "Adherent", "TypeOperation", "Montant"));
+                    Assert.Equal(new[] { "M-Martin Jean Martin 20,00" }, Vues(G));
                     Cb.SelectedIndex = 0;
-                    Assert.Equal(4, Liees(G, "Code").Length);
+                    Assert.Equal(4, Vues(G).Length);
                     // The file dialog closed without a name cancels the export.
                     Ui.Repondre(D => Controles(D).OfType<Button>().Single(B2 => B2.Text == "Cancel").PerformClick(), Session.Message("Exportation annulée"));
                     Ui.Ctrl<Button>(F, "BtnExe").PerformClick();
@@ -812,7 +815,9 @@ namespace RalteNia.Tests
                     Ui.Ctrl<DateTimePicker>(F, "DtPkMois").Value = new DateTime(2024, 3, 1);
                     Ui.Repondre(Session.Message("Récupération terminée"));
                     Ui.Ctrl<Button>(F, "BtnRecupInfo").PerformClick();
-                    Assert.Empty(Liees(Ui.Ctrl<DataGridView>(F, "DtGrVEnr"), "Code"));
+                    DataGridView G = Ui.Ctrl<DataGridView>(F, "DtGrVEnr");
+                    Assert.Equal(new[] { "Matricule", "Adhérent", "Libelle", "Montant" }, G.Columns.Cast<DataGridViewColumn>().Where(C => C.Visible).OrderBy(C => C.DisplayIndex).Select(C => C.HeaderText));
+                    Assert.Empty(Vues(G));
                 });
             });
         }
@@ -842,7 +847,7 @@ namespace RalteNia.Tests
                     ComboBox Cb = Ui.Ctrl<ComboBox>(F, "CbAnnee");
                     Cb.Focus();
                     Cb.SelectedValue = 2024;
-                    Assert.Equal(new[] { "Banque CIC 4000,00", "La Poste 500,00" }, Liees(Ui.Ctrl<DataGridView>(F, "DtGrVEnr"), "Banque", "Solde"));
+                    Assert.Equal(new[] { "Banque CIC " + 4000m.ToString("N2"), "La Poste 500,00" }, Vues(Ui.Ctrl<DataGridView>(F, "DtGrVEnr")));
                     foreach (var T in new[] { ("TxtTTSoldeBQ", 4500m), ("TxtPretResteDu", 220m), ("TxtCapital", 4720m), ("TxtAvoirSoc", 3800m),
                         ("TxtIntBrut", 920m), ("TxtFondsB", 300m), ("TxtIntARep", 620m) })
                         Assert.Equal(T.Item2.ToString("C2"), Ui.Ctrl<TextBox>(F, T.Item1).Text);

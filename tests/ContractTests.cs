@@ -34,8 +34,6 @@ namespace RalteNia.Tests
                     {
                         Ui.Ctrl<TextBox>(F, "TxtNom").Text = Nom;
                         Ui.Ctrl<TextBox>(F, "TxtPrenom").Text = "Jean";
-                        // Mono leaves a combo bound before its list is filled without selection.
-                        Ui.Ctrl<ComboBox>(F, "CbStatut").SelectedIndex = 0;
                     }
                     Corps(F);
                     Ui.Ctrl<Button>(F, "BtnValid").PerformClick();
@@ -129,15 +127,13 @@ namespace RalteNia.Tests
         }
 
         /// <summary>
-        /// Fills FrmPret as a user does: state and payment mode (no selection under Mono, as in
-        /// Fiche), the deferral, the count, then the amount.
+        /// Fills FrmPret as a user does, its state and payment mode left as the form opens: the
+        /// deferral, the count, then the amount.
         /// </summary>
         static Action<Form> Pret(int Report, int NbMens, string Montant, Action<Form> Avant = null)
         {
             return P =>
             {
-                Ui.Ctrl<ComboBox>(P, "CbEtatPret").SelectedValue = 1;
-                Ui.Ctrl<ComboBox>(P, "CbMdR").SelectedValue = 6;
                 Ui.Ctrl<NumericUpDown>(P, "NumUDNbMoisReport").Value = Report;
                 Ui.Ctrl<NumericUpDown>(P, "NumUDNbMensualite").Value = NbMens;
                 Saisir(Ui.Ctrl<TextBox>(P, "TxtMontant"), Montant);
@@ -208,6 +204,14 @@ namespace RalteNia.Tests
             Clic(F, "BtnSoldePret");
         }
 
+        /// <summary>The schedule grid of a loan form as the user sees it: its lines and the first amount.</summary>
+        static void Echeancier(Form P, int NbLignes, string Montant)
+        {
+            DataGridView G = Ui.Ctrl<DataGridView>(P, "DtGrVEch");
+            Assert.Equal(NbLignes, G.Rows.Count);
+            Assert.Equal(Montant, G.Rows[0].Cells["Montant"].FormattedValue);
+        }
+
         /// <summary>
         /// A new member with a loan P1 of 1200 (net 757), validated with cheque CHQ1 and bought
         /// back by a loan P2 of 2400, pending.
@@ -250,16 +254,14 @@ namespace RalteNia.Tests
             };
         }
 
-        /// <summary>Fills FrmRetraiteFCR for a new contract, in state 1 (in force), paid by the member.</summary>
+        /// <summary>Fills FrmRetraiteFCR for a new contract, in state 1 (in force) and paid by the member as the form opens.</summary>
         static Action<Form> Retraite(string Numero, int Type, int IdMode, string Montant)
         {
             return R =>
             {
                 Ui.Ctrl<TextBox>(R, "TxtNumero").Text = Numero;
-                Ui.Ctrl<ComboBox>(R, "CbEtatRetraiteFCR").SelectedValue = 1;
                 Ui.Ctrl<ComboBox>(R, "CbTypeRetraiteFCR").SelectedValue = Type;
                 Ui.Ctrl<ComboBox>(R, "CbMRglt").SelectedValue = IdMode;
-                Ui.Ctrl<ComboBox>(R, "CbCotExt").SelectedIndex = 0;
                 Ui.Ctrl<TextBox>(R, "TxtMontant").Text = Montant;
                 Clic(R, "TsBtnValid");
             };
@@ -402,7 +404,7 @@ namespace RalteNia.Tests
                     Ui.Repondre(Pret(2, 12, "1200", P =>
                     {
                         Assert.Equal(new[] { "P1", M(100), M(432), "2", M(755) }, Textes(P, "TxtNumero", "TxtMntEch", "TxtMntInteret", "TxtMntInteretSup", "TxtResteNet"));
-                        Assert.Equal(12, ((FrmPret)P).DsLocal.Echeance.Rows.Count);
+                        Echeancier(P, 12, M(100));
                     }));
                     Clic(F, "BtnAddPret");
                     Ui.Repondre(Session.Message("prêt en attente de validation"));
@@ -487,6 +489,7 @@ namespace RalteNia.Tests
                     // 1200 due cannot be settled from a PSP credit of 40: then by cheque.
                     Solder(F, 0, 2, S =>
                     {
+                        Echeancier(S, 12, M(100));
                         Choisir(Ui.Ctrl<ComboBox>(S, "CbTypeSolde"), 1);
                         Ui.Prochain(Session.Message("L'avoir PSP est insufisant"));
                         Ui.Prochain(Session.Message("Voulez-vous solder le reste dû", DialogResult.Yes));

@@ -63,13 +63,11 @@ namespace RalteNia.Tests
                     // The dialog opens on the last folder chosen, kept in the registry.
                     Cliquer(FI, "BtnImport", Dossier(Ancien, Session.Racine), Session.Message("Opération terminé avec succès"));
                     Assert.Equal("2024", Ui.Ctrl<TextBox>(FI, "TxtAnnee").Text);
-                    DataView Old = Vue(FI, "DtGrVDAT"), New = Vue(FI, "DtGrVDATNew");
+                    DataView Old = Vue(FI, "DtGrVDAT");
                     Assert.Equal(new[] { "Avoir initial", "Intérêt initial", "Cotisation PSP - Auto", "Cotisation PSP - Auto",
                         "Remboursement - Avoir", "Cotisation retraite - Auto" }, Old.Cast<DataRowView>().Select(R => R["Libelle"]));
-                    // Under Mono the check box cells ignore TrueValue on the int column Sel: the
-                    // ticks are set through the grids' rows.
-                    foreach (DataRowView R in Old) if (R["IdOp_Find"] == DBNull.Value) R["Sel"] = 1;
-                    foreach (DataRowView R in New) if (R["IdOp_Find"] == DBNull.Value) R["Sel"] = 1;
+                    Cocher(FI, "DtGrVDAT");
+                    Cocher(FI, "DtGrVDATNew");
                     Ui.Repondre(Session.Message("l'ajout de 4 écriture(s) et la suppression de 1 écriture(s)", DialogResult.Yes));
                     Ui.Ctrl<Button>(FI, "BtnInt").PerformClick();
                 });
@@ -105,12 +103,7 @@ namespace RalteNia.Tests
                     {
                         DataGridView G = Ui.Ctrl<DataGridView>(S, "DtGrVAdh");
                         Assert.Equal(new[] { "000102" }, ((DataView)G.DataSource).Cast<DataRowView>().Select(R => R["Code"]));
-                        // Mono drops the grid's auto-generated columns when it is shown, since
-                        // AutoGenerateColumns was turned off after binding: they are made again.
-                        object Source = G.DataSource;
-                        G.DataSource = null;
-                        G.AutoGenerateColumns = true;
-                        G.DataSource = Source;
+                        Assert.Equal(new[] { "Matricule", "Nom", "Prénom" }, G.Columns.Cast<DataGridViewColumn>().Where(C => C.Visible).OrderBy(C => C.DisplayIndex).Select(C => C.HeaderText));
                         G.CurrentCell = G.Rows[0].Cells["Code"];
                         Ui.Ctrl<ToolStrip>(S, "toolStrip1").Items["TsBtnSel"].PerformClick();
                     });
@@ -129,8 +122,8 @@ namespace RalteNia.Tests
                     ToolStripItem SelAll = Ui.Ctrl<ToolStrip>(F, "toolStrip2").Items["TsBtnSelAll"];
                     SelAll.PerformClick();
                     SelAll.PerformClick();
-                    foreach (DataRowView R in Vue(F, "DtGrVDAT")) if (R["IdOp_Find"] == DBNull.Value) R["Sel"] = 1;
-                    foreach (DataRowView R in Vue(F, "DtGrVDATNew")) if (R["IdOp_Find"] == DBNull.Value) R["Sel"] = 1;
+                    Cocher(F, "DtGrVDAT");
+                    Cocher(F, "DtGrVDATNew");
                     Cliquer(F, "BtnInt", Session.Message("l'ajout de 11 écriture(s), la suppression de 1 écriture(s) et l'ajout de 1 prêt(s)", DialogResult.Yes),
                         Session.Message("Traitement terminé"));
                     F.Close();
@@ -329,6 +322,25 @@ namespace RalteNia.Tests
             Ui.Ctrl<Button>(_Frm, _Bouton).PerformClick();
             for (DateTime Fin = DateTime.Now.AddSeconds(60); !Fini && DateTime.Now < Fin; Thread.Sleep(5)) Application.DoEvents();
             Assert.True(Fini, _Bouton);
+        }
+
+        /// <summary>
+        /// Shows a grid's tab and ticks with a click each line that the matching found nowhere
+        /// else, checking that its box shows ticked; the grid is then left.
+        /// </summary>
+        static void Cocher(Form _Frm, string _Grille)
+        {
+            DataGridView G = Ui.Ctrl<DataGridView>(_Frm, _Grille);
+            ((TabControl)G.Parent.Parent).SelectedTab = (TabPage)G.Parent;
+            Application.DoEvents();
+            foreach (DataGridViewRow L in G.Rows)
+            {
+                DataGridViewCell Case = L.Cells.Cast<DataGridViewCell>().First(C => C.OwningColumn.DataPropertyName == "Sel");
+                if (((DataRowView)L.DataBoundItem)["IdOp_Find"] != DBNull.Value || Equals(Case.FormattedValue, true)) continue;
+                Ui.Cliquer(Case);
+                G.CurrentCell = null;
+                Assert.Equal((object)true, Case.FormattedValue);
+            }
         }
 
         static DataView Vue(Form _Frm, string _Grille)

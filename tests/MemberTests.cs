@@ -141,6 +141,7 @@ namespace RalteNia.Tests
         static void Chercher(Form _Lst, string _Nom, string _Texte)
         {
             ToolStripTextBox Txt = (ToolStripTextBox)Ui.Ctrl<ToolStrip>(_Lst, "TsLst").Items[_Nom];
+            Assert.True(Txt.Bounds.Width > 40, _Nom);
             Txt.Focus();
             Txt.Text = _Texte;
         }
@@ -329,6 +330,8 @@ namespace RalteNia.Tests
             Assert.Equal(2, Adherents().Length);
             DataRow Dupont = Adherent("Dupont");
             Assert.Equal("A1", Dupont["Code"]);
+            // The status left as the record opens: the first one.
+            Assert.Equal(1, Dupont["IdStatutAdh"]);
             Assert.Equal("A2", Adherent("Martin")["Code"]);
             int IdPers = Convert.ToInt32(Dupont["IdPersonne"]);
             DataTable Ad = new PrevDALNORIO().Adresse;
@@ -625,16 +628,16 @@ namespace RalteNia.Tests
                 Ui.Repondre(F =>
                 {
                     Assert.IsType<FrmExportDataTable>(F);
-                    // Only the number and the names are exported: the other boxes are unticked
-                    // line by line, and the last line left is committed by going to another.
+                    // Every box shows ticked; only the number and the names are exported: the other
+                    // boxes are unticked with a click, line by line, and the grid is left.
                     DataGridView G = Ui.Ctrl<DataGridView>(F, "DtGrVExport");
                     foreach (DataGridViewRow L in G.Rows)
+                    {
+                        Assert.Equal((object)true, L.Cells["ChSel"].FormattedValue);
                         if (!new[] { "Code", "Nom", "Prenom" }.Contains(L.Cells["Colonne"].Value.ToString()))
-                        {
-                            G.CurrentCell = L.Cells["ChSel"];
-                            L.Cells["ChSel"].Value = 0;
-                        }
-                    G.CurrentCell = G.Rows.Cast<DataGridViewRow>().First(L => L.Cells["Colonne"].Value.ToString() == "Nom").Cells["ChSel"];
+                            Ui.Cliquer(L.Cells["ChSel"]);
+                    }
+                    G.CurrentCell = null;
                     Ui.Repondre(Fichier(null), Session.Message("Exportation annulée"));
                     Ui.Repondre(Fichier(Csv), Session.Message("Exportation terminée"));
                     Clic(F, "BtnExport");

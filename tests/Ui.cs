@@ -149,6 +149,17 @@ namespace RalteNia.Tests
             return _Frm;
         }
 
+        /// <summary>Clicks the middle of a grid's cell with the mouse, as a user does.</summary>
+        public static void Cliquer(DataGridViewCell _Cell)
+        {
+            DataGridView G = _Cell.DataGridView;
+            G.CurrentCell = _Cell;
+            System.Drawing.Rectangle R = G.GetCellDisplayRectangle(_Cell.ColumnIndex, _Cell.RowIndex, false);
+            MouseEventArgs E = new MouseEventArgs(MouseButtons.Left, 1, R.X + R.Width / 2, R.Y + R.Height / 2, 0);
+            foreach (string M in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                typeof(Control).GetMethod(M, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(G, new object[] { E });
+        }
+
         /// <summary>A control of a form by name, wherever it sits.</summary>
         public static T Ctrl<T>(Form _Frm, string _Nom) where T : Control
         {
