@@ -411,10 +411,11 @@ namespace RalteNia.Tests
                     Bouton(F, "TsBtnPrintFac").PerformClick();
                     Assert.DoesNotContain("Erreur", Texte);
                     Assert.DoesNotContain("Cotisation février", Texte);
-                    Assert.Contains("Retrait mars | 30", Texte);
-                    Assert.Contains("Cotisation juin | 0", Texte);
-                    Assert.Contains("01/03/2024", Texte);
-                    Assert.Contains("Tous", Texte);
+                    Assert.Contains("Adhérent : Jean Martin (M-Martin)", Texte);
+                    Assert.Contains("Du 01/03/2024 au ", Texte);
+                    Assert.Contains("Type : Tous", Texte);
+                    Assert.Contains("20/03/2024 | Retrait mars | 30,00 | 0,00", Texte);
+                    Assert.Contains("Cotisation juin | 0,00 | 45,50", Texte);
                 });
             });
         }
@@ -569,9 +570,10 @@ namespace RalteNia.Tests
                     Assert.Equal("Juin 0,00 0,00 40,00 50,00", Mois[5]);
                     Assert.Equal("Décembre 0,00 0,00 0,00 0,00", Mois[11]);
                     string Texte = Imprimer(F, "TsBtnPrint");
-                    Assert.Contains("Février | 100,00 | 0,00 | 0,00 | 0,00 | 0,00 |", Texte);
-                    Assert.Contains("Juin | 0,00 | 0,00 | 40,00 | 0,00 | 50,00 |", Texte);
-                    Assert.Contains("31/12/2024 | 70,00 | 82,00 | 12,00 | 382,00", Texte);
+                    Assert.Contains("Martin | Jean | Février | 100,00 | 0,00 | 0,00 | 0,00 | 0,00 |", Texte);
+                    Assert.Contains("Martin | Jean | Juin | 0,00 | 0,00 | 40,00 | 0,00 | 50,00 |", Texte);
+                    Assert.Contains(string.Join(Environment.NewLine, "Situation au 31/12/2024", "Avoir brut : 70,00", "Avoir net : 82,00",
+                        "Intérêts : 12,00", "Avoir total : 382,00"), Texte);
                 });
             });
         }
@@ -594,8 +596,11 @@ namespace RalteNia.Tests
                     Assert.Equal(new[] { "Durand 0,00 20,00 60,00", "Martin 200,00 0,00 0,00", "Petit 0,00 0,00 0,00" },
                         Lignes(Ui.Ctrl<DataGridView>(F, "DtGrVEnr"), "Nom", "PSPCotis", "PSPRet", "PRETRemb"));
                     string Texte = Imprimer(F, "TsBtnPrint");
-                    Assert.Contains(Annee + " | 200,00 | 0,00 | 0,00 | 0,00 | 0,00 |", Texte);
-                    Assert.Contains(Annee + " | 0,00 | 20,00 | 0,00 | 0,00 | 60,00 |", Texte);
+                    Assert.Contains("Durand | Jean | " + Annee + " | 0,00 | 20,00 | 0,00 | 0,00 | 60,00 |", Texte);
+                    Assert.Contains("Martin | Jean | " + Annee + " | 200,00 | 0,00 | 0,00 | 0,00 | 0,00 |", Texte);
+                    Assert.Contains("Petit | Jean | " + Annee + " | 0,00 |", Texte);
+                    // totals: see issue 13.4
+                    Assert.Contains(string.Join(Environment.NewLine, "Avoir brut : 0", "Avoir net : 0", "Intérêts : 0", "Avoir total : 0"), Texte);
                 });
             });
         }
@@ -631,7 +636,7 @@ namespace RalteNia.Tests
                     Assert.StartsWith("RalteNia.Rapport.RptCahierPSP", Texte);
                     Assert.Contains("Mars | 0,00 | 50,00 | 20,00 | 0,00 | 0,00 | 5,00", Texte);
                     Assert.Contains("Total | 100,00 | 50,00 | 20,00 | 30,00 | 7,00 | 5,00", Texte);
-                    Assert.Contains("31/12/2024", Texte);
+                    Assert.Contains("Cahier PSP au 31/12/2024" + Environment.NewLine + "Intérêts : 12,00", Texte);
                 });
             });
         }
@@ -668,7 +673,7 @@ namespace RalteNia.Tests
                     Assert.Contains("Total | 110,00 | 210,00 | 200,00", Texte);
                     Assert.Contains("P2 | 2000,00 | 210,00", Texte);
                     Assert.Contains("P1 | 1000,00 | 110,00", Texte);
-                    Assert.Contains("31/12/2024", Texte);
+                    Assert.Contains("Cahier prêts au 31/12/2024", Texte);
                 });
             });
         }
@@ -697,7 +702,7 @@ namespace RalteNia.Tests
                     string Texte = Imprimer(F, "TsBtnPrint");
                     Assert.Contains("Mars | 0,00 | 60,00 | 0,00", Texte);
                     Assert.Contains("Total | 40,00 | 60,00 | 25,00", Texte);
-                    Assert.Contains("31/12/2024", Texte);
+                    Assert.Contains("Cahier retraite au 31/12/2024", Texte);
                 });
             });
         }

@@ -543,11 +543,9 @@ namespace RalteNia.Tests
                     Ui.Repondre(R =>
                     {
                         string[] Lignes = Ui.Ctrl<TextBox>(R, "TxtRapport").Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
-                        string Pret = Lignes[Array.IndexOf(Lignes, "[Pret]") + 2];
-                        Assert.StartsWith("P2 | ", Pret);
-                        Assert.EndsWith(" | 2400,00 | 12 | 3,0000 | 592,00 | 0,00 | 10,00 | 200,00 | 1040,00", Pret);
+                        Assert.EndsWith(" | 2400,00 | 12 | 3,0000 | 592,00 | 0,00 | 10,00 | 200,00 | 1040,00", Assert.Single(Lignes, L => L.StartsWith("P2 | ")));
                         Assert.DoesNotContain(Lignes, L => L.StartsWith("P1 "));
-                        Assert.Contains(" | Martin | Jean | ", Lignes[Array.IndexOf(Lignes, "[Adherent]") + 2]);
+                        Assert.Contains(" | Martin | Jean | ", Lignes[Array.IndexOf(Lignes, "Code | Nom | Prénom | Affectation") + 1]);
                         R.Close();
                     });
                     Clic(F, "TsBtnPrintPret");

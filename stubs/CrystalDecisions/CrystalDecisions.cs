@@ -1,9 +1,10 @@
 // Stand-in for the Crystal Reports runtime (CrystalDecisions), which has no build for this
-// platform. It is not a renderer: a report class names the tables it shows, and the viewer shows
-// the report as text, one section per table, one line per row. As the real viewer does, it
-// reports an error when a table the report uses is missing from its data source.
+// platform. It is not a renderer: it cannot read the compiled report (.rpt) that a report class
+// names by ResourceName, so the viewer shows the report as text under that name, one section per
+// table of the data source that holds rows, one line per row.
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -19,16 +20,12 @@ namespace CrystalDecisions.CrystalReports.Engine
 {
     public class ReportClass
     {
-        private readonly string[] Tables;
         private DataSet Source;
 
         internal event EventHandler DataSourceChanged;
 
-        /// <param name="_Tables">the tables the report shows</param>
-        protected ReportClass(params string[] _Tables)
-        {
-            Tables = _Tables;
-        }
+        /// <summary>The report file (.rpt) of a generated report class.</summary>
+        public virtual string ResourceName { get; set; }
 
         public void SetDataSource(DataSet dataSet)
         {
@@ -36,20 +33,18 @@ namespace CrystalDecisions.CrystalReports.Engine
             DataSourceChanged?.Invoke(this, EventArgs.Empty);
         }
 
-        /// <summary>The report as text, or the error the real viewer would show.</summary>
+        /// <summary>The report as text.</summary>
         internal string Render()
         {
-            StringBuilder Sb = new StringBuilder(GetType().Name).AppendLine();
+            StringBuilder Sb = new StringBuilder(Path.GetFileNameWithoutExtension(ResourceName)).AppendLine();
             if (Source == null) return Sb.ToString();
-            foreach (string Nom in Tables)
+            foreach (DataTable Table in Source.Tables)
             {
-                DataTable Table = Source.Tables[Nom];
-                if (Table == null) return "Erreur : la table '" + Nom + "' du rapport est absente de la source de données.";
-                Sb.AppendLine("[" + Nom + "]").AppendLine(string.Join(" | ", Table.Columns.Cast<DataColumn>().Select(C => C.ColumnName)));
-                foreach (DataRow Row in Table.Rows)
-                {
-                    if (Row.RowState != DataRowState.Deleted) Sb.AppendLine(string.Join(" | ", Row.ItemArray.Select(Convert.ToString)));
-                }
+                DataRow[] Lignes = Table.Rows.Cast<DataRow>().Where(R => R.RowState != DataRowState.Deleted).ToArray();
+                if (Lignes.Length == 0) continue;
+                Sb.AppendLine("[" + Table.TableName + "]").AppendLine(string.Join(" | ", Table.Columns.Cast<DataColumn>().Select(C => C.ColumnName)));
+                foreach (DataRow Row in Lignes)
+                    Sb.AppendLine(string.Join(" | ", Row.ItemArray.Select(Convert.ToString)));
             }
             return Sb.ToString();
         }
@@ -60,7 +55,7 @@ namespace CrystalDecisions.Windows.Forms
 {
     using CrystalDecisions.CrystalReports.Engine;
 
-    public enum ToolPanelViewType { None, GroupTree, ParameterPanel }
+    public enum ToolPanelViewType { None }
 
     /// <summary>The viewer: a read-only text box holding the report as text.</summary>
     public class CrystalReportViewer : UserControl

@@ -1,22 +1,26 @@
 // Stand-in for the Microsoft Report Viewer control (Microsoft.Reporting.WinForms), which has no
-// build for this platform. It is not a renderer: it shows the report it is given as text, one
-// section per data set that the report definition (.rdlc) declares, one line per row with the
-// fields the definition lists. As the real viewer does, it reports an error when a declared data
-// set has no data source.
+// build for this platform. It is not a renderer: it shows as text what the body of the report
+// definition (.rdlc) names, in order: each text box as one line (its text runs' values: literal
+// text, =Fields!X.Value, or =First(Fields!X.Value, "DataSet") for the first row of that data set,
+// with the run's Format if it has one), and each table (Tablix) as its header line, then one line
+// per row of its data set, the cells' values joined by " | ". As the real viewer does, it reports
+// an error when a declared data set has no data source.
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml.Linq;
 
 namespace Microsoft.Reporting.WinForms
 {
-    public enum ZoomMode { FullPage, PageWidth, Percent }
+    public enum ZoomMode { Percent }
 
-    public enum DisplayMode { Normal, PrintLayout }
+    public enum DisplayMode { PrintLayout }
 
     public class ReportDataSource
     {
@@ -56,20 +60,55 @@ namespace Microsoft.Reporting.WinForms
                 return "Erreur : la définition de rapport '" + ReportEmbeddedResource + "' est introuvable.";
             XDocument Rdlc = XDocument.Load(Definition);
             XNamespace Ns = Rdlc.Root.Name.Namespace;
-            StringBuilder Sb = new StringBuilder(Path.GetFileNameWithoutExtension(ReportEmbeddedResource)).AppendLine();
-            foreach (XElement DataSet in Rdlc.Descendants(Ns + "DataSet"))
+            Dictionary<string, XElement> DataSets = Rdlc.Descendants(Ns + "DataSet").ToDictionary(D => (string)D.Attribute("Name"));
+            foreach (string Nom in DataSets.Keys)
             {
-                string Nom = (string)DataSet.Attribute("Name");
                 ReportDataSource Source = DataSources.FirstOrDefault(D => D.Name == Nom);
                 if (Source == null || !(Source.Value is DataTable))
                     return "Erreur : aucune source de données n'a été fournie pour le jeu de données '" + Nom + "'.";
-                DataTable Table = (DataTable)Source.Value;
-                string[] Champs = DataSet.Descendants(Ns + "Field").Select(F => (string)F.Element(Ns + "DataField") ?? (string)F.Attribute("Name")).ToArray();
-                Sb.AppendLine("[" + Nom + "]").AppendLine(string.Join(" | ", Champs));
-                foreach (DataRow Row in Table.Rows)
+            }
+            Func<string, DataRow[]> Lignes = Nom => ((DataTable)DataSources.First(D => D.Name == Nom).Value).Rows.Cast<DataRow>()
+                .Where(R => R.RowState != DataRowState.Deleted).ToArray();
+            // The value of a text run, in the row Ligne of the data set Nom (a table's row, or its
+            // first row, or null when the data set is empty).
+            Func<XElement, string, DataRow, string> Valeur = (Run, Nom, Ligne) =>
+            {
+                string Expr = (string)Run.Element(Ns + "Value") ?? "";
+                if (!Expr.StartsWith("=")) return Expr;
+                Match M = Regex.Match(Expr, @"^=(?:First\()?Fields!(\w+)\.Value(?:, ""(\w+)""\))?$");
+                if (!M.Success) return "#Error";
+                if (M.Groups[2].Success)
                 {
-                    if (Row.RowState == DataRowState.Deleted) continue;
-                    Sb.AppendLine(string.Join(" | ", Champs.Select(C => Table.Columns.Contains(C) ? Convert.ToString(Row[C]) : "#Error")));
+                    Nom = M.Groups[2].Value;
+                    Ligne = Lignes(Nom).FirstOrDefault();
+                }
+                if (Ligne == null) return "";
+                string Colonne = DataSets[Nom].Descendants(Ns + "Field").Where(F => (string)F.Attribute("Name") == M.Groups[1].Value)
+                    .Select(F => (string)F.Element(Ns + "DataField")).FirstOrDefault();
+                if (Colonne == null || !Ligne.Table.Columns.Contains(Colonne)) return "#Error";
+                string Format = (string)Run.Element(Ns + "Style")?.Element(Ns + "Format");
+                return Format != null && Ligne[Colonne] is IFormattable ? ((IFormattable)Ligne[Colonne]).ToString(Format, null) : Convert.ToString(Ligne[Colonne]);
+            };
+            Func<XElement, string, DataRow, string> Texte = (Textbox, Nom, Ligne) =>
+                string.Concat(Textbox.Descendants(Ns + "TextRun").Select(Run => Valeur(Run, Nom, Ligne)));
+
+            StringBuilder Sb = new StringBuilder(Path.GetFileNameWithoutExtension(ReportEmbeddedResource)).AppendLine();
+            foreach (XElement Item in Rdlc.Root.Element(Ns + "Body").Elements(Ns + "ReportItems").Elements())
+            {
+                if (Item.Name == Ns + "Textbox")
+                {
+                    Sb.AppendLine(Texte(Item, null, null));
+                    continue;
+                }
+                // A Tablix: each row of its body goes with the row member of the same rank; a
+                // member with a Group repeats its row for each row of the data set.
+                string Nom = (string)Item.Element(Ns + "DataSetName");
+                XElement[] Membres = Item.Element(Ns + "TablixRowHierarchy").Element(Ns + "TablixMembers").Elements(Ns + "TablixMember").ToArray();
+                XElement[] Rangees = Item.Descendants(Ns + "TablixRow").ToArray();
+                for (int i = 0; i < Rangees.Length; i++)
+                {
+                    foreach (DataRow Ligne in Membres[i].Element(Ns + "Group") == null ? new[] { Lignes(Nom).FirstOrDefault() } : Lignes(Nom))
+                        Sb.AppendLine(string.Join(" | ", Rangees[i].Descendants(Ns + "Textbox").Select(T => Texte(T, Nom, Ligne))));
                 }
             }
             return Sb.ToString();
