@@ -51,8 +51,7 @@ namespace RalteNia
             {
                 if (DrMAJ["IdModeReglement"] != DBNull.Value)
                 {
-                    // This sets the combo's displayed text to the id, not to the label.
-                    CbModeRglt.Text = DrMAJ["IdModeReglement"].ToString();
+                    CbModeRglt.SelectedValue = DrMAJ["IdModeReglement"];
                 }
 
                 if (DrMAJ["DateDebut"] != DBNull.Value)

@@ -239,6 +239,23 @@ namespace RalteNia.Tests
             };
         }
 
+        /// <summary>
+        /// Edits in FrmModifTempModeRgltPSP the end date only (today + Fin months), after checking
+        /// the mode the dialog shows.
+        /// </summary>
+        static Action<Form> FinSeule(int IdMode, int Fin)
+        {
+            return M =>
+            {
+                Assert.Equal(IdMode, Ui.Ctrl<ComboBox>(M, "CbModeRglt").SelectedValue);
+                DateTimePicker Dt = Ui.Ctrl<DateTimePicker>(M, "DtPkDateFin");
+                Dt.Focus();
+                Application.DoEvents();
+                Dt.Value = DateTime.Today.AddMonths(Fin);
+                Clic(M, "TsBtnValid");
+            };
+        }
+
         /// <summary>Fills FrmMAJCotisationPSP: the amount, in force from today + Mois months.</summary>
         static Action<Form> Montant(string Mnt, int Mois)
         {
@@ -371,9 +388,11 @@ namespace RalteNia.Tests
                         Ui.Prochain(Session.Message("La date de début doit être antérieur à la date de fin"));
                         Mode(4, 1, 0)(M);
                         Mode(4, 0, 1)(M);
-                    }, Mode(5, 2, 3));
+                    }, Mode(5, 2, 3), FinSeule(5, 4));
                     Clic(F, "BtnAddModifMRPSP");
                     Clic(F, "BtnAddModifMRPSP");
+                    Ligne(F, "DtGrVModifTempMRPSP", 1);
+                    Clic(F, "BtnAltModifMRPSP");
                 });
             }));
             Ui.Run(() => Session.Demarrer(FrmP =>
@@ -594,7 +613,7 @@ namespace RalteNia.Tests
                         Ui.Prochain(Session.Message("La date de début doit être antérieur à la date de fin"));
                         Mode(4, 1, 0)(M);
                         Mode(4, 0, 1)(M);
-                    }, Mode(2, 2, 3), Mode(5, 2, 3));
+                    }, Mode(2, 2, 3), FinSeule(2, 4));
                     Clic(F, "BtnAddModMRPret");
                     Clic(F, "BtnAddModMRPret");
                     Ligne(F, "DtGrVModMRPret", 1);
@@ -607,7 +626,7 @@ namespace RalteNia.Tests
                 Assert.Equal(4, Convert.ToInt32(Pr["IdModeReglement"]));
                 DataRow[] Modif = Lire(Dt => Program.AccesDB.Pret.ModifTempModeReglementPret.Fill(Dt, IdAdherent(), 0, true)).Select("", "DateDebut");
                 Assert.All(Modif, R => Assert.Equal(Pr["IdPret"], R["IdPret"]));
-                Assert.Equal(new[] { 4, 5 }, Modif.Select(R => Convert.ToInt32(R["IdModeReglement"])));
+                Assert.Equal(new[] { 4, 2 }, Modif.Select(R => Convert.ToInt32(R["IdModeReglement"])));
                 Assert.Equal(6, Convert.ToInt32(Modif[0]["IdModeReglementPrec"]));
                 Assert.Equal(DBNull.Value, Modif[1]["DateActivation"]);
             }));
@@ -696,7 +715,7 @@ namespace RalteNia.Tests
                         Ui.Prochain(Session.Message("La date de début doit être antérieur à la date de fin"));
                         Mode(4, 1, 0)(M);
                         Mode(4, 0, 1)(M);
-                    }, Mode(2, 2, 3), Mode(5, 2, 3));
+                    }, Mode(2, 2, 3), FinSeule(2, 4));
                     Clic(F, "BtnAddModMRRet");
                     Clic(F, "BtnAddModMRRet");
                     Ligne(F, "DtGrVModifMRRet", 1);
@@ -709,7 +728,7 @@ namespace RalteNia.Tests
                 Assert.Equal(4, Convert.ToInt32(Ret["IdModeReglement"]));
                 DataRow[] Modif = Lire(Dt => Program.AccesDB.RetraiteFCR.ModifTempModeReglementRetraite.Fill(Dt, IdAdherent(), 0, true)).Select("", "DateDebut");
                 Assert.All(Modif, R => Assert.Equal(Ret["IdRetraiteFCR"], R["IdRetraiteFCR"]));
-                Assert.Equal(new[] { 4, 5 }, Modif.Select(R => Convert.ToInt32(R["IdModeReglement"])));
+                Assert.Equal(new[] { 4, 2 }, Modif.Select(R => Convert.ToInt32(R["IdModeReglement"])));
                 Assert.Equal(6, Convert.ToInt32(Modif[0]["IdModeReglementPrec"]));
                 Assert.Equal(DBNull.Value, Modif[1]["DateActivation"]);
             }));
