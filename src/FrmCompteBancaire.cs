@@ -315,9 +315,7 @@ namespace RalteNia
                 int Tst = 0;
                 decimal VbNbr;
                 VbNbr = 0;
-                // All boxes total at most 27 characters: six of length 4 and one of length 3. The
-                // caller only gets here when the text is non-empty, so decimal.Parse never sees an
-                // empty string from that path.
+                // All boxes total at most 27 characters: six of length 4 and one of length 3.
                 SaisieRIB = TxtIBAN02.Text + TxtIBAN03.Text + TxtIBAN04.Text + TxtIBAN05.Text + TxtIBAN06.Text + TxtIBAN07.Text + TxtIBAN01.Text;
                 foreach (char c in SaisieRIB)
                 {
@@ -441,10 +439,9 @@ namespace RalteNia
                     }
                 }
                 
-                // decimal holds up to 29 digits. A number beyond its range makes Parse throw, and
-                // the catch reports the error and returns false.
-                VbNbr = decimal.Parse(CalculRIB);
-                VbNbr %= 97;
+                // The remainder is taken digit by digit, so the number never leaves decimal's range.
+                foreach (char c in CalculRIB)
+                    VbNbr = (VbNbr * 10 + (c - '0')) % 97;
                 // Remainder 1 is the pass value for this modulo-97 check. Example: input
                 // "3214282912345698765432161182" mod 97 = 1.
                 if (VbNbr == 1)

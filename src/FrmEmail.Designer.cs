@@ -35,6 +35,8 @@ namespace RalteNia
             try
             {
                 TxtEmail.Text = DrEmail["Email"].ToString();
+                if (DrEmail["Actif"] != DBNull.Value)
+                    CkBtnActif.Checked = Convert.ToBoolean(DrEmail["Actif"]);
             }
             catch (Exception ex)
             {

@@ -201,6 +201,49 @@ namespace RalteNia
                             break;
                         case ".xls":
                         case ".xlsx":
+                            // The rows and columns of the CSV file, one cell each, in the first sheet.
+                            NPOI.SS.UserModel.IWorkbook wb;
+                            if (Path.GetExtension(fileName).ToLower() == ".xls")
+                                wb = new NPOI.HSSF.UserModel.HSSFWorkbook();
+                            else
+                                wb = new NPOI.XSSF.UserModel.XSSFWorkbook();
+                            NPOI.SS.UserModel.ISheet ws = wb.CreateSheet();
+                            int iLg = 0, iCol = 0;
+                            NPOI.SS.UserModel.IRow wr = ws.CreateRow(iLg++);
+                            foreach (DataColumn col in DtExport.Columns)
+                            {
+                                if (DtChp.Select("Colonne = '" + col.ColumnName.Replace("'", "''") + "' And Sel = 1").Length != 0)
+                                    wr.CreateCell(iCol++).SetCellValue(col.ColumnName);
+                            }
+                            foreach (DataRow row in DtExport.Rows)
+                            {
+                                Ok = true;
+                                if (bSel)
+                                {
+                                    Ok = Convert.ToBoolean(row["Sel"]);
+                                }
+                                if (Ok)
+                                {
+                                    wr = ws.CreateRow(iLg++);
+                                    iCol = 0;
+                                    foreach (DataColumn col in DtExport.Columns)
+                                    {
+                                        if (DtChp.Select("Colonne = '" + col.ColumnName.Replace("'", "''") + "' And Sel = 1").Length != 0)
+                                        {
+                                            if (row[col.ColumnName] == DBNull.Value)
+                                                wr.CreateCell(iCol++).SetCellValue("");
+                                            else if (col.DataType == typeof(DateTime))
+                                                wr.CreateCell(iCol++).SetCellValue(Convert.ToDateTime(row[col.ColumnName]).ToShortDateString());
+                                            else
+                                                wr.CreateCell(iCol++).SetCellValue(row[col.ColumnName].ToString());
+                                        }
+                                    }
+                                }
+                            }
+                            using (FileStream fs = new FileStream(fileName, FileMode.Create, FileAccess.Write))
+                            {
+                                wb.Write(fs);
+                            }
                             break;
                     }
                     return DialogResult.OK;

@@ -46,7 +46,8 @@ namespace RalteNia
                     // Remplissage du DataSource de la combobox Titre
                     DtVTitre.RowFilter = "Physique = 0";
                     // Remplissage des DataSource des combobox Banque
-                    CbBQRetenue.DataSource = DsLocal.CompteBancaire;
+                    // Its own view of the table, so the bank-account grid does not move it.
+                    CbBQRetenue.DataSource = new DataView(DsLocal.CompteBancaire);
                     CbBQRetenue.ValueMember = "IdcompteBancaire";
                     CbBQRetenue.DisplayMember = "Banque";
 
@@ -643,10 +644,9 @@ namespace RalteNia
                     // as for a member. Beneficiaries, loans, instalments and retirement grids stay
                     // unbound for companies.
                     case TypePers.Societe:
-                        // This grid binds to DsLocal.CompteBancaire itself, the same table behind
-                        // CbBQRetenue. Moving the current row in this grid can therefore change
-                        // the bank shown in CbBQRetenue, but not in CbBQPret, which uses the DtBQ
-                        // copy.
+                        // This grid binds to DsLocal.CompteBancaire itself. Moving the current row
+                        // in this grid changes neither CbBQRetenue, bound to its own view of the
+                        // table, nor CbBQPret, which uses the DtBQ copy.
                         DtGrVCompteBancaire.DataSource = DsLocal.CompteBancaire;
                         for (int i = 0; i < DtGrVCompteBancaire.ColumnCount; i++)
                         {

@@ -132,6 +132,11 @@ namespace RalteNia
                         MessageBox.Show("Le mot de passe et sa confirmation ne sont pas identique.", "Information non valide", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return false;
                     }
+                    if (!Program.AccesDB.Utilisateur.VerifLogin(NewItem ? 0 : Convert.ToInt32(DrEnregistrement["IdUtilisateur"]), TxtLogin.Text))
+                    {
+                        MessageBox.Show("Ce nom d'utilisateur est déjà utilisé.", "Information non valide", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return false;
+                    }
                     break;
             }
             return true;

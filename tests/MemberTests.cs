@@ -241,6 +241,10 @@ namespace RalteNia.Tests
                 {
                     Ui.Ctrl<ComboBox>(F, "CbBQRetenue").SelectedValue = Cptes[1]["IdCompteBancaire"];
                     Ui.Ctrl<ComboBox>(F, "CbBQPret").SelectedValue = Cptes[0]["IdCompteBancaire"];
+                    // A click in the account grid leaves the deduction account chosen.
+                    Onglet(F, "OngBanque");
+                    DataGridView G = Ui.Ctrl<DataGridView>(F, "DtGrVCompteBancaire");
+                    G.CurrentCell = G.Rows[0].Cells.Cast<DataGridViewCell>().First(C => C.Visible);
                     Texte(F, "TxtPortSMTP", "587");
                     Valider(F, "BtnValid");
                 });
@@ -494,7 +498,14 @@ namespace RalteNia.Tests
                     Valider(F, "BtnValid");
                 });
                 Clic(Lst, "BtnAdd");
-                Ui.Repondre(FicheUtil("Lecteur", "Anne", "lecteur", "l", 3));
+                Ui.Repondre(F =>
+                {
+                    // A login already taken is refused.
+                    Ui.Prochain(Session.Message("déjà utilisé"));
+                    FicheUtil("Lecteur", "Anne", "caissier", "l", 3, "l")(F);
+                    Texte(F, "TxtLogin", "lecteur");
+                    Valider(F, "BtnValid");
+                });
                 Clic(Lst, "BtnAdd");
                 Choisir(Lst, "Caissier");
                 Ui.Repondre(F =>
@@ -616,7 +627,7 @@ namespace RalteNia.Tests
         public void J13_ExportList()
         {
             string Csv = Path.Combine(Path.GetTempPath(), "membre-export-" + Guid.NewGuid() + ".csv");
-            string Xml = Path.ChangeExtension(Csv, ".xml");
+            string Xml = Path.ChangeExtension(Csv, ".xml"), Xls = Path.ChangeExtension(Csv, ".xls");
             Session.NouvelleBase();
             Ui.Run(() => Session.Demarrer(FrmP => ListeAdherents(FrmP, Lst =>
             {
@@ -641,6 +652,8 @@ namespace RalteNia.Tests
                     Ui.Repondre(Fichier(Xml), Session.Message("Exportation terminée"));
                     Clic(F, "BtnExport");
                     Clic(F, "BtnExport");
+                    Ui.Repondre(Fichier(Xls), Session.Message("Exportation terminée"));
+                    Clic(F, "BtnExport");
                     Clic(F, "BtnClose");
                 });
                 Menu(Lst, "TsMItExport");
@@ -649,8 +662,16 @@ namespace RalteNia.Tests
             DataSet Ds = new DataSet();
             Ds.ReadXml(Xml);
             Assert.Equal("Dupont,Martin", string.Join(",", Ds.Tables["Adherent"].Rows.Cast<DataRow>().Select(R => R["Nom"])));
+            // Excel, the first type offered: the lines of the CSV file, one cell a column.
+            using (FileStream Fs = File.OpenRead(Xls))
+            {
+                NPOI.SS.UserModel.ISheet Feuille = new NPOI.HSSF.UserModel.HSSFWorkbook(Fs).GetSheetAt(0);
+                Assert.Equal(File.ReadAllLines(Csv, System.Text.Encoding.Unicode),
+                    Enumerable.Range(0, Feuille.LastRowNum + 1).Select(i => string.Join(";", Feuille.GetRow(i).Cells.Select(C => C.StringCellValue))));
+            }
             File.Delete(Csv);
             File.Delete(Xml);
+            File.Delete(Xls);
         }
 
         [Fact]
@@ -824,15 +845,18 @@ namespace RalteNia.Tests
                 Texte(F, "TxtEmail", "");
                 Ui.Repondre(Session.Message("renseigner l'email"));
                 Clic(F, "TsBtnValid");
+                Ui.Ctrl<CheckBox>(F, "CkBtnActif").Checked = false;
                 Email("jean@exemple.fr")(F);
             }, Email("dupont@exemple.fr"), F =>
             {
                 Assert.NotEqual("", Ui.Ctrl<TextBox>(F, "TxtEmail").Text);
+                Assert.False(Ui.Ctrl<CheckBox>(F, "CkBtnActif").Checked);
                 Email("jean.dupont@exemple.fr")(F);
             });
             DataTable Dt = new PrevDALNORIO().Email;
             Assert.True(Program.AccesDB.Email.Fill(Dt, Convert.ToInt32(Adh["IdPersonne"]), 0, true));
             Assert.Equal("jean.dupont@exemple.fr", Assert.Single(Dt.Rows.Cast<DataRow>())["Email"]);
+            Assert.False((bool)Dt.Rows[0]["Actif"]);
         }
 
         [Fact]
@@ -927,10 +951,14 @@ namespace RalteNia.Tests
                 // A RIB is made of digits and letters.
                 Ui.Repondre(Session.Message("Le caractère ? n'a pas valide"));
                 Compte("Banque A", "1234?", "67890", "12345678901", "04", false)(F);
-                Compte("Banque A", "12345", "67890", "12345678901", "04")(F);
+                // An account number with a letter, and its IBAN (30 digits once the letters are turned into numbers).
+                string[] Iban = "FR33 3000 2005 5000 0015 7841 Z25 AGRIFRPP".Split(' ');
+                for (int i = 0; i < 7; i++) Texte(F, "TxtIBAN0" + (i + 1), Iban[i]);
+                Texte(F, "TxtBIC", Iban[7]);
+                Compte("Banque A", "30002", "00550", "0000157841Z", "25")(F);
             }, Compte("Banque B"), F =>
             {
-                Assert.Equal("12345", Ui.Ctrl<TextBox>(F, "TxtCBanque").Text);
+                Assert.Equal("30002", Ui.Ctrl<TextBox>(F, "TxtCBanque").Text);
                 Texte(F, "TxtBanque", "Banque A2");
                 Valider(F, "TsBtnValid");
             });
@@ -938,7 +966,8 @@ namespace RalteNia.Tests
             Assert.True(Program.AccesDB.CompteBancaire.Fill(Dt, -1, Convert.ToInt32(Adh["IdPersonne"]), true));
             DataRow Cb = Assert.Single(Dt.Rows.Cast<DataRow>());
             Assert.Equal("Banque A2", Cb["Banque"]);
-            Assert.Equal("12345678901", Cb["NumCompte"]);
+            Assert.Equal("0000157841Z", Cb["NumCompte"]);
+            Assert.Equal("Z25", Cb["IBAN07"]);
         }
 
         [Fact]
