@@ -18,6 +18,9 @@ namespace RalteNia
         {
             InitializeComponent();
             DsLocal = new PrevDALNORIO();
+            DtSolde = DsLocal.SoldeAdherentDetail.Clone();
+            DtSoldePrec = DsLocal.SoldeAdherentDetail.Clone();
+            DtSoldeTotal = DsLocal.SoldeAdherentDetail.Clone();
         }
 
         private decimal MntAvoirBrutPrec
@@ -272,6 +275,11 @@ namespace RalteNia
                 {
                     return;
                 }
+                // The balances of all members (IdAdherent 0): the current year, the year before it, all years.
+                DateTime DateDeb = new DateTime(DateTime.Now.Year, 1, 1), DateFin = new DateTime(DateTime.Now.Year, 12, 31);
+                if (!Program.AccesDB.Adherent.SoldeAdherent.FillDetail(DtSolde, 0, (int)Program.Inf.TypeComptablilise.Cotisation, 0, DateDeb, DateFin, true)) { return; }
+                if (!Program.AccesDB.Adherent.SoldeAdherent.FillDetail(DtSoldePrec, 0, (int)Program.Inf.TypeComptablilise.Cotisation, 0, DateDeb.AddYears(-1), DateFin.AddYears(-1), true)) { return; }
+                if (!Program.AccesDB.Adherent.SoldeAdherent.FillDetail(DtSoldeTotal, 0, (int)Program.Inf.TypeComptablilise.Cotisation, 0, true)) { return; }
                 TxtAvoirBrut.Text = MntAvoirBrut.ToString("N0");
                 // Interest uses the same N0 format as the grid, so the fields and the columns
                 // round alike.

@@ -593,6 +593,9 @@ namespace RalteNia.Tests
                 {
                     Assert.Equal(new[] { "Durand 0,00 20,00 60,00", "Martin 200,00 0,00 0,00", "Petit 0,00 0,00 0,00" },
                         Lignes(Ui.Ctrl<DataGridView>(F, "DtGrVEnr"), "Nom", "PSPCotis", "PSPRet", "PRETRemb"));
+                    // The year's balance of every member's PSP, and of all years (the loan is not counted).
+                    Assert.Equal(new[] { 180m, 0m, 180m, 680m, 680m }.Select(M => M.ToString("N0")),
+                        new[] { "TxtAvoirBrut", "TxtInt", "TxtAvoirNet", "TxtAvoirTotal", "TxtTotal" }.Select(N => Ui.Ctrl<TextBox>(F, N).Text));
                     string Texte = Imprimer(F, "TsBtnPrint");
                     Assert.Contains(Annee + " | 200,00 | 0,00 | 0,00 | 0,00 | 0,00 |", Texte);
                     Assert.Contains(Annee + " | 0,00 | 20,00 | 0,00 | 0,00 | 60,00 |", Texte);
