@@ -53,6 +53,10 @@ namespace RalteNia
                 if (TxtMatricule.Text.Length == 5) sMatricule = "0" + TxtMatricule.Text;
                 else sMatricule = TxtMatricule.Text;
 
+                // Each import starts from what it reads: the previous run's rows and matches go.
+                DsImport.Operation.Clear();
+                foreach (DataRow _Dr in DsLocal.Operation.Select("IdOp_Find Is Not Null")) _Dr["IdOp_Find"] = DBNull.Value;
+
                 if (await this.ImportOldFile(sDirectory))
                 {
                     LblFicEnCours.Text = "Comparaison des deux bases - 1/2";

@@ -137,6 +137,11 @@ namespace RalteNia
             try
             {
                 LblFicEnCours.Text = "Comparaison des deux bases - 1/2";
+                // Each comparison starts from what it reads: the previous run's rows, matches and
+                // new loans go (their instalments with them, through the relation Pret_Ech).
+                DsImport.Operation.Clear();
+                foreach (DataRow _Dr in DsLocal.Operation.Select("IdOp_Find Is Not Null")) _Dr["IdOp_Find"] = DBNull.Value;
+                foreach (DataRow _Dr in DsLocal.Pret.Select("New = 1")) _Dr.Delete();
                 // Matching runs only if ImportOldFile succeeds, and totals are refreshed only if
                 // matching succeeds.
                 if (ImportOldFile())
@@ -644,8 +649,26 @@ namespace RalteNia
                 int iNbAjout = DsImport.Operation.Select("Sel = 1").Length;
                 int iNbDel = DsLocal.Operation.Select("Sel = 1").Length;
                 int iNbPretDel = DsLocal.Pret.Select("Sel = 1 And New = 1").Length;
-                if (MessageBox.Show("Confirmez-vous l'ajout de " + iNbAjout.ToString() + " écriture(s), la suppression de " + iNbDel.ToString() + " écriture(s) et l'ajout de " + iNbNewPret.ToString() + " prêt(s)", "Application des corrections", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                if (MessageBox.Show("Confirmez-vous l'ajout de " + iNbAjout.ToString() + " écriture(s), la suppression de " + iNbDel.ToString() + " écriture(s) et l'ajout de " + iNbPretDel.ToString() + " prêt(s)", "Application des corrections", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
+                    // The ticked new loans are saved first, each with the instalments the import
+                    // made for it: the key the loan gets back reaches its instalments through the
+                    // relation Pret_Ech. A saved loan is no longer new.
+                    foreach (DataRow _DrPret in DsLocal.Pret.Select("Sel = 1 And New = 1"))
+                    {
+                        DataTable DtP = DsLocal.Pret.Clone();
+                        DtP.ImportRow(_DrPret);
+                        if (!Program.AccesDB.Pret.Update(DtP))
+                            return;
+                        _DrPret["IdPret"] = DtP.Rows[0]["IdPret"];
+                        _DrPret["New"] = false;
+                        _DrPret.EndEdit();
+                        DataTable DtE = DsLocal.Echeance.Clone();
+                        foreach (DataRow _DrEch in _DrPret.GetChildRows("Pret_Ech"))
+                            DtE.ImportRow(_DrEch);
+                        if (!Program.AccesDB.Echeance.Update(DtE))
+                            return;
+                    }
                     // Selected rows are copied into a clone of the table so that only they, as
                     // newly added rows, are sent to Update.
                     DataTable DtA = DsImport.Operation.Clone();

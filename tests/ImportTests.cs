@@ -62,6 +62,8 @@ namespace RalteNia.Tests
                         Session.Message("Opération terminé avec succès"));
                     // The dialog opens on the last folder chosen, kept in the registry.
                     Cliquer(FI, "BtnImport", Dossier(Ancien, Session.Racine), Session.Message("Opération terminé avec succès"));
+                    // Imported again, the rows are read afresh, not added to those already read.
+                    Cliquer(FI, "BtnImport", Dossier(Ancien), Session.Message("Opération terminé avec succès"));
                     Assert.Equal("2024", Ui.Ctrl<TextBox>(FI, "TxtAnnee").Text);
                     DataView Old = Vue(FI, "DtGrVDAT"), New = Vue(FI, "DtGrVDATNew");
                     Assert.Equal(new[] { "Avoir initial", "Intérêt initial", "Cotisation PSP - Auto", "Cotisation PSP - Auto",
@@ -116,6 +118,8 @@ namespace RalteNia.Tests
                     });
                     Ui.Ctrl<ToolStrip>(F, "toolStrip1").Items["TsBtnMAJMat"].PerformClick();
                     Assert.Equal(Color.White, Cell.Style.BackColor);
+                    // A second comparison starts again from the files: nothing is counted twice.
+                    Cliquer(F, "BtnTrait", Session.Message("Opération terminé avec succès"));
                     Cliquer(F, "BtnTrait", Session.Message("Opération terminé avec succès"));
                     Assert.Equal(660m.ToString("C"), Ui.Ctrl<TextBox>(F, "TxtCreditPSPOld").Text);
                     Ui.Ctrl<ToolStrip>(F, "toolStrip2").Items["TsBtnSelAllEcr"].PerformClick();
@@ -131,12 +135,22 @@ namespace RalteNia.Tests
                     SelAll.PerformClick();
                     foreach (DataRowView R in Vue(F, "DtGrVDAT")) if (R["IdOp_Find"] == DBNull.Value) R["Sel"] = 1;
                     foreach (DataRowView R in Vue(F, "DtGrVDATNew")) if (R["IdOp_Find"] == DBNull.Value) R["Sel"] = 1;
+                    // MARTIN's loan P0001 of FADH.DAT, not in the base, is ticked to be added.
+                    DataRow PretNeuf = Assert.Single(Vue(F, "DtGrVPret").Cast<DataRowView>()).Row;
+                    Assert.Equal("P0001", PretNeuf["Numero"]);
+                    PretNeuf["Sel"] = 1;
                     Cliquer(F, "BtnInt", Session.Message("l'ajout de 11 écriture(s), la suppression de 1 écriture(s) et l'ajout de 1 prêt(s)", DialogResult.Yes),
                         Session.Message("Traitement terminé"));
                     F.Close();
                 });
                 Session.Menu(FrmP, "Ancien logiciel", "Import de tous les adhérents");
                 Assert.Equal(9, Ecritures(Martin).Rows.Count);
+                // The loan is saved for MARTIN, and its 12 instalments point at it.
+                DataTable Pr = new PrevDALNORIO().Pret, Ech = new PrevDALNORIO().Echeance;
+                Assert.True(Program.AccesDB.Pret.Fill(Pr, 0, Martin));
+                Assert.Equal("P0001", Assert.Single(Pr.Rows.Cast<DataRow>())["Numero"]);
+                Assert.True(Program.AccesDB.Echeance.Fill(Ech, 0, Convert.ToInt32(Pr.Rows[0]["IdPret"])));
+                Assert.Equal(12, Ech.Rows.Count);
                 Assert.Equal(660m, Ecritures(Durand).Rows.Cast<DataRow>().Sum(R => Convert.ToDecimal(R["Credit"])));
                 DataTable Adh = new PrevDALNORIO().Adherent;
                 Assert.True(Program.AccesDB.Adherent.Fill(Adh, Durand));
