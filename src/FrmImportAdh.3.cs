@@ -53,6 +53,10 @@ namespace RalteNia
                 if (TxtMatricule.Text.Length == 5) sMatricule = "0" + TxtMatricule.Text;
                 else sMatricule = TxtMatricule.Text;
 
+                // Each import starts from what it reads: the previous run's rows and matches go.
+                DsImport.Operation.Clear();
+                foreach (DataRow _Dr in DsLocal.Operation.Select("IdOp_Find Is Not Null")) _Dr["IdOp_Find"] = DBNull.Value;
+
                 if (await this.ImportOldFile(sDirectory))
                 {
                     LblFicEnCours.Text = "Comparaison des deux bases - 1/2";
@@ -430,6 +434,12 @@ namespace RalteNia
         {
             try
             {
+                // The boxes clicked last are ended: Mono ends neither the cell nor the line when a grid is left.
+                foreach (DataGridView DtGrV in new[] { DtGrVDAT, DtGrVDATNew })
+                {
+                    DtGrV.EndEdit();
+                    BindingContext[DtGrV.DataSource, DtGrV.DataMember].EndCurrentEdit();
+                }
                 int iNbAdd = DsImport.Operation.Select("Sel = 1").Length;
                 int iNbDel = DsLocal.Operation.Select("Sel = 1").Length;
 

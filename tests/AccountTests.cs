@@ -595,12 +595,15 @@ namespace RalteNia.Tests
                 {
                     Assert.Equal(new[] { "Durand 0,00 20,00 60,00", "Martin 200,00 0,00 0,00", "Petit 0,00 0,00 0,00" },
                         Lignes(Ui.Ctrl<DataGridView>(F, "DtGrVEnr"), "Nom", "PSPCotis", "PSPRet", "PRETRemb"));
+                    // The year's balance of every member's PSP, and of all years (the loan is not counted).
+                    Assert.Equal(new[] { 180m, 0m, 180m, 680m, 680m }.Select(M => M.ToString("N0")),
+                        new[] { "TxtAvoirBrut", "TxtInt", "TxtAvoirNet", "TxtAvoirTotal", "TxtTotal" }.Select(N => Ui.Ctrl<TextBox>(F, N).Text));
                     string Texte = Imprimer(F, "TsBtnPrint");
                     Assert.Contains("Durand | Jean | " + Annee + " | 0,00 | 20,00 | 0,00 | 0,00 | 60,00 |", Texte);
                     Assert.Contains("Martin | Jean | " + Annee + " | 200,00 | 0,00 | 0,00 | 0,00 | 0,00 |", Texte);
                     Assert.Contains("Petit | Jean | " + Annee + " | 0,00 |", Texte);
-                    // totals: see issue 13.4
-                    Assert.Contains(string.Join(Environment.NewLine, "Avoir brut : 0", "Avoir net : 0", "Intérêts : 0", "Avoir total : 0"), Texte);
+                    Assert.Contains(string.Join(Environment.NewLine, "Situation au 31/12/" + Annee, "Avoir brut : 180,00", "Avoir net : 180,00", "Intérêts : 0",
+                        "Avoir total : 680,00"), Texte);
                 });
             });
         }
