@@ -2,7 +2,7 @@
 # RalteNia: installs what it needs, builds, then runs the tests or starts the program.
 #   bash run.sh test    build and run the tests (prints "N passed, N failed"); more arguments go
 #                       to the xunit runner, e.g. -class RalteNia.Tests.StartTests
-#   bash run.sh start   build and start the program (needs a display: xvfb-run -a bash run.sh start)
+#   bash run.sh start   build and start the program (under xvfb-run when there is no display)
 set -euo pipefail
 cd "$(dirname "$0")"
 ROOT=$PWD
@@ -77,7 +77,9 @@ case "${1:-}" in
     ;;
   start)
     start_db 0
-    (cd src/bin/Debug/net48 && mono RalteNia.exe)
+    # Without a display the program runs on a virtual one.
+    X=(); [ -n "${DISPLAY:-}" ] || X=(xvfb-run -a -s "-screen 0 1280x1024x24")
+    (cd src/bin/Debug/net48 && "${X[@]}" mono RalteNia.exe)
     ;;
   *)
     echo "usage: bash run.sh test|start" >&2; exit 2

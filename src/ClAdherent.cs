@@ -175,12 +175,8 @@ namespace RalteNia
         #region Fill Update
 
         /// <summary>
-        /// Remplit la table globale Adherent ; 0 charge tous les adhérents.
+        /// Remplit _Dt (table Adherent) ; 0 charge tous les adhérents.
         /// </summary>
-        public bool Fill(int _IdAdherent = 0, bool _ClearBeforeFill = true)
-        {
-            return Fill(Program.DsGlobal.Adherent, _IdAdherent, _ClearBeforeFill);
-        }
         public bool Fill(DataTable _Dt, int _IdAdherent = 0, bool _ClearBeforeFill = true)
         {
             try
@@ -203,10 +199,6 @@ namespace RalteNia
             }
         }
 
-        public bool Update()
-        {
-            return Update(Program.DsGlobal.Adherent);
-        }
         public bool Update(DataTable _Dt)
         {
             try

@@ -89,10 +89,6 @@ namespace RalteNia
         /// <summary>
         /// Adresse puis personne, comme ClDocument ; 0 laisse le filtre ouvert.
         /// </summary>
-        public bool Fill(int _IdAdresse = 0, int _IdPersonne = 0, bool _ClearBeforeFill = true)
-        {
-            return Fill(Program.DsGlobal.Adresse, _IdAdresse, _IdPersonne, _ClearBeforeFill);
-        }
         public bool Fill(DataTable _Dt, int _IdAdresse = 0, int _IdPersonne = 0, bool _ClearBeforeFill = true)
         {
             try
@@ -119,10 +115,6 @@ namespace RalteNia
             }
         }
 
-        public bool Update()
-        {
-            return Update(Program.DsGlobal.Adresse);
-        }
         public bool Update(DataTable _Dt)
         {
             try

@@ -93,10 +93,6 @@ namespace RalteNia
         /// <summary>
         /// Échéance, prêt puis adhérent ; 0 laisse le filtre ouvert.
         /// </summary>
-        public bool Fill(int _IdEcheance = 0, int _IdPret = 0, int _IdAdherent = 0, bool _ClearBeforeFill = true)
-        {
-            return Fill(Program.DsGlobal.Echeance, _IdEcheance, _IdPret, _IdAdherent, _ClearBeforeFill);
-        }
         public bool Fill(DataTable _Dt, int _IdEcheance = 0, int _IdPret = 0, int _IdAdherent = 0, bool _ClearBeforeFill = true)
         {
             try
@@ -128,10 +124,6 @@ namespace RalteNia
             }
         }
 
-        public bool Update()
-        {
-            return Update(Program.DsGlobal.Echeance);
-        }
         public bool Update(DataTable _Dt)
         {
             try

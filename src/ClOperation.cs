@@ -146,10 +146,6 @@ namespace RalteNia
         /// <summary>
         /// Adhérent, opération puis type d'opération ; 0 laisse le filtre ouvert.
         /// </summary>
-        public bool Fill(int _IdAdherent = 0, int _IdOperation = 0, int _IdTypeOperation = 0, bool _ClearBeforeFill = true)
-        {
-            return Fill(Program.DsGlobal.Operation, _IdAdherent, _IdOperation, _IdTypeOperation, _ClearBeforeFill);
-        }
         public bool Fill(DataTable _Dt, int _IdAdherent = 0, int _IdOperation = 0, int _IdTypeOperation = 0, bool _ClearBeforeFill = true)
         {
             try
@@ -181,10 +177,6 @@ namespace RalteNia
             }
         }
 
-        public bool Update()
-        {
-            return Update(Program.DsGlobal.Operation);
-        }
         public bool Update(DataTable _Dt)
         {
             try

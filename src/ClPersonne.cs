@@ -130,10 +130,6 @@ namespace RalteNia
 
         #region Fill Update
 
-        public bool Fill(int _IdPersonne = 0, bool _ClearBeforeFill = true)
-        {
-            return Fill(Program.DsGlobal.Personne, _IdPersonne, _ClearBeforeFill);
-        }
         public bool Fill(DataTable _Dt, int _IdPersonne = 0, bool _ClearBeforeFill = true)
         {
             try
@@ -155,10 +151,6 @@ namespace RalteNia
             }
         }
 
-        public bool Update()
-        {
-            return Update(Program.DsGlobal.Personne);
-        }
         public bool Update(DataTable _Dt)
         {
             try

@@ -205,10 +205,6 @@ namespace RalteNia
         /// <summary>
         /// Prêt puis adhérent ; 0 laisse le filtre ouvert.
         /// </summary>
-        public bool Fill(int _IdPret = 0, int _IdAdherent = 0, bool _ClearBeforeFill = true)
-        {
-            return Fill(Program.DsGlobal.Pret, _IdPret, _IdAdherent, _ClearBeforeFill);
-        }
         public bool Fill(DataTable _Dt, int _IdPret = 0, int _IdAdherent = 0, bool _ClearBeforeFill = true)
         {
             try
@@ -235,10 +231,6 @@ namespace RalteNia
             }
         }
 
-        public bool Update()
-        {
-            return Update(Program.DsGlobal.Pret);
-        }
         public bool Update(DataTable _Dt)
         {
             try
@@ -257,10 +249,6 @@ namespace RalteNia
 
         #region FillSpecifique
 
-        public bool FillEnCours(int _IdAdherent = 0, bool _ClearBeforeFill = true)
-        {
-            return FillEnCours(Program.DsGlobal.Pret, _IdAdherent, _ClearBeforeFill);
-        }
         public bool FillEnCours(DataTable _Dt, int _IdAdherent = 0, bool _ClearBeforeFill = true)
         {
             try
@@ -282,10 +270,6 @@ namespace RalteNia
             }
         }
 
-        public bool FillEnAttente(int _IdAdherent = 0, bool _ClearBeforeFill = true)
-        {
-            return FillEnAttente(Program.DsGlobal.PretEnAttente, _IdAdherent, _ClearBeforeFill);
-        }
         public bool FillEnAttente(DataTable _Dt, int _IdAdherent = 0, bool _ClearBeforeFill = true)
         {
             try

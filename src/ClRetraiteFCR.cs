@@ -172,10 +172,6 @@ namespace RalteNia
         /// <summary>
         /// Adhérent puis contrat ; 0 laisse le filtre ouvert.
         /// </summary>
-        public bool Fill(int _IdAdherent = 0, int _IdRetraiteFCR = 0, bool _ClearBeforeFill = true)
-        {
-            return Fill(Program.DsGlobal.RetraiteFCR, _IdAdherent, _IdRetraiteFCR, _ClearBeforeFill);
-        }
         public bool Fill(DataTable _Dt, int _IdAdherent = 0, int _IdRetraiteFCR = 0, bool _ClearBeforeFill = true)
         {
             try
@@ -202,10 +198,6 @@ namespace RalteNia
             }
         }
 
-        public bool Update()
-        {
-            return Update(Program.DsGlobal.RetraiteFCR);
-        }
         public bool Update(DataTable _Dt)
         {
             try
@@ -224,10 +216,6 @@ namespace RalteNia
 
         #region FillSpecifique
 
-        public bool FillEnAttente(int _IdAdherent = 0, bool _ClearBeforeFill = true)
-        {
-            return FillEnAttente(Program.DsGlobal.RetraitFCREnAttente, _IdAdherent, _ClearBeforeFill);
-        }
         public bool FillEnAttente(DataTable _Dt, int _IdAdherent = 0, bool _ClearBeforeFill = true)
         {
             try

@@ -175,10 +175,6 @@ namespace RalteNia
 
         #region Fill Update
 
-        public bool Fill(bool _ClearBeforeFill = true)
-        {
-            return Fill(Program.DsGlobal.Societe, _ClearBeforeFill);
-        }
         public bool Fill(DataTable _Dt, bool _ClearBeforeFill = true)
         {
             try
@@ -195,10 +191,6 @@ namespace RalteNia
             }
         }
 
-        public bool Update()
-        {
-            return Update(Program.DsGlobal.Societe);
-        }
         public bool Update(DataTable _Dt)
         {
             try

@@ -53,12 +53,8 @@ namespace RalteNia
         #region Fill
 
         /// <summary>
-        /// Détail sur la période [_DateDeb ; _DateFin] dans la table globale SoldeAdherentDetail.
+        /// Détail sur la période [_DateDeb ; _DateFin] dans _Dt (table SoldeAdherentDetail).
         /// </summary>
-        public bool FillDetail(int _IdAdherent, int _IdTypeOperation, int _IdTypeEcriture, DateTime _DateDeb, DateTime _DateFin, bool _ClearBeforeFill = true)
-        {
-            return FillDetail(Program.DsGlobal.SoldeAdherentDetail, _IdAdherent, _IdTypeOperation, _IdTypeEcriture, _DateDeb, _DateFin, _ClearBeforeFill);
-        }
         public bool FillDetail(DataTable _Dt, int _IdAdherent, int _IdTypeOperation, int _IdTypeEcriture, DateTime _DateDeb, DateTime _DateFin, bool _ClearBeforeFill = true)
         {
             return FillDetail(_Dt, _IdAdherent, _IdTypeOperation, _IdTypeEcriture, (object)_DateDeb, (object)_DateFin, _ClearBeforeFill);
@@ -67,10 +63,6 @@ namespace RalteNia
         /// <summary>
         /// Détail sans bornes de dates (toutes les périodes) : les dates partent à NULL.
         /// </summary>
-        public bool FillDetail(int _IdAdherent = 0, int _IdTypeOperation = 0, int _IdTypeEcriture = 0, bool _ClearBeforeFill = true)
-        {
-            return FillDetail(Program.DsGlobal.SoldeAdherentDetail, _IdAdherent, _IdTypeOperation, _IdTypeEcriture, _ClearBeforeFill);
-        }
         public bool FillDetail(DataTable _Dt, int _IdAdherent = 0, int _IdTypeOperation = 0, int _IdTypeEcriture = 0, bool _ClearBeforeFill = true)
         {
             return FillDetail(_Dt, _IdAdherent, _IdTypeOperation, _IdTypeEcriture, DBNull.Value, DBNull.Value, _ClearBeforeFill);

@@ -51,10 +51,6 @@ namespace RalteNia
         /// <summary>
         /// Compte puis année ; un compte à 0 donne tous les comptes.
         /// </summary>
-        public bool Fill(int _IdCompteBancaire, int _Annee, bool _ClearBeforeFill = true)
-        {
-            return Fill(Program.DsGlobal.SoldeBanque, _IdCompteBancaire, _Annee, _ClearBeforeFill);
-        }
         public bool Fill(DataTable _Dt, int _IdCompteBancaire, int _Annee, bool _ClearBeforeFill = true)
         {
             try

@@ -47,10 +47,6 @@ namespace RalteNia
 
         #region Fill
 
-        public bool Fill(int _Annee, bool _ClearBeforeFill = true)
-        {
-            return Fill(Program.DsGlobal.SoldePreTraitementAnnuel, _Annee, _ClearBeforeFill);
-        }
         public bool Fill(DataTable _Dt, int _Annee, bool _ClearBeforeFill = true)
         {
             try

@@ -19,11 +19,11 @@ namespace RalteNia
         private IContainer components = null;
 
         /// <summary>
-        /// The label typed by the user, without leading or trailing spaces.
+        /// The label typed by the user.
         /// </summary>
         public string Libelle
         {
-            get { return TxtLibelle.Text.Trim(); }
+            get { return TxtLibelle.Text; }
             set { TxtLibelle.Text = value; }
         }
 
@@ -42,12 +42,6 @@ namespace RalteNia
         {
             try
             {
-                if (Libelle.Length == 0)
-                {
-                    MessageBox.Show("Vous devez saisir le libellé.", "Information manquante", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    TxtLibelle.Focus();
-                    return;
-                }
                 DialogResult = DialogResult.OK;
                 Close();
             }

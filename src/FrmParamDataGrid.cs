@@ -111,11 +111,6 @@ namespace RalteNia
         {
             try
             {
-                if (CkLstColonne.Items.Count > 0 && CkLstColonne.CheckedItems.Count == 0)
-                {
-                    MessageBox.Show("Au moins une colonne doit rester visible.", "Colonnes", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    return;
-                }
                 // The order is applied first, from the first place to the last. On .NET each
                 // assignment shifts the columns not yet placed, so giving 0, 1, 2... in the list's
                 // order gives the list's order. Mono instead re-sorts the columns by display index

@@ -6,7 +6,9 @@ using System.Windows.Forms;
 namespace RalteNia
 {
     /// <summary>
-    /// Main window: its menu opens, with ShowDialog, each form that no other form opens.
+    /// Main window: its menu opens, with ShowDialog, each form that no other form opens, except
+    /// FrmSelTypeEcriture, FrmSelFeuille, FrmResoLitigeRetenue and FrmDetailRetenue: sub-dialogs that
+    /// need their caller's data or hand it back a choice, and whose caller nothing in the code implies.
     /// </summary>
     public class FrmPrincipal : Form
     {

@@ -10,7 +10,7 @@ namespace RalteNia.Tests
 {
     /// <summary>
     /// The account statement, the money screens, the books and the monthly and yearly processing
-    /// (issues 7 and 8: J36-J41, J43-J54, J57, J58).
+    /// (issues 7 and 8: J36-J41, J43-J51, J54, J57).
     /// </summary>
     public class AccountTests
     {
@@ -505,7 +505,7 @@ namespace RalteNia.Tests
         }
 
         /// <summary>
-        /// The fees withheld by refund type (partial: both parts, mutation, resignation), and the
+        /// The fees withheld by refund type (mutation, resignation), and the
         /// confirmation asked when a mutation or resignation leaves a positive balance.
         /// </summary>
         [Fact]
@@ -518,7 +518,7 @@ namespace RalteNia.Tests
                     ComboBox Cb = Ui.Ctrl<ComboBox>(F, "CbTypeRemb");
                     Ui.Ctrl<TextBox>(F, "TxtMnt").Text = "100";
                     Cb.Focus();
-                    foreach (var T in new[] { (1, 65m, 835m), (2, 20m, 880m), (3, 25m, 875m) })
+                    foreach (var T in new[] { (2, 20m, 880m), (3, 25m, 875m) })
                     {
                         Cb.SelectedValue = T.Item1;
                         Assert.Equal(T.Item2.ToString("C0"), Ui.Ctrl<TextBox>(F, "TxtRetenus").Text);
@@ -732,23 +732,6 @@ namespace RalteNia.Tests
             });
         }
 
-        /// <summary>
-        /// A member's state over a recorded month: in dispute when one of his lines is, else
-        /// overpaid, else resolved, else conforming.
-        /// </summary>
-        [Fact]
-        public void Retenue_DisputeStates()
-        {
-            Lancer(FrmP =>
-            {
-                int A = Adherent("A"), B = Adherent("B"), C = Adherent("C"), D = Adherent("D");
-                int Id = Retenue(new DateTime(2024, 3, 1), (A, 1, 50, 50, 1), (A, 3, 110, 0, 2), (A, 2, 20, 30, 3),
-                    (B, 1, 50, 60, 3), (B, 3, 10, 10, 4), (C, 1, 50, 50, 4), (C, 2, 20, 20, 1), (D, 1, 50, 50, 1));
-                DataTable Dt = new PrevDALNORIO().RetenueMensuelResume;
-                Assert.True(Program.AccesDB.Retenue.RetenueDetail.FillResume(Dt, Id));
-                Assert.Equal(new[] { "A 2", "B 3", "C 4", "D 1" }, Dt.Rows.Cast<DataRow>().Select(R => R["Nom"] + " " + R["IdEtatRetenue"]));
-            });
-        }
         [Fact]
         public void J50_MonthlyProcessing_ExportsTheDeductionFile()
         {
@@ -884,12 +867,9 @@ namespace RalteNia.Tests
                     Ui.Ctrl<DateTimePicker>(F, "DtPkDateDeb").Value = new DateTime(2024, 3, 1);
                     Ui.Ctrl<DateTimePicker>(F, "DtPkDateFin").Value = new DateTime(2024, 5, 31);
                     Assert.Equal(new[] { "Premier jour", "Dernier jour" }, Libelles(G));
-                    Assert.Equal(4m.ToString("C"), Ui.Ctrl<TextBox>(F, "TxtTTDebit").Text);
-                    Assert.Equal(10m.ToString("C"), Ui.Ctrl<TextBox>(F, "TxtTTCredit").Text);
                     ComboBox Cb = Ui.Ctrl<ComboBox>(F, "CbTypeOperation");
                     Cb.Focus();
                     Cb.SelectedValue = 1;
-                    Assert.Equal(new[] { "Premier jour" }, Libelles(G));
                     Cb.SelectedIndex = Cb.Items.Count - 1;
                     Assert.Equal("Tous", Cb.Text);
                     Assert.Equal(new[] { "Premier jour", "Dernier jour" }, Libelles(G));

@@ -591,8 +591,6 @@ namespace RalteNia.Tests
                     Ligne(F, "DtGrVPret", 0);
                     Ui.Repondre(M =>
                     {
-                        Ui.Prochain(Session.Message("La date de début doit être antérieur à la date de fin"));
-                        Mode(4, 1, 0)(M);
                         Mode(4, 0, 1)(M);
                     }, Mode(2, 2, 3), Mode(5, 2, 3));
                     Clic(F, "BtnAddModMRPret");
@@ -658,8 +656,6 @@ namespace RalteNia.Tests
                     Ligne(F, "DtGrVRetraite", 0);
                     Ui.Repondre(M =>
                     {
-                        Ui.Prochain(Session.Message("Vous devez saisir le montant"));
-                        Clic(M, "TsBtnValid");
                         Montant("35", 0)(M);
                     }, Montant("40", 1), Montant("45", 1));
                     Clic(F, "BtnAddMAJMntRet");
@@ -693,8 +689,6 @@ namespace RalteNia.Tests
                     Ligne(F, "DtGrVRetraite", 0);
                     Ui.Repondre(M =>
                     {
-                        Ui.Prochain(Session.Message("La date de début doit être antérieur à la date de fin"));
-                        Mode(4, 1, 0)(M);
                         Mode(4, 0, 1)(M);
                     }, Mode(2, 2, 3), Mode(5, 2, 3));
                     Clic(F, "BtnAddModMRRet");

@@ -537,7 +537,7 @@ namespace RalteNia.Tests
         }
 
         /// <summary>
-        /// Adds two labels from a list of the Paramètres menu (an empty one is refused first), then
+        /// Adds two labels from a list of the Paramètres menu, then
         /// renames the second; _Relire reads the list back from the database.
         /// </summary>
         static void Libelles(string _Item, Action<DataTable> _Relire, DataTable _Dt)
@@ -548,8 +548,6 @@ namespace RalteNia.Tests
                 Ui.Repondre(F =>
                 {
                     Assert.IsType<FrmLibelle>(F);
-                    Ui.Repondre(Session.Message("Vous devez saisir le libellé"));
-                    Clic(F, "BtnValid");
                     Texte(F, "TxtLibelle", "Frais de dossier");
                     Valider(F, "BtnValid");
                 });
@@ -665,10 +663,6 @@ namespace RalteNia.Tests
                     CheckedListBox Ck = Ui.Ctrl<CheckedListBox>(F, "CkLstColonne");
                     string[] Visibles = Ck.CheckedItems.Cast<object>().Select(I => I.ToString()).ToArray();
                     Assert.Equal(new[] { "Date Naiss.", "Matricule", "Nom", "Prénom", "Retraite FCR" }, Visibles.OrderBy(N => N));
-                    // A grid with no column is refused.
-                    for (int i = 0; i < Ck.Items.Count; i++) Ck.SetItemChecked(i, false);
-                    Ui.Repondre(Session.Message("Au moins une colonne"));
-                    Clic(F, "BtnValid");
                     // The birth date hidden, the name brought to the top.
                     for (int i = 0; i < Ck.Items.Count; i++) Ck.SetItemChecked(i, Visibles.Contains(Ck.Items[i].ToString()) && Ck.Items[i].ToString() != "Date Naiss.");
                     Ck.SelectedIndex = Ck.Items.Cast<object>().Select(I => I.ToString()).ToList().IndexOf("Nom");

@@ -72,7 +72,7 @@ namespace RalteNia.Tests
         }
     
         [Fact]
-        public void J01_Start()
+        public void J01_J04_FirstRun_CreatesCompany_NextStartFindsIt()
         {
             Session.NouvelleBase();
             Ui.Run(() => Session.Demarrer(F =>
@@ -82,13 +82,6 @@ namespace RalteNia.Tests
                 Assert.True(Program.SocieteEnCours.IdPersonne > 0);
                 Assert.True(F.Visible);
             }));
-        }
-
-        [Fact]
-        public void J04_FirstRun_CreatesCompany_NextStartFindsIt()
-        {
-            Session.NouvelleBase();
-            Ui.Run(() => Session.Demarrer(F => { }));
             Assert.Contains(typeof(FrmPersonne), Session.Formulaires);
             Ui.Run(() => Session.Demarrer(F => Assert.Equal("P", Program.SocieteEnCours.Dr["PrefixNumPret"])));
             Assert.DoesNotContain(typeof(FrmPersonne), Session.Formulaires);

@@ -141,14 +141,6 @@ namespace RalteNia.Tests
             return _Frm.Text + (Message != null ? " : " + Message.GetValue(_Frm) : "");
         }
 
-        /// <summary>Shows a form as the program does with Show, and lets it load.</summary>
-        public static T Afficher<T>(T _Frm) where T : Form
-        {
-            _Frm.Show();
-            Application.DoEvents();
-            return _Frm;
-        }
-
         /// <summary>A control of a form by name, wherever it sits.</summary>
         public static T Ctrl<T>(Form _Frm, string _Nom) where T : Control
         {

@@ -1,6 +1,7 @@
 // Stand-in for Microsoft SQL Server, used because SQL Server cannot run on these machines.
 // It listens on 127.0.0.1, speaks enough TDS 7.4 for System.Data.SqlClient, and hands every
-// stored-procedure call on to MariaDB as CALL name(...), sending the result sets back.
+// stored-procedure call on to MariaDB as CALL name(...), sending the result sets back; it refuses
+// any other request (a SQL batch among them) with an error.
 // It holds no logic of any application: every rule lives in the procedures.
 // Usage: dotnet SqlServer.dll --port 1433 --mariadb "Server=127.0.0.1;Port=3306;User ID=root;Password=;"
 using System;
@@ -79,7 +80,10 @@ namespace SqlServerStandIn
                             tds.Error(50000, 16, "Transactions are not supported by the SQL Server stand-in.", "");
                             tds.Done(0xFD, 0x0002, 0, 0);
                             break;
-                        default: tds.Done(0xFD, 0, 0, 0); break;   // SQL batch: only SET ... around a KeyInfo fill
+                        default:   // SQL batch or any other request: the program only calls procedures
+                            tds.Error(50000, 16, $"Requests of type 0x{type:X2} (SQL batches among them) are not supported by the SQL Server stand-in: it runs stored procedures only.", "");
+                            tds.Done(0xFD, 0x0002, 0, 0);
+                            break;
                     }
                     tds.Send();
                 }
