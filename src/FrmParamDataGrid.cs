@@ -111,22 +111,21 @@ namespace RalteNia
         {
             try
             {
-                if (CkLstColonne.Items.Count > 0 && CkLstColonne.CheckedItems.Count == 0)
-                {
-                    MessageBox.Show("Au moins une colonne doit rester visible.", "Colonnes", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    return;
-                }
-                // The order is applied first, from the first place to the last. On .NET each
-                // assignment shifts the columns not yet placed, so giving 0, 1, 2... in the list's
-                // order gives the list's order. Mono instead re-sorts the columns by display index
-                // after each assignment and settles an index already taken by column position, so
-                // there each column in turn gets an index past the last one, which moves it to the
-                // end with no tie (.NET refuses an index past the last column).
-                bool bMono = Type.GetType("Mono.Runtime") != null;
+                // The order is applied first: each column in turn, in the list's order, goes after
+                // the others. An index past the last column does that under Mono, which settles an
+                // index already taken by column position; .NET refuses it, and there the last
+                // index moves the column to the end, shifting the others.
                 for (int i = 0; i < CkLstColonne.Items.Count; i++)
                 {
                     DataGridViewColumn Col = ((ItemColonne)CkLstColonne.Items[i]).Colonne;
-                    Col.DisplayIndex = bMono ? DtGrV.Columns.Count : i;
+                    try
+                    {
+                        Col.DisplayIndex = DtGrV.Columns.Count;
+                    }
+                    catch (ArgumentOutOfRangeException)
+                    {
+                        Col.DisplayIndex = DtGrV.Columns.Count - 1;
+                    }
                 }
                 for (int i = 0; i < CkLstColonne.Items.Count; i++)
                 {

@@ -141,14 +141,6 @@ namespace RalteNia.Tests
             return _Frm.Text + (Message != null ? " : " + Message.GetValue(_Frm) : "");
         }
 
-        /// <summary>Shows a form as the program does with Show, and lets it load.</summary>
-        public static T Afficher<T>(T _Frm) where T : Form
-        {
-            _Frm.Show();
-            Application.DoEvents();
-            return _Frm;
-        }
-
         /// <summary>Clicks the middle of a grid's cell with the mouse, as a user does.</summary>
         public static void Cliquer(DataGridViewCell _Cell)
         {
