@@ -125,16 +125,16 @@ namespace RalteNia.Tests
         /// <summary>The rows of a grid as the user sees them: its visible cells, in display order.</summary>
         static string[] Vues(DataGridView _G)
         {
-            DataGridViewColumn[] Cols = _G.Columns.Cast<DataGridViewColumn>().Where(C => C.Visible).OrderBy(C => C.DisplayIndex).ToArray();
-            return _G.Rows.Cast<DataGridViewRow>().Select(R => string.Join(" ", Cols.Select(C => R.Cells[C.Index].FormattedValue))).ToArray();
+            return _G.Rows.Cast<DataGridViewRow>().Select(R => string.Join(" ", Ui.Colonnes(_G).Select(C => R.Cells[C.Index].FormattedValue))).ToArray();
         }
 
-        /// <summary>Clicks a print button and returns the text of the report it opens.</summary>
-        static string Imprimer(Form _Frm, string _Bouton)
+        /// <summary>Clicks a print button and returns the text of the report it opens in a T.</summary>
+        static string Imprimer<T>(Form _Frm, string _Bouton) where T : Form
         {
             string Texte = null;
             Ui.Repondre(R =>
             {
+                Assert.IsType<T>(R);
                 Texte = Rapport(R);
                 R.Close();
             });
@@ -401,15 +401,7 @@ namespace RalteNia.Tests
                     Ui.Repondre(Choisir("Martin"));
                     Ui.Ctrl<Button>(F, "BtnSelClient").PerformClick();
                     Ui.Ctrl<DateTimePicker>(F, "DtPkDateDeb").Value = new DateTime(2024, 3, 1);
-                    string Texte = null;
-                    Ui.Repondre(R =>
-                    {
-                        Assert.IsType<FrmRapport>(R);
-                        Texte = Rapport(R);
-                        R.Close();
-                    });
-                    Bouton(F, "TsBtnPrintFac").PerformClick();
-                    Assert.DoesNotContain("Erreur", Texte);
+                    string Texte = Imprimer<FrmRapport>(F, "TsBtnPrintFac");
                     Assert.DoesNotContain("Cotisation février", Texte);
                     Assert.Contains("Adhérent : Jean Martin (M-Martin)", Texte);
                     Assert.Contains("Du 01/03/2024 au ", Texte);
@@ -436,14 +428,7 @@ namespace RalteNia.Tests
                     Assert.False(Bouton(F, "TsBtnImpFac").Visible);
                     Selectionner(G, "Remb. d'avoir");
                     Assert.True(Bouton(F, "TsBtnImpFac").Visible);
-                    string Texte = null;
-                    Ui.Repondre(R =>
-                    {
-                        Assert.IsType<FrmImpCR>(R);
-                        Texte = Rapport(R);
-                        R.Close();
-                    });
-                    Bouton(F, "TsBtnImpFac").PerformClick();
+                    string Texte = Imprimer<FrmImpCR>(F, "TsBtnImpFac");
                     Assert.StartsWith("CrRptRembAvoir", Texte);
                     Assert.Contains("| R3 | M-Martin | Jean Martin | Remboursement partiel | 40,00 |", Texte);
                     Assert.DoesNotContain("R4", Texte);
@@ -470,14 +455,7 @@ namespace RalteNia.Tests
                     Ui.Ctrl<TextBox>(F, "TxtMnt").Text = "200";
                     Assert.Equal(65m.ToString("C0"), Ui.Ctrl<TextBox>(F, "TxtRetenus").Text);
                     Assert.Equal(735m.ToString("C0"), Ui.Ctrl<TextBox>(F, "TxtNewAvoir").Text);
-                    string Recu = null;
-                    Ui.Repondre(R =>
-                    {
-                        Assert.IsType<FrmImpCR>(R);
-                        Recu = Rapport(R);
-                        R.Close();
-                    });
-                    Bouton(F, "TsBtnValid").PerformClick();
+                    string Recu = Imprimer<FrmImpCR>(F, "TsBtnValid");
                     Assert.Equal(DialogResult.OK, F.DialogResult);
                     Assert.Contains("| R1 | M-Martin | Jean Martin | Remboursement partiel | 200,00 |", Recu);
                 });
@@ -569,7 +547,7 @@ namespace RalteNia.Tests
                     Assert.Equal("Mars 0,00 30,00 0,00 0,00", Mois[2]);
                     Assert.Equal("Juin 0,00 0,00 40,00 50,00", Mois[5]);
                     Assert.Equal("Décembre 0,00 0,00 0,00 0,00", Mois[11]);
-                    string Texte = Imprimer(F, "TsBtnPrint");
+                    string Texte = Imprimer<FrmRapport>(F, "TsBtnPrint");
                     Assert.Contains("Martin | Jean | Février | 100,00 | 0,00 | 0,00 | 0,00 | 0,00 |", Texte);
                     Assert.Contains("Martin | Jean | Juin | 0,00 | 0,00 | 40,00 | 0,00 | 50,00 |", Texte);
                     Assert.Contains(string.Join(Environment.NewLine, "Situation au 31/12/2024", "Avoir brut : 70,00", "Avoir net : 82,00",
@@ -598,7 +576,7 @@ namespace RalteNia.Tests
                     // The year's balance of every member's PSP, and of all years (the loan is not counted).
                     Assert.Equal(new[] { 180m, 0m, 180m, 680m, 680m }.Select(M => M.ToString("N0")),
                         new[] { "TxtAvoirBrut", "TxtInt", "TxtAvoirNet", "TxtAvoirTotal", "TxtTotal" }.Select(N => Ui.Ctrl<TextBox>(F, N).Text));
-                    string Texte = Imprimer(F, "TsBtnPrint");
+                    string Texte = Imprimer<FrmRapport>(F, "TsBtnPrint");
                     Assert.Contains("Durand | Jean | " + Annee + " | 0,00 | 20,00 | 0,00 | 0,00 | 60,00 |", Texte);
                     Assert.Contains("Martin | Jean | " + Annee + " | 200,00 | 0,00 | 0,00 | 0,00 | 0,00 |", Texte);
                     Assert.Contains("Petit | Jean | " + Annee + " | 0,00 |", Texte);
@@ -635,7 +613,7 @@ namespace RalteNia.Tests
                     Assert.Equal("Mars 0,00 50,00 20,00 0,00 0,00 5,00", Mois[2]);
                     Assert.Equal("Juin 0,00 0,00 0,00 30,00 7,00 0,00", Mois[5]);
                     Assert.Equal("Total 100,00 50,00 20,00 30,00 7,00 5,00", Mois[12]);
-                    string Texte = Imprimer(F, "TsBtnPrint");
+                    string Texte = Imprimer<FrmRapport>(F, "TsBtnPrint");
                     Assert.StartsWith("RalteNia.Rapport.RptCahierPSP", Texte);
                     Assert.Contains("Mars | 0,00 | 50,00 | 20,00 | 0,00 | 0,00 | 5,00", Texte);
                     Assert.Contains("Total | 100,00 | 50,00 | 20,00 | 30,00 | 7,00 | 5,00", Texte);
@@ -672,7 +650,7 @@ namespace RalteNia.Tests
                     Assert.Equal("Juin 0,00 0,00 200,00", Mois[5]);
                     Assert.Equal("Octobre 0,00 0,00 0,00", Mois[9]);
                     Assert.Equal("Total 110,00 210,00 200,00", Mois[12]);
-                    string Texte = Imprimer(F, "TsBtnPrint");
+                    string Texte = Imprimer<FrmRapport>(F, "TsBtnPrint");
                     Assert.Contains("Total | 110,00 | 210,00 | 200,00", Texte);
                     Assert.Contains("P2 | 2000,00 | 210,00", Texte);
                     Assert.Contains("P1 | 1000,00 | 110,00", Texte);
@@ -702,7 +680,7 @@ namespace RalteNia.Tests
                     Assert.Equal("Février 40,00 0,00 0,00", Mois[1]);
                     Assert.Equal("Juin 0,00 0,00 25,00", Mois[5]);
                     Assert.Equal("Total 40,00 60,00 25,00", Mois[12]);
-                    string Texte = Imprimer(F, "TsBtnPrint");
+                    string Texte = Imprimer<FrmRapport>(F, "TsBtnPrint");
                     Assert.Contains("Mars | 0,00 | 60,00 | 0,00", Texte);
                     Assert.Contains("Total | 40,00 | 60,00 | 25,00", Texte);
                     Assert.Contains("Cahier retraite au 31/12/2024", Texte);
@@ -807,7 +785,7 @@ namespace RalteNia.Tests
                     Ui.Repondre(Session.Message("Récupération terminée"));
                     Ui.Ctrl<Button>(F, "BtnRecupInfo").PerformClick();
                     DataGridView G = Ui.Ctrl<DataGridView>(F, "DtGrVEnr");
-                    Assert.Equal(new[] { "Matricule", "Adhérent", "Libelle", "Montant" }, G.Columns.Cast<DataGridViewColumn>().Where(C => C.Visible).OrderBy(C => C.DisplayIndex).Select(C => C.HeaderText));
+                    Assert.Equal(new[] { "Matricule", "Adhérent", "Libelle", "Montant" }, Ui.Colonnes(G).Select(C => C.HeaderText));
                     Assert.Empty(Vues(G));
                 });
             });

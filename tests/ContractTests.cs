@@ -260,6 +260,42 @@ namespace RalteNia.Tests
             };
         }
 
+        /// <summary>
+        /// A contract's temporary payment-mode changes, made after Contrat creates it: mode 4 from
+        /// today for a month, mode 2 in two months, whose end date is then edited (the buttons are
+        /// BtnAdd and BtnAlt followed by Boutons). After a new start, the contract is paid by mode 4
+        /// (in force, it replaced mode 6) and both changes point at it by Cle.
+        /// </summary>
+        static void ModesTemporaires(Action<Form> Contrat, string Page, string Grille, string Boutons, string GrilleModif,
+            Func<DataRow> Lecture, string Cle, Func<DataTable, bool> LectureModif)
+        {
+            Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                Contrat(FrmP);
+                Fiche(FrmP, null, F =>
+                {
+                    Onglet(F, Page);
+                    Ligne(F, Grille, 0);
+                    Ui.Repondre(Mode(4, 0, 1), Mode(2, 2, 3), FinSeule(2, 4));
+                    Clic(F, "BtnAdd" + Boutons);
+                    Clic(F, "BtnAdd" + Boutons);
+                    Ligne(F, GrilleModif, 1);
+                    Clic(F, "BtnAlt" + Boutons);
+                });
+            }));
+            Ui.Run(() => Session.Demarrer(FrmP =>
+            {
+                DataRow Contr = Lecture();
+                Assert.Equal(4, Convert.ToInt32(Contr["IdModeReglement"]));
+                DataRow[] Modif = Lire(LectureModif).Select("", "DateDebut");
+                Assert.All(Modif, R => Assert.Equal(Contr[Cle], R[Cle]));
+                Assert.Equal(new[] { 4, 2 }, Modif.Select(R => Convert.ToInt32(R["IdModeReglement"])));
+                Assert.Equal(6, Convert.ToInt32(Modif[0]["IdModeReglementPrec"]));
+                Assert.Equal(DBNull.Value, Modif[1]["DateActivation"]);
+            }));
+        }
+
         /// <summary>Fills FrmMAJCotisationPSP: the amount, in force from today + Mois months.</summary>
         static Action<Form> Montant(string Mnt, int Mois)
         {
@@ -601,34 +637,8 @@ namespace RalteNia.Tests
         [Fact]
         public void J30_LoanPaymentModes()
         {
-            Session.NouvelleBase();
-            Ui.Run(() => Session.Demarrer(FrmP =>
-            {
-                Fiche(FrmP, "Martin", F => NouveauPret(F, 12, "1200"));
-                Fiche(FrmP, null, F =>
-                {
-                    Onglet(F, "OngPret");
-                    Ligne(F, "DtGrVPret", 0);
-                    Ui.Repondre(M =>
-                    {
-                        Mode(4, 0, 1)(M);
-                    }, Mode(2, 2, 3), FinSeule(2, 4));
-                    Clic(F, "BtnAddModMRPret");
-                    Clic(F, "BtnAddModMRPret");
-                    Ligne(F, "DtGrVModMRPret", 1);
-                    Clic(F, "BtnAltModMRPret");
-                });
-            }));
-            Ui.Run(() => Session.Demarrer(FrmP =>
-            {
-                DataRow Pr = Prets().Single();
-                Assert.Equal(4, Convert.ToInt32(Pr["IdModeReglement"]));
-                DataRow[] Modif = Lire(Dt => Program.AccesDB.Pret.ModifTempModeReglementPret.Fill(Dt, IdAdherent(), 0, true)).Select("", "DateDebut");
-                Assert.All(Modif, R => Assert.Equal(Pr["IdPret"], R["IdPret"]));
-                Assert.Equal(new[] { 4, 2 }, Modif.Select(R => Convert.ToInt32(R["IdModeReglement"])));
-                Assert.Equal(6, Convert.ToInt32(Modif[0]["IdModeReglementPrec"]));
-                Assert.Equal(DBNull.Value, Modif[1]["DateActivation"]);
-            }));
+            ModesTemporaires(FrmP => Fiche(FrmP, "Martin", F => NouveauPret(F, 12, "1200")), "OngPret", "DtGrVPret", "ModMRPret", "DtGrVModMRPret",
+                () => Prets().Single(), "IdPret", Dt => Program.AccesDB.Pret.ModifTempModeReglementPret.Fill(Dt, IdAdherent(), 0, true));
         }
 
         [Fact]
@@ -674,10 +684,7 @@ namespace RalteNia.Tests
                 {
                     Onglet(F, "OngRetraite");
                     Ligne(F, "DtGrVRetraite", 0);
-                    Ui.Repondre(M =>
-                    {
-                        Montant("35", 0)(M);
-                    }, Montant("40", 1), Montant("45", 1));
+                    Ui.Repondre(Montant("35", 0), Montant("40", 1), Montant("45", 1));
                     Clic(F, "BtnAddMAJMntRet");
                     Clic(F, "BtnAddMAJMntRet");
                     Ligne(F, "DtGrVMAJMntRet", 1);
@@ -699,34 +706,8 @@ namespace RalteNia.Tests
         [Fact]
         public void J33_RetirementPaymentModes()
         {
-            Session.NouvelleBase();
-            Ui.Run(() => Session.Demarrer(FrmP =>
-            {
-                Retraite(FrmP);
-                Fiche(FrmP, null, F =>
-                {
-                    Onglet(F, "OngRetraite");
-                    Ligne(F, "DtGrVRetraite", 0);
-                    Ui.Repondre(M =>
-                    {
-                        Mode(4, 0, 1)(M);
-                    }, Mode(2, 2, 3), FinSeule(2, 4));
-                    Clic(F, "BtnAddModMRRet");
-                    Clic(F, "BtnAddModMRRet");
-                    Ligne(F, "DtGrVModifMRRet", 1);
-                    Clic(F, "BtnAltModMRRet");
-                });
-            }));
-            Ui.Run(() => Session.Demarrer(FrmP =>
-            {
-                DataRow Ret = Retraites().Single();
-                Assert.Equal(4, Convert.ToInt32(Ret["IdModeReglement"]));
-                DataRow[] Modif = Lire(Dt => Program.AccesDB.RetraiteFCR.ModifTempModeReglementRetraite.Fill(Dt, IdAdherent(), 0, true)).Select("", "DateDebut");
-                Assert.All(Modif, R => Assert.Equal(Ret["IdRetraiteFCR"], R["IdRetraiteFCR"]));
-                Assert.Equal(new[] { 4, 2 }, Modif.Select(R => Convert.ToInt32(R["IdModeReglement"])));
-                Assert.Equal(6, Convert.ToInt32(Modif[0]["IdModeReglementPrec"]));
-                Assert.Equal(DBNull.Value, Modif[1]["DateActivation"]);
-            }));
+            ModesTemporaires(Retraite, "OngRetraite", "DtGrVRetraite", "ModMRRet", "DtGrVModifMRRet",
+                () => Retraites().Single(), "IdRetraiteFCR", Dt => Program.AccesDB.RetraiteFCR.ModifTempModeReglementRetraite.Fill(Dt, IdAdherent(), 0, true));
         }
 
         [Fact]

@@ -105,7 +105,7 @@ namespace RalteNia.Tests
                     {
                         DataGridView G = Ui.Ctrl<DataGridView>(S, "DtGrVAdh");
                         Assert.Equal(new[] { "000102" }, ((DataView)G.DataSource).Cast<DataRowView>().Select(R => R["Code"]));
-                        Assert.Equal(new[] { "Matricule", "Nom", "Prénom" }, G.Columns.Cast<DataGridViewColumn>().Where(C => C.Visible).OrderBy(C => C.DisplayIndex).Select(C => C.HeaderText));
+                        Assert.Equal(new[] { "Matricule", "Nom", "Prénom" }, Ui.Colonnes(G).Select(C => C.HeaderText));
                         G.CurrentCell = G.Rows[0].Cells["Code"];
                         Ui.Ctrl<ToolStrip>(S, "toolStrip1").Items["TsBtnSel"].PerformClick();
                     });

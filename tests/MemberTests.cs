@@ -695,8 +695,7 @@ namespace RalteNia.Tests
                 });
                 Menu(Lst, "TsMItModifCol");
                 Assert.StartsWith("Nom,", Ordre);
-                Assert.Equal(Ordre, string.Join(",", Ui.Ctrl<DataGridView>(Lst, "DtGrVEnr").Columns.Cast<DataGridViewColumn>()
-                    .Where(C => C.Visible).OrderBy(C => C.DisplayIndex).Select(C => C.HeaderText)));
+                Assert.Equal(Ordre, string.Join(",", Ui.Colonnes(Ui.Ctrl<DataGridView>(Lst, "DtGrVEnr")).Select(C => C.HeaderText)));
             })));
         }
 

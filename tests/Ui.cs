@@ -141,6 +141,12 @@ namespace RalteNia.Tests
             return _Frm.Text + (Message != null ? " : " + Message.GetValue(_Frm) : "");
         }
 
+        /// <summary>The columns a grid shows, in display order.</summary>
+        public static DataGridViewColumn[] Colonnes(DataGridView _G)
+        {
+            return _G.Columns.Cast<DataGridViewColumn>().Where(C => C.Visible).OrderBy(C => C.DisplayIndex).ToArray();
+        }
+
         /// <summary>Clicks the middle of a grid's cell with the mouse, as a user does.</summary>
         public static void Cliquer(DataGridViewCell _Cell)
         {
