@@ -168,7 +168,7 @@ namespace RalteNia
             DtFichier.Rows.Add(Dr);
             
             // IdOp_Find and Sel exist only in memory to pair and tick operations for the
-            // comparison; Sel is never null so grid checkbox bindings always read 0 or 1.
+            // comparison; Sel is never null so grid checkbox bindings always read true or false.
             DsLocal.Operation.Columns.Add("IdOp_Find", typeof(int));
             DsLocal.Operation.Columns.Add("Sel", typeof(bool));
             DsLocal.Operation.Columns["Sel"].AllowDBNull = false;

@@ -28,16 +28,15 @@ namespace RalteNia
         {
             try
             {
-                // Binding happens before the fill, so a table filled afterwards shows up through
-                // the existing binding.
-                CbModeRglt.DataSource = Program.DsGlobal.ModeReglement;
-                CbModeRglt.DisplayMember = "Libelle";
-                CbModeRglt.ValueMember = "IdModeReglement";
-
                 if (Program.DsGlobal.ModeReglement.Rows.Count == 0)
                 {
                     if (!Program.AccesDB.Operation.ModeReglement.Fill(0, true)) { return; }
                 }
+
+                // Filled before binding, so the combo opens with a selected mode.
+                CbModeRglt.DataSource = Program.DsGlobal.ModeReglement;
+                CbModeRglt.DisplayMember = "Libelle";
+                CbModeRglt.ValueMember = "IdModeReglement";
             }
             catch (Exception _Err)
             {

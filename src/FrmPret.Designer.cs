@@ -139,7 +139,6 @@ namespace RalteNia
             this.NumUDNbMensualite.Name = "NumUDNbMensualite";
             this.NumUDNbMensualite.Size = new System.Drawing.Size(65, 20);
             this.NumUDNbMensualite.TabIndex = 12;
-            this.NumUDNbMensualite.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.NumUDNbMensualite.ValueChanged += new System.EventHandler(this.NumUDNbMensualite_ValueChanged);
             // 
             // NumUDNbMoisReport
@@ -148,7 +147,6 @@ namespace RalteNia
             this.NumUDNbMoisReport.Name = "NumUDNbMoisReport";
             this.NumUDNbMoisReport.Size = new System.Drawing.Size(65, 20);
             this.NumUDNbMoisReport.TabIndex = 12;
-            this.NumUDNbMoisReport.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.NumUDNbMoisReport.ValueChanged += new System.EventHandler(this.NumUDNbMoisReport_ValueChanged);
             // 
             // CbMdR

@@ -429,6 +429,9 @@ namespace RalteNia
 		{
 			try
 			{
+				// The columns sized to their cells follow the rows shown too; Mono sizes them again
+				// only on a layout.
+				DtGrVOp.PerformLayout();
 				decimal TTDebit=0;
 				decimal TTCredit=0;
 				// Only rows that pass the current filter are summed. A DBNull Debit or Credit

@@ -336,7 +336,8 @@ namespace RalteNia
 				DgC.Visible				= true;
 				DgC.HeaderText			= "Operation";
 				DgC.AutoSizeMode		= DataGridViewAutoSizeColumnMode.Fill ;
-				DgC.MinimumWidth		= 50;
+				// Room for "Prévoyance" when the other columns take the grid's width.
+				DgC.MinimumWidth		= 80;
 				// Fixed positions 0 to 6 are used here instead of a counter, so a new column needs
 				// its own index.
 				Program.UpdateDisplayIndex(DgC, 0);
@@ -560,6 +561,9 @@ namespace RalteNia
                     // Totals are recomputed after every reload so the summary grid always matches
                     // the month currently shown.
                     MAJTotal();
+                    // Mono sizes the columns to the cells shown only on a layout.
+                    DtGrVEnr.PerformLayout();
+                    DtGrVTT.PerformLayout();
                 }
             }
             catch (Exception Ex)
@@ -583,6 +587,8 @@ namespace RalteNia
 						// The filter compares the member id, taken from the bound row and not from
 						// a visible cell, so it still works while the IdAdherent column is hidden.
 						DtVDetail.RowFilter	= "IdAdherent = " + ((DataRowView)DtGrVEnr.CurrentRow.DataBoundItem).Row["IdAdherent"].ToString();
+						// Mono sizes the columns to the cells shown only on a layout.
+						DtGrVDetail.PerformLayout();
 					}
 				}
 			}

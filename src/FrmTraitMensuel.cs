@@ -381,6 +381,9 @@ namespace RalteNia
                 if (!Program.AccesDB.Adherent.ModifTempModeReglementPSP.FillEnAttente(DsLocal.Tables["ModifTmpMRgltPSPEnAttente"], 0, true)) return;
                 if (!Program.AccesDB.Pret.FillEnAttente(DsLocal.Tables["PretEnAttente"], 0, true)) return;
                 if (!Program.AccesDB.RetraiteFCR.FillEnAttente(DsLocal.Tables["RetraitFCREnAttente"], 0, true)) return;
+                // Mono sizes the columns to the cells shown only on a layout.
+                foreach (DataGridView Dg in new[] { DtGrVEnr, DtGrVMntCotisPSP, DtGrVMRPSP, DtGrVPret, DtGrVRetaiteFCR })
+                    Dg.PerformLayout();
 
             }
             catch (Exception er)

@@ -191,6 +191,8 @@ namespace RalteNia
                 // previous year's figures. The bank balances are loaded before the summary row, so
                 // a failure on the first skips both.
                 if (Program.AccesDB.OperationBanque.SoldeBanque.Fill(DsLocal.SoldeBanque,0,Annee,true) == false) { return; }
+                // Mono sizes the Solde column to its cells only on a layout.
+                DtGrVEnr.PerformLayout();
 
                 if (Program.AccesDB.SoldePreTraitementAnnue.Fill(DsLocal.SoldePreTraitementAnnuel, Annee, true) == false) { return; }
 

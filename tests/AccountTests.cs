@@ -128,6 +128,14 @@ namespace RalteNia.Tests
             return _G.Rows.Cast<DataGridViewRow>().Select(R => string.Join(" ", Ui.Colonnes(_G).Select(C => R.Cells[C.Index].FormattedValue))).ToArray();
         }
 
+        /// <summary>Checks that the grid shows its values whole: no shown cell needs more than its column's width.</summary>
+        static void Entieres(DataGridView _G)
+        {
+            foreach (DataGridViewRow R in _G.Rows)
+                foreach (DataGridViewColumn C in Ui.Colonnes(_G))
+                    Assert.True(R.Cells[C.Index].PreferredSize.Width <= C.Width, C.Name + " " + R.Cells[C.Index].FormattedValue + " " + C.Width);
+        }
+
         /// <summary>Clicks a print button and returns the text of the report it opens in a T.</summary>
         static string Imprimer<T>(Form _Frm, string _Bouton) where T : Form
         {
@@ -271,6 +279,7 @@ namespace RalteNia.Tests
                 {
                     Assert.Equal("Jean Martin", Ui.Ctrl<TextBox>(F, "TxtAdherent").Text);
                     Assert.Equal(new[] { "Cotisation février", "Retrait mars", "Remboursement prêt" }, Libelles(G));
+                    Entieres(G);
                     Assert.Equal(120m.ToString("C"), Ui.Ctrl<TextBox>(F, "TxtSolde").Text);
                     Ui.Ctrl<DateTimePicker>(F, "DtPkDateDeb").Value = new DateTime(2024, 3, 1);
                     Assert.Equal(new[] { "Retrait mars", "Remboursement prêt" }, Libelles(G));
@@ -713,6 +722,9 @@ namespace RalteNia.Tests
                     Resume.Focus();
                     Resume.CurrentCell = Resume.Rows[1].Cells["Nom"];
                     Assert.Equal(new[] { "Prévoyance 50,00 50,00", "Prêt 110,00 0,00" }, Lignes(Detail, "TypeOperation", "MntInf", "MntInfReel"));
+                    Entieres(Detail);
+                    Entieres(Resume);
+                    Entieres(TT);
                     Resume.CurrentCell = Resume.Rows[0].Cells["Nom"];
                     Assert.Equal(new[] { "Prévoyance 30,00 40,00" }, Lignes(Detail, "TypeOperation", "MntInf", "MntInfReel"));
                 });
@@ -750,7 +762,9 @@ namespace RalteNia.Tests
                         TabPage Page = Ui.Ctrl<TabPage>(F, Onglet.Item1);
                         ((TabControl)Page.Parent).SelectedTab = Page;
                         Application.DoEvents();
-                        Assert.Equal(new[] { Onglet.Item3 }, Vues(Ui.Ctrl<DataGridView>(F, Onglet.Item2)));
+                        DataGridView G2 = Ui.Ctrl<DataGridView>(F, Onglet.Item2);
+                        Assert.Equal(new[] { Onglet.Item3 }, Vues(G2));
+                        Entieres(G2);
                     }
                     ComboBox Cb = Ui.Ctrl<ComboBox>(F, "CbTypeOp");
                     Cb.Focus();
@@ -816,7 +830,9 @@ namespace RalteNia.Tests
                     ComboBox Cb = Ui.Ctrl<ComboBox>(F, "CbAnnee");
                     Cb.Focus();
                     Cb.SelectedValue = 2024;
-                    Assert.Equal(new[] { "Banque CIC " + 4000m.ToString("N2"), "La Poste 500,00" }, Vues(Ui.Ctrl<DataGridView>(F, "DtGrVEnr")));
+                    DataGridView G = Ui.Ctrl<DataGridView>(F, "DtGrVEnr");
+                    Assert.Equal(new[] { "Banque CIC " + 4000m.ToString("N2"), "La Poste 500,00" }, Vues(G));
+                    Entieres(G);
                     foreach (var T in new[] { ("TxtTTSoldeBQ", 4500m), ("TxtPretResteDu", 220m), ("TxtCapital", 4720m), ("TxtAvoirSoc", 3800m),
                         ("TxtIntBrut", 920m), ("TxtFondsB", 300m), ("TxtIntARep", 620m) })
                         Assert.Equal(T.Item2.ToString("C2"), Ui.Ctrl<TextBox>(F, T.Item1).Text);

@@ -228,15 +228,19 @@ namespace RalteNia.Tests
         }
 
         /// <summary>
-        /// Fills FrmModifTempModeRgltPSP: the mode, from today + Debut months to today + Fin months.
+        /// Fills FrmModifTempModeRgltPSP: the mode (0 leaves the one the window shows), from today +
+        /// Debut months to today + Fin months.
         /// </summary>
         static Action<Form> Mode(int IdMode, int Debut, int Fin)
         {
             return M =>
             {
                 ComboBox Cb = Ui.Ctrl<ComboBox>(M, "CbModeRglt");
-                Cb.Focus();
-                Cb.SelectedValue = IdMode;
+                if (IdMode > 0)
+                {
+                    Cb.Focus();
+                    Cb.SelectedValue = IdMode;
+                }
                 Ui.Ctrl<DateTimePicker>(M, "DtPkDateDeb").Value = DateTime.Today.AddMonths(Debut);
                 Ui.Ctrl<DateTimePicker>(M, "DtPkDateFin").Value = DateTime.Today.AddMonths(Fin);
                 Clic(M, "TsBtnValid");
@@ -414,18 +418,20 @@ namespace RalteNia.Tests
         public void J25_PSPTemporaryPaymentModes()
         {
             Session.NouvelleBase();
+            Ui.Run(() => Session.Demarrer(FrmP => Fiche(FrmP, "Martin", PSP)));
             Ui.Run(() => Session.Demarrer(FrmP =>
             {
-                Fiche(FrmP, "Martin", PSP);
                 Fiche(FrmP, null, F =>
                 {
                     Onglet(F, "OngPrev");
+                    // The first change of the session keeps the mode the window opens on.
                     Ui.Repondre(M =>
                     {
+                        Assert.Equal("Espèces", Ui.Ctrl<ComboBox>(M, "CbModeRglt").Text);
                         // The end before the start is refused.
                         Ui.Prochain(Session.Message("La date de début doit être antérieur à la date de fin"));
-                        Mode(4, 1, 0)(M);
-                        Mode(4, 0, 1)(M);
+                        Mode(0, 1, 0)(M);
+                        Mode(0, 0, 1)(M);
                     }, Mode(5, 2, 3), FinSeule(5, 4));
                     Clic(F, "BtnAddModifMRPSP");
                     Clic(F, "BtnAddModifMRPSP");
@@ -435,9 +441,9 @@ namespace RalteNia.Tests
             }));
             Ui.Run(() => Session.Demarrer(FrmP =>
             {
-                Assert.Equal(4, Convert.ToInt32(Adherent()["IdModeReglementPSP"]));
+                Assert.Equal(1, Convert.ToInt32(Adherent()["IdModeReglementPSP"]));
                 DataRow[] Modif = Lire(Dt => Program.AccesDB.Adherent.ModifTempModeReglementPSP.Fill(Dt, IdAdherent(), 0, true)).Select("", "DateDebut");
-                Assert.Equal(new[] { 4, 5 }, Modif.Select(R => Convert.ToInt32(R["IdModeReglement"])));
+                Assert.Equal(new[] { 1, 5 }, Modif.Select(R => Convert.ToInt32(R["IdModeReglement"])));
                 Assert.Equal(6, Convert.ToInt32(Modif[0]["IdModeReglementPrec"]));
                 Assert.Equal(DateTime.Today, Convert.ToDateTime(Modif[0]["DateActivation"]));
                 Assert.Equal(DBNull.Value, Modif[1]["DateActivation"]);
