@@ -286,6 +286,7 @@ namespace RalteNia
             {
                 Program.Err.SendErreur(Ex);
                 // On any error the answer is "not allowed", and the message is set to "Error".
+                Connect.Close();
                 _Rpse = "Error";
                 return false;
             }
@@ -338,6 +339,7 @@ namespace RalteNia
             catch (Exception Ex)
             {
                 Program.Err.SendErreur(Ex);
+                Connect.Close();
                 _Rpse = "Error";
                 return false;
             }
