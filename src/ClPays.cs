@@ -154,6 +154,7 @@ namespace RalteNia
             catch (Exception e)
             {
                 Program.Err.SendErreur(e);
+                this.Connect.Close();
                 return false;
             }
         }
