@@ -152,8 +152,8 @@ namespace RalteNia
         /// <returns>true si réussi</returns>
         public bool Fill(int _IdRetenue = 0, bool _ClearBeforeFill = true)
         {
-            // Fills the global RetenueDetail table with the result of Ps_GetRetenue.
-            return Fill(Program.DsGlobal.RetenueDetail, _IdRetenue, _ClearBeforeFill);
+            // Fills the global Retenue table with the result of Ps_GetRetenue.
+            return Fill(Program.DsGlobal.Retenue, _IdRetenue, _ClearBeforeFill);
         }
 
         /// <summary>
@@ -188,7 +188,7 @@ namespace RalteNia
         public bool Update()
         {
             // Writes back the same global table that Fill uses.
-            return Update(Program.DsGlobal.RetenueDetail);
+            return Update(Program.DsGlobal.Retenue);
         }
         /// <summary>
         /// Update
