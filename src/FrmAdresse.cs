@@ -107,6 +107,7 @@ public class FrmAdresse : System.Windows.Forms.Form
                 // Actif is stored as a number (see MajAdresse), so Convert.ToBoolean maps 0 to
                 // false and any other value to true.
                 CkBtnActif.Checked = Convert.ToBoolean(DrAdresse["Actif"]);
+                ModifChp = false;
             }
             catch (Exception err)
             {
