@@ -27,7 +27,7 @@ namespace RalteNia {
 
         public FrmDocument(PrevDALNORIO _Ds = null) {
             InitializeComponent();
-            DsLocal = _Ds;
+            DsLocal = _Ds ?? new PrevDALNORIO();
             DrDocument = DsLocal.Tables["Document"].NewRow();
             InitCombo();
             InitData();
