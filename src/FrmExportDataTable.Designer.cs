@@ -60,6 +60,16 @@ namespace RalteNia
             }
             DtExport = _Dt;
             DtChp = _DtChamp;
+            bSel = DtExport.Columns.Contains("Sel");
+            DtGrVExport.AutoGenerateColumns = false;
+            DtGrVExport.DataSource = DtChp;
+        }
+
+        private static string EchapperCsv(string s)
+        {
+            if (s.IndexOfAny(new char[] { ';', '"', '\r', '\n' }) >= 0)
+                return "\"" + s.Replace("\"", "\"\"") + "\"";
+            return s;
         }
 
         private void RecupChamp()
@@ -162,7 +172,7 @@ namespace RalteNia
                                                     }
                                                     else
                                                     {
-                                                        strLst = row[col.ColumnName].ToString();
+                                                        strLst = EchapperCsv(row[col.ColumnName].ToString());
                                                     }
                                                 }
                                                 else
@@ -178,7 +188,7 @@ namespace RalteNia
                                                     }
                                                     else
                                                     {
-                                                        strLst += ";" + row[col.ColumnName].ToString();
+                                                        strLst += ";" + EchapperCsv(row[col.ColumnName].ToString());
                                                     }
                                                 }
                                                 else
@@ -192,13 +202,19 @@ namespace RalteNia
                             sw.Close();
                             break;
                         case ".xml":
+                            List<string> LstCol = new List<string>();
+                            foreach (DataColumn col in DtExport.Columns)
+                            {
+                                if (DtChp.Select("Colonne = '" + col.ColumnName.Replace("'", "''") + "' And Sel = 1").Length != 0)
+                                    LstCol.Add(col.ColumnName);
+                            }
                             if (bSel)
                             {
-                                DtExport.Select("Sel = 1").CopyToDataTable().WriteXml(fileName, XmlWriteMode.WriteSchema);
+                                new DataView(DtExport, "Sel = 1", "", DataViewRowState.CurrentRows).ToTable(false, LstCol.ToArray()).WriteXml(fileName, XmlWriteMode.WriteSchema);
                             }
                             else
                             {
-                                DtExport.WriteXml(fileName, XmlWriteMode.WriteSchema);
+                                new DataView(DtExport).ToTable(false, LstCol.ToArray()).WriteXml(fileName, XmlWriteMode.WriteSchema);
 
                             }
                             break;
