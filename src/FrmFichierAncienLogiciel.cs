@@ -65,13 +65,14 @@ namespace RalteNia
 
         private bool RecupInfo(string _sChFile)
         {
+            StreamReader reader = null;
             try
             {
 
                 // The reader is opened before the existence check, so a missing file throws here
                 // and is caught. Because of this the message box below is only reached by
                 // BtnReadFic_Click's own check.
-                StreamReader reader = new StreamReader(_sChFile, Encoding.Default);
+                reader = new StreamReader(_sChFile, Encoding.Default);
                 string line = "";
                 string sTmpLine = "";
                 string sTableName = Path.GetFileNameWithoutExtension(_sChFile);
@@ -161,6 +162,11 @@ namespace RalteNia
                 Program.Err.SendErreur(ex);
                 return false;
             }
+            finally
+            {
+                if (reader != null)
+                    reader.Close();
+            }
         }
 
         /// <summary>
@@ -170,6 +176,7 @@ namespace RalteNia
         /// </summary>
         private int RecupDate(string _sChFile)
         {
+            StreamReader reader = null;
             try
             {
                 string FDatDat =  _sChFile + "\\FDATE.TXT";
@@ -183,7 +190,7 @@ namespace RalteNia
                     return 0;
                 }
 
-                StreamReader reader = new StreamReader(FDatDat, Encoding.Default);
+                reader = new StreamReader(FDatDat, Encoding.Default);
                 while ((line = reader.ReadLine()) != null)
                 {
                     if (i == 2)
@@ -213,6 +220,11 @@ namespace RalteNia
             {
                 MessageBox.Show(ex.Message);
                 return 0;
+            }
+            finally
+            {
+                if (reader != null)
+                    reader.Close();
             }
 
         }
