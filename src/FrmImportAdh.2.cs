@@ -1029,9 +1029,10 @@ namespace RalteNia
                                         }
 
                                         // Restarts positions for the July to December field. sTmp
-                                        // is not cleared here, so any unterminated text left from
-                                        // ffcpm162 is prepended to position 0 of ffcpm7122.
+                                        // is cleared here, so any unterminated text left from
+                                        // ffcpm162 never reaches ffcpm7122.
                                         iCpt = 0;
+                                        sTmp = "";
 
                                         // ffcpm7122 has the same six-slot layout as ffcpm162,
                                         // shifted to July to December: month = (position - 1) / 6
