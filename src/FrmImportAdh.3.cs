@@ -74,12 +74,12 @@ namespace RalteNia
                         if (_Dr["DateOp"] != DBNull.Value)
                         {
                             // First pass pairs a current row with a legacy row only on an exact
-                            // match of label, day, debit and credit; only the first legacy hit is
-                            // taken, so duplicates on the legacy side stay unpaired for the second
-                            // pass. Quotes in the label are doubled so the filter expression stays
-                            // valid, and decimal commas become points because the filter syntax
-                            // reads numbers with a point.
-                            DataRow[] TB = DsImport.Operation.Select("Libelle = '" + _Dr["Libelle"].ToString().Replace("'", "''") + "' And DateOp = '" + ((DateTime)_Dr["DateOp"]).ToString("dd/MM/yyyy") + "' And Debit = " + _Dr["Debit"].ToString().Replace(",", ".") + " And Credit = " + _Dr["Credit"].ToString().Replace(",", "."));
+                            // match of label, day, debit and credit; only the first legacy row
+                            // still unpaired is taken, so each legacy row is paired once. Quotes in
+                            // the label are doubled so the filter expression stays valid, and
+                            // decimal commas become points because the filter syntax reads numbers
+                            // with a point; an empty amount matches an empty amount.
+                            DataRow[] TB = DsImport.Operation.Select("IdOp_Find Is Null And Libelle = '" + _Dr["Libelle"].ToString().Replace("'", "''") + "' And DateOp = '" + ((DateTime)_Dr["DateOp"]).ToString("dd/MM/yyyy") + "' And " + FiltreMontant("Debit", _Dr["Debit"]) + " And " + FiltreMontant("Credit", _Dr["Credit"]));
                             if (TB.Length > 0)
                             {
                                 // The link is written on both sides so each table can later be
@@ -110,7 +110,7 @@ namespace RalteNia
                         DataRow[] TB = DsLocal.Operation.Select("IdOp_Find Is Null And Debit = " + _Dr["Debit"].ToString().Replace(",", ".") + " And Credit = " + _Dr["Credit"].ToString().Replace(",", "."));
                         foreach (DataRow _Dr2 in TB)
                         {
-                            if (((DateTime)_Dr["DateOp"]).Year == ((DateTime)_Dr2["DateOp"]).Year && ((DateTime)_Dr["DateOp"]).Month == ((DateTime)_Dr2["DateOp"]).Month)
+                            if (_Dr2["DateOp"] != DBNull.Value && ((DateTime)_Dr["DateOp"]).Year == ((DateTime)_Dr2["DateOp"]).Year && ((DateTime)_Dr["DateOp"]).Month == ((DateTime)_Dr2["DateOp"]).Month)
                             {
                                 _Dr["IdOp_Find"] = _Dr2["IdOperation"];
                                 _Dr2["IdOp_Find"] = _Dr["IdOperation"];
@@ -481,6 +481,15 @@ namespace RalteNia
             {
                 Program.Err.SendErreur(Ex);
             }
+        }
+
+        /// <summary>
+        /// Filter term on an amount column: "Debit = 12.5", or "Debit Is Null" for an empty amount.
+        /// </summary>
+        internal static string FiltreMontant(string sCol, object oVal)
+        {
+            if (oVal == DBNull.Value) return sCol + " Is Null";
+            return sCol + " = " + oVal.ToString().Replace(",", ".");
         }
 
         protected override void Dispose(bool disposing)
