@@ -197,9 +197,10 @@ namespace RalteNia
         /// </summary>
         private async Task<Boolean> RecupInfo(string _sChFile)
         {
+            StreamReader oFile = null;
             try
             {
-                StreamReader oFile = new StreamReader(_sChFile, Encoding.Default);
+                oFile = new StreamReader(_sChFile, Encoding.Default);
                 string sLine;
                 string sTmp = "";
                 // For example, "C:\x\FCAHPR.DAT" gives the table "FCAHPR".
@@ -274,6 +275,11 @@ namespace RalteNia
                 Program.Err.SendErreur(Ex);
                 return false;
             }
+            finally
+            {
+                if (oFile != null)
+                    oFile.Dispose();
+            }
         }
 
         /// <summary>
@@ -282,6 +288,7 @@ namespace RalteNia
         /// </summary>
         private int RecupDate(string _sChFile)
         {
+            StreamReader sr = null;
             try
             {
                 // _sChFile is a folder here, not a file.
@@ -296,7 +303,7 @@ namespace RalteNia
                     return 0;
                 }
 
-                StreamReader sr = new StreamReader(sTmpFichier, Encoding.Default);
+                sr = new StreamReader(sTmpFichier, Encoding.Default);
 
                 while ((sTmp = sr.ReadLine()) != null)
                 {
@@ -327,6 +334,11 @@ namespace RalteNia
             {
                 MessageBox.Show(Ex.Message);
                 return 0;
+            }
+            finally
+            {
+                if (sr != null)
+                    sr.Dispose();
             }
         }
 
