@@ -363,16 +363,17 @@ namespace RalteNia
                 TsTxtRech.Visible = bAffRech;
                 TsLblRech.Text = sColRechAff;
 
-                // The second and third search boxes are shown when searching is enabled, or when
-                // their column name is set.
+                // The second search box is shown when searching is enabled, or when its column
+                // name is set. The third is shown only when searching is enabled and its column
+                // name is set.
                 TsSepRech2.Visible = bAffRech || sColRech2.Length > 0;
                 TsLblRech2.Visible = bAffRech || sColRech2.Length > 0;
                 TsTxtRech2.Visible = bAffRech || sColRech2.Length > 0;
                 TsLblRech2.Text = sColRech2Aff;
 
-                TsSepRech3.Visible = bAffRech || sColRech3.Length > 0;
-                TsLblRech3.Visible = bAffRech || sColRech3.Length > 0;
-                TsTxtRech3.Visible = bAffRech || sColRech3.Length > 0;
+                TsSepRech3.Visible = bAffRech && sColRech3.Length > 0;
+                TsLblRech3.Visible = bAffRech && sColRech3.Length > 0;
+                TsTxtRech3.Visible = bAffRech && sColRech3.Length > 0;
                 TsLblRech3.Text = sColRech3Aff;
 
             }
