@@ -493,7 +493,8 @@ namespace RalteNia
                         }
 
                         this.DrPersonne["IdSituationFam"] = this.CbSitFam.SelectedValue;
-                        this.DrPersonne["DateNaissance"] = this.DtPkNaissance.Value;
+                        if (this.DrPersonne["DateNaissance"] != DBNull.Value || this.DtPkNaissance.Value.Date != DateTime.Today)
+                            this.DrPersonne["DateNaissance"] = this.DtPkNaissance.Value;
                         if (this.TxtLieuNaiss.Text.Length > 0)
                         {
                             DrPersonne["LieuNaissance"] = this.TxtLieuNaiss.Text;
