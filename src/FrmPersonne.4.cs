@@ -581,7 +581,7 @@ namespace RalteNia
                                             {
                                                 foreach (DataRow DR2 in DsLocal.RemboursementAvoir.Rows)
                                                 {
-                                                    if (DR["IdOperation"].Equals(DR2["IdOperation"]))
+                                                    if (DR2.RowState != DataRowState.Deleted && DR["IdOperation"].Equals(DR2["IdOperation"]))
                                                     {
                                                         DR2["IdEcheance"] = DR["IdEcheance"];
                                                         DR2.EndEdit();
