@@ -246,7 +246,7 @@ namespace RalteNia {
             }
         }
 
-        private void MAJPret() {
+        private bool MAJPret() {
             try {
                 DrPret["Numero"] = TxtNumero.Text;
                 DrPret["IdEtatPret"] = CbEtatPret.SelectedValue;
@@ -282,9 +282,11 @@ namespace RalteNia {
                     DrAncienPret.EndEdit();
                 }
                 DrPret.EndEdit();
+                return true;
             }
             catch (Exception ex) {
                 Program.Err.SendErreur(ex);
+                return false;
             }
         }
         private decimal CalcMensualitePret(decimal _dCapital, decimal _iNbMensualite) {
@@ -349,7 +351,7 @@ namespace RalteNia {
                 // missing.
                 if ((MontantPret > 0) && (TxtTauxInteret.Text.Length > 0) && (MntEcheance>0) ) {
                     dblTxInteret = Convert.ToDecimal(TxtTauxInteret.Text);
-                    dblTxInteretSup = Convert.ToDecimal(TxtTauxInteretSup.Text);
+                    dblTxInteretSup = TauxInteretSup;
                     // Normal interest is a flat rate per instalment applied to the capital minus
                     // the buy-back value, not a declining-balance amount. Example: (100000 −
                     // 20000) × 12 × 1% = 9600, rounded up.
@@ -515,7 +517,7 @@ namespace RalteNia {
                         return;
                     }
                 }
-                MAJPret();
+                if (!MAJPret()) return;
                 DialogResult = DialogResult.OK;
             }
             catch (Exception ex) {
