@@ -51,9 +51,9 @@ namespace RalteNia
         {
             try
             {
-                // The loan gets the current moment as its validation time. The picker date only
-                // dates the bank operation.
-                DrPret["DateValidation"] = System.DateTime.Now;
+                // The loan gets the picked day as its validation date, the same day that dates the
+                // bank operation.
+                DrPret["DateValidation"] = DtPkValid.Value.Date;
                 DrPret["IdEtatPret"] = 2;
 
                 DataRow DrOP = null;
