@@ -546,7 +546,15 @@ namespace RalteNia
                     return;
 
                 if (!Program.AccesDB.OperationBanque.Update(DsLocal.OperationBanque))
+                {
+                    //Annulation des opés adhérent déjà enregistrées
+                    DsLocal.OperationBanque.Rows.Remove(DrOpBq);
+                    DrOp.Delete();
+                    if (DrFr != null)
+                        DrFr.Delete();
+                    Program.AccesDB.Operation.Update(DsLocal.Operation);
                     return;
+                }
 
                 //Génération de la ligne de remb d'avoir
 
