@@ -189,6 +189,9 @@ namespace RalteNia
                 TxtMatricule.Text = DrOp["Code"].ToString();
                 TxtAdherent.Text = DrOp["Adherent"].ToString();
 
+                if (DrOp["Commentaire"] != DBNull.Value)
+                    TxtNote.Text = DrOp["Commentaire"].ToString();
+
                 if (DrOp["Montant"] != DBNull.Value)
                     TxtMntRetenue.Text = DrOp["Montant"].ToString();
                 else
@@ -299,10 +302,9 @@ namespace RalteNia
             {
                 if (MontantCHQCreditOk && MontantCHQDebitOk && MontantPSPCreditOk && MontantPSPDebitOk)
                 {
-                    // Only a positive remainder or none is refused? No: a negative or zero
-                    // remainder passes, so an over-settled gap (Solde < 0) is accepted while any
-                    // amount still due blocks the save.
-                    if (Solde >= 0)
+                    // Only a zero remainder passes: any amount still due or over-settled blocks
+                    // the save.
+                    if (Solde == 0)
                     {
                         // A zero or negative entry is stored as DBNull rather than 0, so only
                         // positive amounts appear in these columns.
