@@ -58,14 +58,14 @@ namespace RalteNia
         {
             get
             {
-                if (CbExcel.SelectedItem != null)
+                if (CbExcel.SelectedItem != null && ((DataRowView)CbExcel.SelectedItem).Row.Table.Columns.Contains("IdFeuille"))
                 {
                     if (((DataRowView)CbExcel.SelectedItem).Row["IdFeuille"] != System.DBNull.Value)
                     {
                         return Convert.ToInt32(((DataRowView)CbExcel.SelectedItem).Row["IdFeuille"]);
                     }
                 }
-                // Returns -1 when nothing is selected or the value is null in the database.
+                // Returns -1 when nothing is selected, the list has no id column, or the value is null in the database.
                 return -1;
             }
         }
