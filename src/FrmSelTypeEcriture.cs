@@ -66,10 +66,10 @@ namespace RalteNia
             CbTypeEcr.Enabled = true;
             // Only ids 1 to 5 are offered, whatever else the table holds.
             DtVTypeEcr.RowFilter = "IdTypeEcriture In (1, 2, 3, 4, 5)";
-            // If the filter leaves no rows (table still empty after the fill), setting index 0
-            // throws ArgumentOutOfRangeException, which nothing here catches, so the constructor
-            // fails.
-            CbTypeEcr.SelectedIndex = 0;
+            // If the filter leaves no rows (table still empty after the fill), no item is
+            // selected and IdTypeEcriture returns 0.
+            if (DtVTypeEcr.Count > 0)
+                CbTypeEcr.SelectedIndex = 0;
         }
 
         public int IdTypeEcriture
