@@ -384,10 +384,9 @@ namespace RalteNia
                 TxtAvoirNet.Text = (MntAvoirBrut + MntInteret).ToString("N2");
 
                 TxtAvoirTotal.Text = (MntAvoirBrutTotal + MntInteretTotal).ToString("N2");
-                // Adds MntInteret on top of the all-time interest, so the year's interest is
-                // counted in addition to what MntInteretTotal already holds. Example: all-time
-                // gross 1,000, all-time interest 50, year interest 20 gives 1,070.
-                TxtTotal.Text = (MntAvoirBrutTotal + MntInteretTotal + MntInteret).ToString("N2");
+                // The all-time interest already holds the year's interest, so it is not added
+                // again. Example: all-time gross 1,000, all-time interest 50 gives 1,050.
+                TxtTotal.Text = (MntAvoirBrutTotal + MntInteretTotal).ToString("N2");
             }
             catch (Exception ex) { Program.Err.SendErreur(ex); }
         }
