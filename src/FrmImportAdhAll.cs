@@ -304,6 +304,7 @@ namespace RalteNia
         async Task<bool> RecupInfo(string _sChFile)
         {
             // String File is the first Parameter
+            StreamReader oFile = null;
             try
             {
                 if (!File.Exists(_sChFile))
@@ -315,7 +316,7 @@ namespace RalteNia
                 // Encoding.Default is the machine's ANSI code page, so accented names in the old
                 // files decode correctly only on a machine with the same code page as the one that
                 // wrote them.
-                StreamReader oFile = new StreamReader(_sChFile, Encoding.Default);
+                oFile = new StreamReader(_sChFile, Encoding.Default);
                 string sLine;
                 string sTmp="";
                 string sTable = Path.GetFileNameWithoutExtension(_sChFile);
@@ -396,10 +397,16 @@ namespace RalteNia
                 Program.Err.SendErreur(Ex);
                 return false;
             }
+            finally
+            {
+                if (oFile != null)
+                    oFile.Dispose();
+            }
         }
         //*****************************************************************
         int RecupDate(string _sChFile)
         {
+            StreamReader oFile = null;
             try
             {
                 string sChIn = _sChFile + "\\FDATE.TXT";
@@ -412,8 +419,6 @@ namespace RalteNia
                     MessageBox.Show("Le fichier de date n'existe pas");
                     return 0;
                 }
-
-                StreamReader oFile;
 
                 oFile = new StreamReader(sChIn, Encoding.Default);
 
@@ -453,6 +458,11 @@ namespace RalteNia
                 // value as a missing file, so callers cannot tell the two apart.
                 MessageBox.Show(Ex.Message);
                 return 0;
+            }
+            finally
+            {
+                if (oFile != null)
+                    oFile.Dispose();
             }
         }
         //*****************************************************************
