@@ -1358,6 +1358,7 @@ namespace RalteNia
                                             // 14 gives (14 - 1) / 6 + 7 = 9, September, with the
                                             // same six slots as the first half.
                                             iNbZone = 0;
+                                            sChaine = "";
 
                                             #region Juillet à Decembre
                                             // The second string covers July to December, with the
