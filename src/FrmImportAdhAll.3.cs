@@ -197,6 +197,7 @@ namespace RalteNia
                         {
                             sReq = "IdTypeOperation = " + _Dr["IdTypeOperation"].ToString();
                             sReq += " And IdAdherent = " + _DrAdh["IdAdherent"].ToString();
+                            sReq += " And IdOp_Find Is Null";
                             // Single quotes in the label are doubled so the DataTable filter
                             // expression stays valid.
                             sReq += " And Libelle = '" + _Dr["Libelle"].ToString().Replace("'", "''") + "'";
@@ -208,9 +209,9 @@ namespace RalteNia
                             sReq += " And DateOp <= '" + DateTime.DaysInMonth(((DateTime)_Dr["DateOp"]).Year, ((DateTime)_Dr["DateOp"]).Month).ToString() + ((DateTime)_Dr["DateOp"]).ToString("/MM/yyyy") + "'";
                             // Amounts are turned into text under the current culture, which may
                             // use a comma as the decimal separator. The filter syntax needs a dot,
-                            // so 12,50 becomes 12.50.
-                            sReq += " And Debit = " + _Dr["Debit"].ToString().Replace(",", ".");
-                            sReq += " And Credit = " + _Dr["Credit"].ToString().Replace(",", ".");
+                            // so 12,50 becomes 12.50; an empty amount matches an empty amount.
+                            sReq += " And " + FrmImportAdh.FiltreMontant("Debit", _Dr["Debit"]);
+                            sReq += " And " + FrmImportAdh.FiltreMontant("Credit", _Dr["Credit"]);
                             DataRow[] TB = DsImport.Operation.Select(sReq);
                             if (TB.Length != 0)
                             {
