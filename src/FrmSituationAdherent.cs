@@ -533,9 +533,9 @@ namespace RalteNia
                 // debits of 120,000 on other entries and 4,500 on type-7 entries give 124,500.
                 TxtAvoirNet.Text = (MntAvoirBrut + MntInteret).ToString("N0");
                 TxtAvoirTotal.Text = (MntAvoirBrutTotal + MntInteretTotal).ToString("N0");
-                // Adds the year's interest on top of the all-years total. For example, all-years
-                // 500,000 plus year interest 4,500 gives 504,500.
-                TxtTotal.Text = (MntAvoirBrutTotal + MntInteretTotal + MntInteret).ToString("N0");
+                // The all-years interest already holds the year's interest, so it is not added
+                // again. For example, all-years 500,000 gives 500,000.
+                TxtTotal.Text = (MntAvoirBrutTotal + MntInteretTotal).ToString("N0");
             }
             catch (Exception Ex)
             {

@@ -286,9 +286,9 @@ namespace RalteNia
                 TxtInt.Text = MntInteret.ToString("N0");
                 TxtAvoirNet.Text = (MntAvoirBrut + MntInteret).ToString("N0");
                 TxtAvoirTotal.Text = (MntAvoirBrutTotal + MntInteretTotal).ToString("N0");
-                // The overall total adds the current year's interest on top of the accumulated
-                // total balance and total interest; for example 5000 + 300 + 50 gives 5350.
-                TxtTotal.Text = (MntAvoirBrutTotal + MntInteretTotal + MntInteret).ToString("N0");
+                // The overall total is the accumulated total balance and total interest, which
+                // already holds the current year's interest; for example 5000 + 300 gives 5300.
+                TxtTotal.Text = (MntAvoirBrutTotal + MntInteretTotal).ToString("N0");
             }
             catch (Exception Ex)
             {
