@@ -257,6 +257,7 @@ namespace RalteNia
             catch (Exception ex)
             {
                 Program.Err.SendErreur(ex);
+                Connect.Close();
                 _Solde = 0;
                 return false;
             }
@@ -296,6 +297,7 @@ namespace RalteNia
             catch (Exception ex)
             {
                 Program.Err.SendErreur(ex);
+                Connect.Close();
                 return 0;
             }
         }
@@ -344,6 +346,7 @@ namespace RalteNia
             catch (Exception ex)
             {
                 Program.Err.SendErreur(ex);
+                Connect.Close();
                 _Rpse = "Error";
                 return false;
             }
@@ -395,6 +398,7 @@ namespace RalteNia
             catch (Exception ex)
             {
                 Program.Err.SendErreur(ex);
+                Connect.Close();
                 _IdPersonne = -1;
                 return true;
             }

@@ -178,6 +178,7 @@ namespace RalteNia
             catch (Exception ex)
             {
                 Program.Err.SendErreur(ex);
+                this.Connect.Close();
                 return false;
             }
         }

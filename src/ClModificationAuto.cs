@@ -40,6 +40,7 @@ namespace RalteNia
             catch (Exception E)
             {
                 Program.Err.SendErreur(E);
+                Connect.Close();
                 return false;
             }
         }

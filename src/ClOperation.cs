@@ -235,6 +235,7 @@ namespace RalteNia
             catch (Exception ex)
             {
                 Program.Err.SendErreur(ex);
+                Connect.Close();
                 _Rpse = "Error";
                 return false;
             }
@@ -280,6 +281,7 @@ namespace RalteNia
             catch (Exception ex)
             {
                 Program.Err.SendErreur(ex);
+                Connect.Close();
                 _Rpse = "Error";
                 return false;
             }

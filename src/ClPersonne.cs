@@ -217,6 +217,7 @@ namespace RalteNia
             catch (Exception ex)
             {
                 Program.Err.SendErreur(ex);
+                Connect.Close();
                 _IdPersonneTrouve = -1;
                 return false;
             }

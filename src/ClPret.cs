@@ -329,6 +329,7 @@ namespace RalteNia
             catch (Exception ex)
             {
                 Program.Err.SendErreur(ex);
+                Connect.Close();
                 _NumPret = "";
                 return false;
             }
@@ -374,6 +375,7 @@ namespace RalteNia
             catch (Exception ex)
             {
                 Program.Err.SendErreur(ex);
+                Connect.Close();
                 _SoldeRestantDu = 0;
                 _Numero = 0;
                 return false;

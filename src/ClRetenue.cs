@@ -249,6 +249,7 @@ namespace RalteNia
             catch (Exception er)
             {
                 Program.Err.SendErreur(er);
+                Connect.Close();
                 _Rpse = DateTime.MinValue;
                 return false;
             }

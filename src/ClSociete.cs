@@ -157,6 +157,7 @@ namespace RalteNia
                 catch (Exception ex)
                 {
                     Program.Err.SendErreur(ex);
+                    Connect.Close();
                     return null;
                 }
             }
@@ -236,6 +237,7 @@ namespace RalteNia
             catch (Exception ex)
             {
                 Program.Err.SendErreur(ex);
+                Connect.Close();
                 return false;
             }
         }
