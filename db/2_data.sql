@@ -8,7 +8,7 @@ INSERT INTO Mois (IdMois, Libelle) VALUES
     (7, 'Juillet'), (8, 'Août'), (9, 'Septembre'), (10, 'Octobre'), (11, 'Novembre'), (12, 'Décembre');
 
 -- FrmPersonne filters titles on Physique = 1 (people) or 0 (companies); title 2 enables the
--- maiden name (FrmPersonne.3.cs InitPhysique).
+-- maiden name (FrmPersonne.Donnees.cs InitPhysique).
 INSERT INTO Titre (IdTitre, Libelle, Physique) VALUES
     (1, 'Monsieur', 1),
     (2, 'Madame', 1),
@@ -48,7 +48,7 @@ INSERT INTO TypeTelephone (IdTypeTel, Libelle) VALUES
     (2, 'Fax'),
     (3, 'Portable');
 
--- FrmPersonne.5.cs BtnAddPieceCiv_Click: identity documents are type 2.
+-- FrmPersonne.Boutons.cs BtnAddPieceCiv_Click: identity documents are type 2.
 INSERT INTO TypeDocument (IdTypeDocument, Libelle) VALUES
     (1, 'Photo'),
     (2, 'Pièce d''identité'),
@@ -97,7 +97,7 @@ INSERT INTO TypeAnalytique (IdTypeAnalytique, IdPersonne, Libelle, NumComtpe, Co
 
 -- FrmRembAvoir: fees by refund type (1 FraisRembPartielPSP1 + PSP2, 2 FraisRembMutation,
 -- 3 FraisRembDemExc, 4 FraisRembPretAvoir); it offers IdTypeRemb < 4 ("ni le remb. total ni la
--- sortie"); FrmSoldePretv2 records a loan settled from the credit as type 4.
+-- sortie"); FrmSoldePret records a loan settled from the credit as type 4.
 INSERT INTO TypeRemboursement (IdTypeRemb, Libelle) VALUES
     (1, 'Remboursement partiel'),
     (2, 'Mutation'),
@@ -107,9 +107,9 @@ INSERT INTO TypeRemboursement (IdTypeRemb, Libelle) VALUES
     (6, 'Sortie');
 
 -- Payment modes. 2 cheque (FrmRembAvoir default, FrmPretValidation, "... - CHQ" entries);
--- 4 transfer (FrmSoldePretv2 offers 2 and 4 to pay; deductions paid back); 6 payroll deduction,
+-- 4 transfer (FrmSoldePret offers 2 and 4 to pay; deductions paid back); 6 payroll deduction,
 -- the "Inf." (informatique) amounts ("Cotisation PSP - Auto"); 7 settlement from the member's
--- credit (FrmSoldePretv2, "with a credit refund"); 1 cash (FrmEcriture's default for a new entry).
+-- credit (FrmSoldePret, "with a credit refund"); 1 cash (FrmEcriture's default for a new entry).
 INSERT INTO ModeReglement (IdModeReglement, Libelle) VALUES
     (1, 'Espèces'),
     (2, 'Chèque'),
@@ -119,8 +119,8 @@ INSERT INTO ModeReglement (IdModeReglement, Libelle) VALUES
     (6, 'Retenue sur salaire'),
     (7, 'Compensation sur avoir');
 
--- FrmPersonne.5.cs: 1 blocks a new loan (awaiting validation); FrmPretValidation sets 2;
--- FrmSoldePretv2 and buy-backs (FrmPret) set 3.
+-- FrmPersonne.Boutons.cs: 1 blocks a new loan (awaiting validation); FrmPretValidation sets 2;
+-- FrmSoldePret and buy-backs (FrmPret) set 3.
 INSERT INTO EtatPret (IdEtatPret, Libelle) VALUES
     (1, 'En attente de validation'),
     (2, 'Validé'),

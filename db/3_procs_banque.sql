@@ -165,7 +165,7 @@ END //
 
 -- ---------------------------------------------------------------------------------------------
 -- RemboursementAvoir: a refund of part of a member's PSP credit (FrmRembAvoir) or a loan settled
--- from it (FrmSoldePretv2). Montant / MntFrais / ModeReglement come from its entries (receipt).
+-- from it (FrmSoldePret). Montant / MntFrais / ModeReglement come from its entries (receipt).
 -- ---------------------------------------------------------------------------------------------
 
 CREATE PROCEDURE Ps_GetRemboursementAvoir(IN p_IdRembAvoir INT, IN p_IdAdherent INT)

@@ -8,7 +8,7 @@
 SET NAMES utf8mb4;
 DELIMITER //
 
--- PSP book (frmCahierPSP): credits CotInf (contributions by payroll), VersCHQ (contributions paid
+-- PSP book (FrmCahierPSP): credits CotInf (contributions by payroll), VersCHQ (contributions paid
 -- otherwise), VersRegul (regularisations); debits RetRembAv (credit refunds), RetTP (retenues T.P),
 -- RetRegul (regularisations).
 CREATE PROCEDURE Ps_GetCahierAdherent(IN p_IdAdherent INT, IN p_Annee INT)

@@ -3,7 +3,7 @@ namespace RalteNia
     partial class FrmPersonne
     {
         /// <summary>
-        /// Variable nécessaire au concepteur (Dispose est dans FrmPersonne.6.cs).
+        /// Variable nécessaire au concepteur (Dispose est dans FrmPersonne.Evenements.cs).
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 

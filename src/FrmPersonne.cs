@@ -133,7 +133,7 @@ namespace RalteNia
         /// <summary>
         /// A record given by its row, or a new one when _DrEnregistrement is null: the company
         /// (FrmInitData: Societe, null, null), a co-contributor or a beneficiary of a member
-        /// (FrmPersonne.5.cs: the caller's link row, and the caller's DsLocal, which holds it).
+        /// (FrmPersonne.Boutons.cs: the caller's link row, and the caller's DsLocal, which holds it).
         /// _Ds is the data set of the record's table (DsToMAJ); the person, its addresses, phones
         /// and e-mails are kept in this form's own DsLocal, so that saving them never touches the
         /// caller's tables. With no _Ds, a company goes to Program.DsSystem, where the program
