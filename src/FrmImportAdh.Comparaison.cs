@@ -470,7 +470,7 @@ namespace RalteNia
                         // rows still marked.
                         _DRow.Delete();
                     }
-                    if(!Program.AccesDB.Operation.Update((DataTable)DsLocal.Operation)) return;
+                    if(!Program.AccesDB.Operation.Update(DsLocal.Operation)) return;
 
                     // Setting DialogResult to OK tells the caller the corrections were written.
                     DialogResult = DialogResult.OK;

@@ -705,11 +705,11 @@ namespace RalteNia
                         // the database.
                         _Dr.Delete();
                     }
-                    if (!Program.AccesDB.Operation.Update((DataTable)DsLocal.Operation))
+                    if (!Program.AccesDB.Operation.Update(DsLocal.Operation))
                         return;
                     // The table is reloaded from the database so it reflects the rows written and
                     // deleted above.
-                    if (!Program.AccesDB.Operation.Fill((DataTable)DsLocal.Operation, 0, 0, 0, true))
+                    if (!Program.AccesDB.Operation.Fill(DsLocal.Operation, 0, 0, 0, true))
                         return;
                     MAJTotal();
                     MessageBox.Show("Traitement terminé");
@@ -746,7 +746,7 @@ namespace RalteNia
                         MAJCouleurAdherent();
                         // The member table is saved right away, so the link is kept even if no
                         // corrections are applied.
-                        Program.AccesDB.Adherent.Update((DataTable)DsLocal.Adherent);
+                        Program.AccesDB.Adherent.Update(DsLocal.Adherent);
                     }
                 }
             }

@@ -286,14 +286,14 @@ namespace RalteNia
                         }
                         if (Fusion)
                         {
-                            if (Program.AccesDB.Personne.Fill((DataTable)DsLocal.Personne, NumPersonne, true))
+                            if (Program.AccesDB.Personne.Fill(DsLocal.Personne, NumPersonne, true))
                             {
                                 if (DsLocal.Tables["Personne"].Rows.Count > 0) DrPersonne = DsLocal.Tables["Personne"].Rows[0];
                             }
                         }
                         else
                         {
-                            if (!Program.AccesDB.Personne.Update((DataTable)DsLocal.Personne))
+                            if (!Program.AccesDB.Personne.Update(DsLocal.Personne))
                             {
                                 return;
                             }
@@ -309,7 +309,7 @@ namespace RalteNia
                                 }
                             }
                         }
-                        if (!Program.AccesDB.Adresse.Update((DataTable)DsLocal.Adresse))
+                        if (!Program.AccesDB.Adresse.Update(DsLocal.Adresse))
                         {
                             return;
                         }
@@ -325,7 +325,7 @@ namespace RalteNia
                                 }
                             }
                         }
-                        if (!Program.AccesDB.Telephone.Update((DataTable)DsLocal.Telephone))
+                        if (!Program.AccesDB.Telephone.Update(DsLocal.Telephone))
                         {
                             return;
                         }
@@ -348,7 +348,7 @@ namespace RalteNia
                     }
                     else
                     {
-                        if (Program.AccesDB.Personne.Fill((DataTable)DsLocal.Personne, NumPersonne, true))
+                        if (Program.AccesDB.Personne.Fill(DsLocal.Personne, NumPersonne, true))
                         {
                             if (DsLocal.Tables["Personne"].Rows.Count > 0)
                             {
@@ -398,7 +398,7 @@ namespace RalteNia
                                         }
                                     }
 
-                                    if (!Program.AccesDB.Document.Update((DataTable)DsLocal.Document))
+                                    if (!Program.AccesDB.Document.Update(DsLocal.Document))
                                     {
                                         return;
                                     }
@@ -415,7 +415,7 @@ namespace RalteNia
                                         }
                                     }
 
-                                    if (!Program.AccesDB.CompteBancaire.Update((DataTable)DsLocal.CompteBancaire))
+                                    if (!Program.AccesDB.CompteBancaire.Update(DsLocal.CompteBancaire))
                                     {
                                         return;
                                     }
@@ -431,7 +431,7 @@ namespace RalteNia
                                             }
                                         }
                                     }
-                                    if (!Program.AccesDB.CotisantSup.Update((DataTable)DsLocal.CotisantSup))
+                                    if (!Program.AccesDB.CotisantSup.Update(DsLocal.CotisantSup))
                                     {
                                         return;
                                     }
@@ -454,7 +454,7 @@ namespace RalteNia
 
                                     }
 
-                                    if (!Program.AccesDB.Adherent.MAJCotisationPSP.Update((DataTable)DsLocal.Tables["MAJCotisationPSP"]))
+                                    if (!Program.AccesDB.Adherent.MAJCotisationPSP.Update(DsLocal.Tables["MAJCotisationPSP"]))
                                     {
                                         return;
                                     }
@@ -472,7 +472,7 @@ namespace RalteNia
                                         }
                                     }
 
-                                    if (!Program.AccesDB.Adherent.ModifTempModeReglementPSP.Update((DataTable)DsLocal.Tables["ModifTempModeReglementPSP"]))
+                                    if (!Program.AccesDB.Adherent.ModifTempModeReglementPSP.Update(DsLocal.Tables["ModifTempModeReglementPSP"]))
                                     {
                                         return;
                                     }
@@ -492,7 +492,7 @@ namespace RalteNia
 
 
 
-                                    if (!Program.AccesDB.Operation.Update((DataTable)DsLocal.Operation))
+                                    if (!Program.AccesDB.Operation.Update(DsLocal.Operation))
                                     {
                                         return;
                                     }
@@ -535,7 +535,7 @@ namespace RalteNia
                                     }
 
 
-                                    if (!Program.AccesDB.OperationBanque.Update((DataTable)DsLocal.OperationBanque))
+                                    if (!Program.AccesDB.OperationBanque.Update(DsLocal.OperationBanque))
                                     {
                                         return;
                                     }
@@ -560,7 +560,7 @@ namespace RalteNia
 
 
 
-                                    if (!Program.AccesDB.Pret.Update((DataTable)DsLocal.Pret))
+                                    if (!Program.AccesDB.Pret.Update(DsLocal.Pret))
                                     {
                                         return;
                                     }
@@ -591,7 +591,7 @@ namespace RalteNia
                                         }
                                     }
 
-                                    if (!Program.AccesDB.RembAvoir.Update((DataTable)DsLocal.RemboursementAvoir)) return;
+                                    if (!Program.AccesDB.RembAvoir.Update(DsLocal.RemboursementAvoir)) return;
                                     if (NewItem)
                                     {
                                         foreach (DataRow DR in DsLocal.Tables["RetraiteFCR"].Rows)
@@ -605,7 +605,7 @@ namespace RalteNia
                                         }
                                     }
 
-                                    if (!Program.AccesDB.RetraiteFCR.Update((DataTable)DsLocal.Tables["RetraiteFCR"]))
+                                    if (!Program.AccesDB.RetraiteFCR.Update(DsLocal.Tables["RetraiteFCR"]))
                                     {
                                         return;
                                     }
@@ -623,7 +623,7 @@ namespace RalteNia
                                         }
                                     }
 
-                                    if (!Program.AccesDB.Beneficiaire.Update((DataTable)DsLocal.Beneficiaire))
+                                    if (!Program.AccesDB.Beneficiaire.Update(DsLocal.Beneficiaire))
                                     {
                                         return;
                                     }
@@ -641,7 +641,7 @@ namespace RalteNia
                                         }
                                     }
 
-                                    if (!Program.AccesDB.Operation.Update((DataTable)DsLocal.Operation))
+                                    if (!Program.AccesDB.Operation.Update(DsLocal.Operation))
                                     {
                                         return;
                                     }
@@ -662,7 +662,7 @@ namespace RalteNia
                                         }
                                     }
 
-                                    if (!Program.AccesDB.RetraiteFCR.MAJMontantRetraite.Update((DataTable)DsLocal.MAJMontantRetraite))
+                                    if (!Program.AccesDB.RetraiteFCR.MAJMontantRetraite.Update(DsLocal.MAJMontantRetraite))
                                     {
                                         return;
                                     }
@@ -679,7 +679,7 @@ namespace RalteNia
                                         }
                                     }
 
-                                    if (!Program.AccesDB.RetraiteFCR.ModifTempModeReglementRetraite.Update((DataTable)DsLocal.ModifTempModeReglementRetraite))
+                                    if (!Program.AccesDB.RetraiteFCR.ModifTempModeReglementRetraite.Update(DsLocal.ModifTempModeReglementRetraite))
                                     {
                                         return;
                                     }
@@ -695,7 +695,7 @@ namespace RalteNia
                                         }
                                     }
 
-                                    if (!Program.AccesDB.Pret.ModifTempModeReglementPret.Update((DataTable)DsLocal.ModifTempModeReglementPret))
+                                    if (!Program.AccesDB.Pret.ModifTempModeReglementPret.Update(DsLocal.ModifTempModeReglementPret))
                                     {
                                         return;
                                     }
@@ -726,7 +726,7 @@ namespace RalteNia
                                         }
                                     }
 
-                                    if (!Program.AccesDB.CompteBancaire.Update((DataTable)DsLocal.CompteBancaire))
+                                    if (!Program.AccesDB.CompteBancaire.Update(DsLocal.CompteBancaire))
                                     {
                                         return;
                                     }

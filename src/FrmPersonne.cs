@@ -197,7 +197,7 @@ namespace RalteNia
         /// </summary>
         private void ChargePersonne(int _IdPersonne)
         {
-            if (_IdPersonne > 0 && Program.AccesDB.Personne.Fill((DataTable)DsLocal.Personne, _IdPersonne, true) && DsLocal.Personne.Rows.Count > 0)
+            if (_IdPersonne > 0 && Program.AccesDB.Personne.Fill(DsLocal.Personne, _IdPersonne, true) && DsLocal.Personne.Rows.Count > 0)
                 DrPersonne = DsLocal.Personne.Rows[0];
             if (DrPersonne != null && DrPersonne["Physique"] != DBNull.Value)
                 Physique = Convert.ToBoolean(DrPersonne["Physique"]);

@@ -553,7 +553,7 @@ namespace RalteNia
             {
                 DateTime Deb = new DateTime((int)CbInfAnnee.SelectedValue, 1, 1);
                 DateTime Fin = new DateTime((int)CbInfAnnee.SelectedValue, 12, 31);
-                if (!Program.AccesDB.Adherent.SituationAdherent.Fill((DataTable)DsLocal.SituationAdherent, IdAdherent, DateDeb.Year, true))
+                if (!Program.AccesDB.Adherent.SituationAdherent.Fill(DsLocal.SituationAdherent, IdAdherent, DateDeb.Year, true))
                 {
                 }
             }
@@ -576,7 +576,7 @@ namespace RalteNia
                 {
                     // Fills the Adherent table with the chosen member, so the IdAdherent, Adherent
                     // and Matricule properties read this member's row.
-                    if (!Program.AccesDB.Adherent.Fill((DataTable)DsLocal.Adherent, Convert.ToInt32(FL.DrEnr["IdAdherent"]), true))
+                    if (!Program.AccesDB.Adherent.Fill(DsLocal.Adherent, Convert.ToInt32(FL.DrEnr["IdAdherent"]), true))
                     {
                     }
                     TxtAdherent.Text = Adherent;
