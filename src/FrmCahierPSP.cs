@@ -365,15 +365,15 @@ namespace RalteNia
                 // Three loads run in order: the chosen year, the same span one year earlier, then
                 // the all-time overload with no dates. The totals below read all three tables, so
                 // every fill must finish before any text box is written.
-                if (!Program.AccesDB.Adherent.SoldeAdherent.FillDetail(this.DtSolde, 0, 1, 0, this.DateDeb, this.DateFin, true))
+                if (!Program.AccesDB.Adherent.SoldeAdherent.FillDetail(this.DtSolde, 0, (int)Program.Inf.TypeComptablilise.Cotisation, 0, this.DateDeb, this.DateFin, true))
                 {
                 }
                 // AddYears(-1) on both bounds moves the whole calendar year back. Example:
                 // 2023-01-01..2023-12-31 becomes 2022-01-01..2022-12-31.
-                if (!Program.AccesDB.Adherent.SoldeAdherent.FillDetail(this.DtSoldePrec, 0, 1, 0, this.DateDeb.AddYears(-1), this.DateFin.AddYears(-1), true))
+                if (!Program.AccesDB.Adherent.SoldeAdherent.FillDetail(this.DtSoldePrec, 0, (int)Program.Inf.TypeComptablilise.Cotisation, 0, this.DateDeb.AddYears(-1), this.DateFin.AddYears(-1), true))
                 {
                 }
-                if (!Program.AccesDB.Adherent.SoldeAdherent.FillDetail(this.DtSoldeTotal, 0, 1, 0, true))
+                if (!Program.AccesDB.Adherent.SoldeAdherent.FillDetail(this.DtSoldeTotal, 0, (int)Program.Inf.TypeComptablilise.Cotisation, 0, true))
                 {
                 }
 
