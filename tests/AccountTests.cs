@@ -10,7 +10,7 @@ namespace RalteNia.Tests
 {
     /// <summary>
     /// The account statement, the money screens, the books and the monthly and yearly processing
-    /// (issues 7 and 8: J36-J41, J43-J51, J54, J57).
+    /// (J36-J41, J43-J51, J54, J57).
     /// </summary>
     public class AccountTests
     {
