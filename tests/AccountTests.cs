@@ -550,6 +550,7 @@ namespace RalteNia.Tests
                     Assert.Equal(12m.ToString("N0"), Ui.Ctrl<TextBox>(F, "TxtInt").Text);
                     Assert.Equal(82m.ToString("N0"), Ui.Ctrl<TextBox>(F, "TxtAvoirNet").Text);
                     Assert.Equal(382m.ToString("N0"), Ui.Ctrl<TextBox>(F, "TxtAvoirTotal").Text);
+                    Assert.Equal(382m.ToString("N0"), Ui.Ctrl<TextBox>(F, "TxtTotal").Text);
                     string[] Mois = Lignes(Ui.Ctrl<DataGridView>(F, "DtGrVEnr"), "TxtMois", "PSPCotis", "PSPRet", "RETCotis", "PRETRemb");
                     Assert.Equal(12, Mois.Length);
                     Assert.Equal("Février 100,00 0,00 0,00 0,00", Mois[1]);
@@ -616,6 +617,7 @@ namespace RalteNia.Tests
                     Assert.Equal(12m.ToString("N2"), Ui.Ctrl<TextBox>(F, "TxtInt").Text);
                     Assert.Equal(140m.ToString("N2"), Ui.Ctrl<TextBox>(F, "TxtAvoirNet").Text);
                     Assert.Equal(440m.ToString("N2"), Ui.Ctrl<TextBox>(F, "TxtAvoirTotal").Text);
+                    Assert.Equal(440m.ToString("N2"), Ui.Ctrl<TextBox>(F, "TxtTotal").Text);
                     string[] Mois = Lignes(Ui.Ctrl<DataGridView>(F, "DtGrVEnr"), "TxtMois", "CotInf", "VersCHQ", "VersRegul", "RetRembAv", "RetTP", "RetRegul");
                     Assert.Equal(13, Mois.Length);
                     Assert.Equal("Février 100,00 0,00 0,00 0,00 0,00 0,00", Mois[1]);

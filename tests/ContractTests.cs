@@ -143,13 +143,14 @@ namespace RalteNia.Tests
         }
 
         /// <summary>Validates the loan of a line of the loan grid with a cheque.</summary>
-        static void Valider(Form F, int i, string Cheque)
+        static void Valider(Form F, int i, string Cheque, DateTime? _Date = null)
         {
             Onglet(F, "OngPret");
             Ligne(F, "DtGrVPret", i);
             Ui.Repondre(Session.Message("Voulez-vous valider ce prêt", DialogResult.Yes), V =>
             {
                 Ui.Ctrl<TextBox>(V, "TxtNumCHQ").Text = Cheque;
+                if (_Date != null) Ui.Ctrl<DateTimePicker>(V, "DtPkValid").Value = _Date.Value;
                 Clic(V, "TsBtnValid");
             });
             Clic(F, "TsBtnValidPret");
@@ -522,12 +523,14 @@ namespace RalteNia.Tests
                     // A loan already validated is not validated again: no question comes up.
                     Ligne(F, "DtGrVPret", 0);
                     Clic(F, "TsBtnValidPret");
-                    Valider(F, 1, "CHQ2");
+                    Valider(F, 1, "CHQ2", DateTime.Today.AddDays(-3));
                 });
                 DataRow[] Pr = Prets();
                 Assert.Equal(new[] { 3, 2 }, Pr.Select(R => Convert.ToInt32(R["IdEtatPret"])));
-                Assert.All(Pr, R => Assert.Equal(DateTime.Today, Convert.ToDateTime(R["DateValidation"]).Date));
                 DataTable OpBQ = Lire(Dt => Program.AccesDB.OperationBanque.FillAdherent(Dt, IdAdherent(), true));
+                // Each loan is validated on the day picked, the day of its bank operation.
+                Assert.Equal(new[] { DateTime.Today, DateTime.Today.AddDays(-3) }, Pr.Select(R => Convert.ToDateTime(R["DateValidation"])));
+                Assert.Equal(Pr.Select(R => R["DateValidation"]), Pr.Select(R => OpBQ.Select("IdOpBQ = " + R["IdOpBQ"])[0]["DateOp"]));
                 Assert.Equal(new[] { "CHQ1", "CHQ2" }, Pr.Select(R => OpBQ.Select("IdOpBQ = " + R["IdOpBQ"]).Single()["NumPiece"].ToString()));
                 Assert.Equal(Pr.Select(R => Convert.ToDecimal(R["MntResteNet"])), Pr.Select(R => Convert.ToDecimal(OpBQ.Select("IdOpBQ = " + R["IdOpBQ"])[0]["Debit"])));
             }));

@@ -336,6 +336,8 @@ namespace RalteNia.Tests
             Assert.Equal("A1", Dupont["Code"]);
             // The status left as the record opens: the first one.
             Assert.Equal(1, Dupont["IdStatutAdh"]);
+            // No birth date was entered: none is stored.
+            Assert.Equal(DBNull.Value, Dupont["DateNaissance"]);
             Assert.Equal("A2", Adherent("Martin")["Code"]);
             int IdPers = Convert.ToInt32(Dupont["IdPersonne"]);
             DataTable Ad = new PrevDALNORIO().Adresse;
@@ -662,6 +664,7 @@ namespace RalteNia.Tests
             DataSet Ds = new DataSet();
             Ds.ReadXml(Xml);
             Assert.Equal("Dupont,Martin", string.Join(",", Ds.Tables["Adherent"].Rows.Cast<DataRow>().Select(R => R["Nom"])));
+            Assert.Equal(new[] { "Code", "Nom", "Prenom" }, Ds.Tables["Adherent"].Columns.Cast<DataColumn>().Select(C => C.ColumnName));
             // Excel, the first type offered: the lines of the CSV file, one cell a column.
             using (FileStream Fs = File.OpenRead(Xls))
             {
