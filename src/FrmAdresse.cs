@@ -45,10 +45,12 @@ public class FrmAdresse : System.Windows.Forms.Form
             // row, and a Cancel leaves it as it was only if nothing was written.
             DrAdresse = _DrAdresse;
 
+            // The town list is filled before the combos are bound to it (Mono selects no row in
+            // a list filled after the binding).
+            InitData();
             // All four combos share one table, so they share one currency position: picking a
             // postcode moves town, area and country to the same row.
             InitCombo();
-            InitData();
             // A detached row is a new address still outside any table, so there is nothing to show
             // and the designer defaults stay (Actif checked, empty lines).
             if (DrAdresse.RowState == DataRowState.Detached)
