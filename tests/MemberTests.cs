@@ -54,7 +54,7 @@ namespace RalteNia.Tests
             Ui.Ctrl<Control>(_Frm, _Nom).Text = _Valeur;
         }
 
-        /// <summary>Answers FrmAdresse: first line and postcode.</summary>
+        /// <summary>Answers FrmAdresse: first line and postcode (null: the one shown).</summary>
         static Action<Form> Adresse(string _Ligne, string _CodePostal)
         {
             return F =>
@@ -62,7 +62,7 @@ namespace RalteNia.Tests
                 Assert.IsType<FrmAdresse>(F);
                 Texte(F, "TxtAdLg1", _Ligne);
                 ComboBox Cb = Ui.Ctrl<ComboBox>(F, "CbCodePostal");
-                Cb.SelectedIndex = Cb.FindStringExact(_CodePostal);
+                if (_CodePostal != null) Cb.SelectedIndex = Cb.FindStringExact(_CodePostal);
                 Valider(F, "TsBtnValid");
             };
         }
@@ -790,7 +790,7 @@ namespace RalteNia.Tests
                 Texte(F, "TxtAdLg1", "");
                 Ui.Repondre(Session.Message("au moins une ligne d'adresse"));
                 Clic(F, "TsBtnValid");
-                Adresse("1 rue de la Paix", "75015")(F);
+                Adresse("1 rue de la Paix", null)(F);
             }, Adresse("2 quai du Port", "13001"), F =>
             {
                 Assert.NotEqual("", Ui.Ctrl<TextBox>(F, "TxtAdLg1").Text);
