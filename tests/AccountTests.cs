@@ -10,7 +10,7 @@ namespace RalteNia.Tests
 {
     /// <summary>
     /// The account statement, the money screens, the books and the monthly and yearly processing
-    /// (issues 7 and 8: J36-J41, J43-J51, J54, J57).
+    /// (J36-J41, J43-J51, J54, J57).
     /// </summary>
     public class AccountTests
     {
@@ -550,6 +550,7 @@ namespace RalteNia.Tests
                     Assert.Equal(12m.ToString("N0"), Ui.Ctrl<TextBox>(F, "TxtInt").Text);
                     Assert.Equal(82m.ToString("N0"), Ui.Ctrl<TextBox>(F, "TxtAvoirNet").Text);
                     Assert.Equal(382m.ToString("N0"), Ui.Ctrl<TextBox>(F, "TxtAvoirTotal").Text);
+                    Assert.Equal(382m.ToString("N0"), Ui.Ctrl<TextBox>(F, "TxtTotal").Text);
                     string[] Mois = Lignes(Ui.Ctrl<DataGridView>(F, "DtGrVEnr"), "TxtMois", "PSPCotis", "PSPRet", "RETCotis", "PRETRemb");
                     Assert.Equal(12, Mois.Length);
                     Assert.Equal("Février 100,00 0,00 0,00 0,00", Mois[1]);
@@ -616,6 +617,7 @@ namespace RalteNia.Tests
                     Assert.Equal(12m.ToString("N2"), Ui.Ctrl<TextBox>(F, "TxtInt").Text);
                     Assert.Equal(140m.ToString("N2"), Ui.Ctrl<TextBox>(F, "TxtAvoirNet").Text);
                     Assert.Equal(440m.ToString("N2"), Ui.Ctrl<TextBox>(F, "TxtAvoirTotal").Text);
+                    Assert.Equal(440m.ToString("N2"), Ui.Ctrl<TextBox>(F, "TxtTotal").Text);
                     string[] Mois = Lignes(Ui.Ctrl<DataGridView>(F, "DtGrVEnr"), "TxtMois", "CotInf", "VersCHQ", "VersRegul", "RetRembAv", "RetTP", "RetRegul");
                     Assert.Equal(13, Mois.Length);
                     Assert.Equal("Février 100,00 0,00 0,00 0,00 0,00 0,00", Mois[1]);

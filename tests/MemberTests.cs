@@ -54,7 +54,7 @@ namespace RalteNia.Tests
             Ui.Ctrl<Control>(_Frm, _Nom).Text = _Valeur;
         }
 
-        /// <summary>Answers FrmAdresse: first line and postcode.</summary>
+        /// <summary>Answers FrmAdresse: first line and postcode (null: the one shown).</summary>
         static Action<Form> Adresse(string _Ligne, string _CodePostal)
         {
             return F =>
@@ -62,7 +62,7 @@ namespace RalteNia.Tests
                 Assert.IsType<FrmAdresse>(F);
                 Texte(F, "TxtAdLg1", _Ligne);
                 ComboBox Cb = Ui.Ctrl<ComboBox>(F, "CbCodePostal");
-                Cb.SelectedIndex = Cb.FindStringExact(_CodePostal);
+                if (_CodePostal != null) Cb.SelectedIndex = Cb.FindStringExact(_CodePostal);
                 Valider(F, "TsBtnValid");
             };
         }
@@ -336,6 +336,8 @@ namespace RalteNia.Tests
             Assert.Equal("A1", Dupont["Code"]);
             // The status left as the record opens: the first one.
             Assert.Equal(1, Dupont["IdStatutAdh"]);
+            // No birth date was entered: none is stored.
+            Assert.Equal(DBNull.Value, Dupont["DateNaissance"]);
             Assert.Equal("A2", Adherent("Martin")["Code"]);
             int IdPers = Convert.ToInt32(Dupont["IdPersonne"]);
             DataTable Ad = new PrevDALNORIO().Adresse;
@@ -662,6 +664,7 @@ namespace RalteNia.Tests
             DataSet Ds = new DataSet();
             Ds.ReadXml(Xml);
             Assert.Equal("Dupont,Martin", string.Join(",", Ds.Tables["Adherent"].Rows.Cast<DataRow>().Select(R => R["Nom"])));
+            Assert.Equal(new[] { "Code", "Nom", "Prenom" }, Ds.Tables["Adherent"].Columns.Cast<DataColumn>().Select(C => C.ColumnName));
             // Excel, the first type offered: the lines of the CSV file, one cell a column.
             using (FileStream Fs = File.OpenRead(Xls))
             {
@@ -787,7 +790,7 @@ namespace RalteNia.Tests
                 Texte(F, "TxtAdLg1", "");
                 Ui.Repondre(Session.Message("au moins une ligne d'adresse"));
                 Clic(F, "TsBtnValid");
-                Adresse("1 rue de la Paix", "75015")(F);
+                Adresse("1 rue de la Paix", null)(F);
             }, Adresse("2 quai du Port", "13001"), F =>
             {
                 Assert.NotEqual("", Ui.Ctrl<TextBox>(F, "TxtAdLg1").Text);

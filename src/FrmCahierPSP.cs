@@ -365,15 +365,15 @@ namespace RalteNia
                 // Three loads run in order: the chosen year, the same span one year earlier, then
                 // the all-time overload with no dates. The totals below read all three tables, so
                 // every fill must finish before any text box is written.
-                if (!Program.AccesDB.Adherent.SoldeAdherent.FillDetail(this.DtSolde, 0, 1, 0, this.DateDeb, this.DateFin, true))
+                if (!Program.AccesDB.Adherent.SoldeAdherent.FillDetail(this.DtSolde, 0, (int)Program.Inf.TypeComptablilise.Cotisation, 0, this.DateDeb, this.DateFin, true))
                 {
                 }
                 // AddYears(-1) on both bounds moves the whole calendar year back. Example:
                 // 2023-01-01..2023-12-31 becomes 2022-01-01..2022-12-31.
-                if (!Program.AccesDB.Adherent.SoldeAdherent.FillDetail(this.DtSoldePrec, 0, 1, 0, this.DateDeb.AddYears(-1), this.DateFin.AddYears(-1), true))
+                if (!Program.AccesDB.Adherent.SoldeAdherent.FillDetail(this.DtSoldePrec, 0, (int)Program.Inf.TypeComptablilise.Cotisation, 0, this.DateDeb.AddYears(-1), this.DateFin.AddYears(-1), true))
                 {
                 }
-                if (!Program.AccesDB.Adherent.SoldeAdherent.FillDetail(this.DtSoldeTotal, 0, 1, 0, true))
+                if (!Program.AccesDB.Adherent.SoldeAdherent.FillDetail(this.DtSoldeTotal, 0, (int)Program.Inf.TypeComptablilise.Cotisation, 0, true))
                 {
                 }
 
@@ -384,10 +384,9 @@ namespace RalteNia
                 TxtAvoirNet.Text = (MntAvoirBrut + MntInteret).ToString("N2");
 
                 TxtAvoirTotal.Text = (MntAvoirBrutTotal + MntInteretTotal).ToString("N2");
-                // Adds MntInteret on top of the all-time interest, so the year's interest is
-                // counted in addition to what MntInteretTotal already holds. Example: all-time
-                // gross 1,000, all-time interest 50, year interest 20 gives 1,070.
-                TxtTotal.Text = (MntAvoirBrutTotal + MntInteretTotal + MntInteret).ToString("N2");
+                // The all-time interest already holds the year's interest, so it is not added
+                // again. Example: all-time gross 1,000, all-time interest 50 gives 1,050.
+                TxtTotal.Text = (MntAvoirBrutTotal + MntInteretTotal).ToString("N2");
             }
             catch (Exception ex) { Program.Err.SendErreur(ex); }
         }
