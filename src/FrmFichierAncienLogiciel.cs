@@ -135,7 +135,7 @@ namespace RalteNia
                             {
                                 // A field is read only while the line still holds its full width.
                                 // Once one field falls short, every later field in that line stays
-                                // unset too, because position stops advancing.
+                                // unset too, because position advances past the short one.
                                 if (line.Length >= (position + Convert.ToInt32(InfoColonne["Taille"])))
                                 {
                                     sTmpLine = line.Substring(position, Convert.ToInt32(InfoColonne["Taille"]));
@@ -146,8 +146,8 @@ namespace RalteNia
                                         NewInfo[InfoColonne["Entete"].ToString()] = sTmpLine.Trim();
                                     else
                                         NewInfo[InfoColonne["Entete"].ToString()] = DBNull.Value ;
-                                    position += Convert.ToInt32(InfoColonne["Taille"]);
                                 }
+                                position += Convert.ToInt32(InfoColonne["Taille"]);
                             }
                             DsAncienFic.Tables[sTableName].Rows.Add(NewInfo);
                         }

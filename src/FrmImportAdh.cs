@@ -248,7 +248,8 @@ namespace RalteNia
                         foreach (DataRow DrEntete in DtRow.Rows)
                         {
                             // A field that does not fit in what is left of the line is not set,
-                            // and the offset is not moved past it.
+                            // and the offset is moved past it all the same, so no later field is
+                            // read from its place.
                             if (sLine.Length >= (iNb + Convert.ToInt32(DrEntete["Taille"])))
                             {
                                 sTmp = sLine.Substring(iNb, Convert.ToInt32(DrEntete["Taille"]));
@@ -258,11 +259,10 @@ namespace RalteNia
                                     Dr[DrEntete["Entete"].ToString()] = sTmp.Trim();
                                 else
                                     Dr[DrEntete["Entete"].ToString()] = DBNull.Value;
-
-                                // Offsets add up in layout order. Widths 6, 8, 30 start at 0, 6
-                                // and 14.
-                                iNb += (Convert.ToInt32(DrEntete["Taille"]));
                             }
+                            // Offsets add up in layout order. Widths 6, 8, 30 start at 0, 6
+                            // and 14.
+                            iNb += (Convert.ToInt32(DrEntete["Taille"]));
                         }
                         DsAncienFic.Tables[sTable].Rows.Add(Dr);
                     }

@@ -366,9 +366,9 @@ namespace RalteNia
                         iNb = 0;
                         foreach (DataRow DrEntete in DtRow.Rows)
                         {
-                            // A short line stops filling at the first field that no longer fits,
-                            // because iNb is not advanced past it, so every later column of that
-                            // row stays null rather than reading from a shifted offset.
+                            // A short line stops filling at the first field that no longer fits:
+                            // iNb is advanced past it all the same, so every later column of that
+                            // row stays null rather than reading from the skipped field's offset.
                             if( sLine.Length >= (iNb + Convert.ToInt32(DrEntete["Taille"])) )
                             {
                                 sTmp = sLine.Substring(iNb, Convert.ToInt32(DrEntete["Taille"]));
@@ -378,9 +378,8 @@ namespace RalteNia
                                     Dr[DrEntete["Entete"].ToString()] = sTmp.Trim();
                                 else
                                     Dr[DrEntete["Entete"].ToString()] = System.DBNull.Value;
-
-                                iNb += Convert.ToInt32( DrEntete["Taille"]);
                             }
+                            iNb += Convert.ToInt32( DrEntete["Taille"]);
                             
                         }
                         DsAncienFic.Tables[sTable].Rows.Add(Dr);

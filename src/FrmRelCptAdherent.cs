@@ -435,12 +435,11 @@ namespace RalteNia
 				decimal TTDebit=0;
 				decimal TTCredit=0;
 				// Only rows that pass the current filter are summed. A DBNull Debit or Credit
-				// makes the cast throw; the catch reports it and the text boxes keep their
-				// previous values.
+				// counts as 0.
 				foreach(DataRowView DrVOp in DtVOp)
 				{
-					TTDebit += (decimal) DrVOp["Debit"];
-					TTCredit += (decimal) DrVOp["Credit"];
+					if (DrVOp["Debit"] != DBNull.Value) TTDebit += (decimal) DrVOp["Debit"];
+					if (DrVOp["Credit"] != DBNull.Value) TTCredit += (decimal) DrVOp["Credit"];
 				}
 				TxtTTDebit.Text = Math.Round(TTDebit, 2).ToString("C");
 				TxtTTCredit.Text = Math.Round(TTCredit, 2).ToString("C");

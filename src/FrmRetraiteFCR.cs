@@ -182,7 +182,7 @@ namespace RalteNia
         #endregion
 
         // Mise à jour de la ligne Header
-        private void MAJRetraiteFCR()
+        private bool MAJRetraiteFCR()
         {
             try
             {
@@ -190,8 +190,8 @@ namespace RalteNia
                 // Etat du contrat
                 this.DrRetraiteFCR["IdEtatRetraiteFCR"] = this.CbEtatRetraiteFCR.SelectedValue;
                 // The label is copied next to the id so the row can show it without a lookup. This
-                // cast needs a selected item; with none it throws and the save is logged, not
-                // applied.
+                // cast needs a selected item; with none it throws, the error is shown and the
+                // dialog stays open.
                 this.DrRetraiteFCR["EtatRetraiteFCR"] = ((DataRowView)this.CbEtatRetraiteFCR.SelectedItem).Row["Libelle"];
                 //TYPE RETRAITE 
                this.DrRetraiteFCR["IdTypeRetraiteFCR"] = this.CbTypeRetraiteFCR.SelectedValue;
@@ -205,10 +205,12 @@ namespace RalteNia
                 this.DrRetraiteFCR["MntCotisation"] = this.TxtMontant.Text;
                 //Cotisant
                 this.DrRetraiteFCR["IdCotisant"] = this.CbCotExt.SelectedValue;
+                return true;
             }
             catch (Exception ex)
             {
                 Program.Err.SendErreur(ex);
+                return false;
             }
         }
 
@@ -218,11 +220,10 @@ namespace RalteNia
             try
             {
                 // On met à jour la table en mémoire
-                this.MAJRetraiteFCR();
+                if (!this.MAJRetraiteFCR()) return;
 
-                // Setting DialogResult closes the modal dialog. It is set only after
-                // MAJRetraiteFCR, but that method logs its own errors, so OK can follow a partial
-                // update.
+                // Setting DialogResult closes the modal dialog, only once MAJRetraiteFCR has
+                // written every field.
                 this.DialogResult = DialogResult.OK;
             }
             catch (Exception ex)

@@ -660,7 +660,14 @@ namespace RalteNia.Tests
                 Fiche(FrmP, null, F =>
                 {
                     Onglet(F, "OngRetraite");
-                    Ui.Repondre(Retraite("FCR2", 3, 4, "30"), R =>
+                    Ui.Repondre(R =>
+                    {
+                        // An amount that is not a number is refused, and the contract stays open.
+                        Ui.Prochain(Session.Message("trente"));
+                        Retraite("FCR2", 3, 4, "trente")(R);
+                        Assert.Equal(DialogResult.None, R.DialogResult);
+                        Retraite("FCR2", 3, 4, "30")(R);
+                    }, R =>
                     {
                         // Amount and payment mode are set at the subscription only.
                         Assert.True(Ui.Ctrl<TextBox>(R, "TxtMontant").ReadOnly);

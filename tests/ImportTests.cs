@@ -37,6 +37,12 @@ namespace RalteNia.Tests
                     Assert.Equal("DURAND", Dt.Rows[1]["fcpnom"]);
                     Assert.Equal("1000", Dt.Rows[0]["fcpav31"]);
                     Assert.Equal(DBNull.Value, Dt.Rows[1]["fcpint31"]);
+                    // A line that stops inside ffcpm162 leaves the narrower ffcpm7122 after it empty.
+                    Ui.Ctrl<TextBox>(F, "TxtChDAT").Text = Path.Combine(AncienCourt(), "FCAHPR.DAT");
+                    Ui.Ctrl<Button>(F, "BtnImport").PerformClick();
+                    Dt = (DataTable)Ui.Ctrl<DataGridView>(F, "DtGrVDAT").DataSource;
+                    Assert.Equal("20", Dt.Rows[0]["fcpint31"]);
+                    Assert.Equal(DBNull.Value, Dt.Rows[0]["ffcpm7122"]);
                     F.Close();
                 });
                 Session.Menu(FrmP, "Ancien logiciel", "Lecture d'un fichier");
@@ -62,6 +68,10 @@ namespace RalteNia.Tests
                         Session.Message("Opération terminé avec succès"));
                     // The dialog opens on the last folder chosen, kept in the registry.
                     Cliquer(FI, "BtnImport", Dossier(Ancien, Session.Racine), Session.Message("Opération terminé avec succès"));
+                    // A line that stops inside ffcpm162 posts nothing for July to December.
+                    Cliquer(FI, "BtnImport", Dossier(AncienCourt()), Session.Message("Opération terminé avec succès"));
+                    Assert.Equal(new[] { "Avoir initial", "Intérêt initial", "Cotisation retraite - Auto" },
+                        Vue(FI, "DtGrVDAT").Cast<DataRowView>().Select(R => R["Libelle"]));
                     // Imported again, the rows are read afresh, not added to those already read.
                     Cliquer(FI, "BtnImport", Dossier(Ancien), Session.Message("Opération terminé avec succès"));
                     Assert.Equal("2024", Ui.Ctrl<TextBox>(FI, "TxtAnnee").Text);
@@ -133,6 +143,11 @@ namespace RalteNia.Tests
                     Cocher(F, "DtGrVPret");
                     Cliquer(F, "BtnInt", Session.Message("l'ajout de 11 écriture(s), la suppression de 1 écriture(s) et l'ajout de 1 prêt(s)", DialogResult.Yes),
                         Session.Message("Traitement terminé"));
+                    // A line that stops inside ffcpm162 posts nothing for July to December.
+                    Cliquer(F, "BtnImport", Dossier(AncienCourt()), Session.Message("Traitement terminé"));
+                    Cliquer(F, "BtnTrait", Session.Message("Opération terminé avec succès"));
+                    Membre(F, "MARTIN");
+                    Assert.Equal(0m.ToString("C"), Ui.Ctrl<TextBox>(F, "TxtDebitPSPOld").Text);
                     F.Close();
                 });
                 Session.Menu(FrmP, "Ancien logiciel", "Import de tous les adhérents");
@@ -255,6 +270,21 @@ namespace RalteNia.Tests
         }
 
         #region Helpers
+
+        /// <summary>
+        /// A copy of the old software's folder in which 000101's line of FCAHPR.DAT stops inside
+        /// ffcpm162, shorter than the header's widths.
+        /// </summary>
+        static string AncienCourt()
+        {
+            string Dos = Path.Combine(Path.GetTempPath(), "RalteNiaCourt");
+            Directory.CreateDirectory(Dos);
+            foreach (string Fic in Directory.GetFiles(Ancien)) File.Copy(Fic, Path.Combine(Dos, Path.GetFileName(Fic)), true);
+            string[] Lignes = File.ReadAllLines(Path.Combine(Ancien, "FCAHPR.DAT"));
+            Lignes[8] = "000101MARTIN    Paul    1000  20  0\u0001100";
+            File.WriteAllLines(Path.Combine(Dos, "FCAHPR.DAT"), Lignes);
+            return Dos;
+        }
 
         /// <summary>
         /// Opens the account statement from the main window, picks the member (none for 0), and
